@@ -1,0 +1,9 @@
+namespace Bll
+{
+    public class Cart
+    {
+        public Cart()
+        {
+        }
+    }
+}

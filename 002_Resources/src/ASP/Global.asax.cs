@@ -1,0 +1,88 @@
+using System;
+using System.Xml;
+using System.Web;
+using System.Web.SessionState;
+namespace ASP {
+    using System;
+    using System.Diagnostics;
+    using System.Resources;
+    using System.Runtime.CompilerServices;
+    using System.Web;
+    using System.Web.Caching;
+    using System.Web.Profile;
+    using System.Web.RegularExpressions;
+    using System.Web.Security;
+    using System.Web.SessionState;
+    using System.Web.UI;
+    using System.Web.UI.WebControls;
+    using System.Web.UI.WebControls.WebParts;
+    using System.Web.UI.HtmlControls;
+    
+    [CompilerGlobalScopeAttribute()]
+    public class global_asax : System.Web.HttpApplication {
+        #region 应用程序/会话事件
+    
+        private static bool __initialized;
+
+        private void Application_Start(Object sender, EventArgs e) {
+            XmlDocument xDoc = new XmlDocument();
+            xDoc.Load(Server.MapPath("~/xml/config.xml"));
+            XmlNodeList xNodList = xDoc.SelectNodes("//config");
+            Application["titleBegin"] = xNodList[0].ChildNodes[0].InnerXml;
+            Application["titleEnd"] = xNodList[0].ChildNodes[1].InnerXml;
+            Application["titleDefault"] = xNodList[0].ChildNodes[2].InnerXml;
+            Application["keyDefault"] = xNodList[0].ChildNodes[3].InnerXml;
+            Application["desDefault"] = xNodList[0].ChildNodes[4].InnerXml;
+            Application["psW"] = xNodList[0].ChildNodes[5].InnerXml;
+            Application["psH"] = xNodList[0].ChildNodes[6].InnerXml;
+            Application["pbW"] = xNodList[0].ChildNodes[7].InnerXml;
+            Application["pbH"] = xNodList[0].ChildNodes[8].InnerXml;
+        }
+    
+        private void Application_End(Object sender, EventArgs e) {
+        }
+        
+        private void Application_Error(Object sender, EventArgs e) { 
+        }
+        
+        private void Session_Start(Object sender, EventArgs e) {
+        }
+        
+        private void Session_End(Object sender, EventArgs e) { 
+        }
+        private void Profile_MigrateAnonymous(Object sender, ProfileMigrateEventArgs e)
+        {
+            //以下代码将购物车信息移动到新的个性化对象中
+            ProfileCommon anonymousProfile = Profile.GetProfile(e.AnonymousID);
+
+            foreach (CartItem item in anonymousProfile.ShoppingCart._CartItem.Values)//先把属性复制到隐藏对象中
+            {
+                Profile.ShoppingCart.AddItem(item.aProductID, item.aPname, item.aPrice, item.Guid);
+            }
+
+            //删除匿名的个性化信息
+            ProfileManager.DeleteProfile(e.AnonymousID);
+    
+            //删除cookie
+            AnonymousIdentificationModule.ClearAnonymousIdentifier();
+        }
+          
+        #endregion
+    
+        #region Web 窗体设计器生成的代码
+    
+        [DebuggerNonUserCode()]
+        public global_asax() {
+            if ((global_asax.__initialized == false)) {
+                global_asax.__initialized = true;
+            }
+        }
+        
+        protected ProfileCommon Profile {
+            get {
+                return ((ProfileCommon)(this.Context.Profile));
+            }
+        }
+        #endregion
+    }
+}

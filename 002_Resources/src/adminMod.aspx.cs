@@ -1,0 +1,37 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using System.Data.SqlClient;
+
+public partial class manage_set_adminMod : System.Web.UI.Page
+{
+    Bll.function fun = new Bll.function();
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        Master.Page.Header.Title = Resources.webSet.admin_mod_title;
+
+
+    }
+    protected void Button1_Click(object sender, EventArgs e)
+    {
+        Bll.admin bllRight = new Bll.admin();
+        Model.admin aa = new Model.admin();
+        aa.id = int.Parse(Request.QueryString["id"].ToString()); 
+        if (txtAdminName.Text != "")
+            aa.adminName = txtAdminName.Text;
+        else { fun.alertMsg(Resources.webSet.login_chk_name, "adminMng.aspx"); return; }
+        if (txtAdminPass.Text != "")
+            aa.adminPass = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(txtAdminPass.Text, "MD5");
+        else
+        { fun.alertMsg(Resources.webSet.login_chk_pwd, "adminMng.aspx"); return; }
+        string result = bllRight.Mod(aa);
+        if (result == "1")
+            fun.alertMsg(Resources.webSet.admin_mod_Ok, "adminMng.aspx");
+        else
+            fun.alertMsg(result, "adminMod.aspx?id=" + aa.id);
+    }
+}

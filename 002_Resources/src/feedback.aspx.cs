@@ -1,0 +1,43 @@
+using System;
+using System.Configuration;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public partial class cn_feedback_feedback : System.Web.UI.Page
+{
+    Bll.function func = new Bll.function();
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!IsPostBack)
+        {
+            int page = 1;
+            // Defaults to page 1 when the query has no page value; a non-numeric value throws
+            // FormatException.
+            if (Request.QueryString["page"] != null) page = int.Parse(Request.QueryString["page"].ToString());
+
+            Bll.feedback bll = new Bll.feedback();
+            System.Xml.XmlReader xr = bll.getXmlList(0);
+
+            System.Xml.Xsl.XsltArgumentList xslArg = new System.Xml.Xsl.XsltArgumentList();
+            xslArg.AddParam("nav_home", "", Resources.front.nav_home);
+            xslArg.AddParam("nav_cur", "", Resources.front.feedback_title);
+            xslArg.AddParam("page", "", page);
+            // A missing pageCountFeed key gives null here, so ToString throws before anything is
+            // rendered.
+            xslArg.AddParam("pageCount", "", int.Parse(ConfigurationManager.AppSettings["pageCountFeed"].ToString()));
+            xslParam xp = new xslParam();
+            xp.xslPrm_public(xslArg);
+            xp.xslFeedback(xslArg);
+            xp.xslPage(xslArg);
+            xp.xslPrmMemP_login(xslArg);
+            func.outPutHtml(xr, Server.MapPath(func.xslPath + "feedback.xsl"), xslArg);
+            // The reader is handed to outPutHtml, so it is closed only after that call.
+            xr.Close();
+        }
+    }
+}

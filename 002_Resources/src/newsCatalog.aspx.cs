@@ -1,0 +1,49 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public partial class manage_news_newsCatalog : System.Web.UI.Page
+{
+    Bll.function fun = new Bll.function();
+    string treeString = "";
+    string tbName = "web_catalog";
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        this.Master.Page.Header.Title = Resources.webSet.menu_news_catalog;
+        if (!IsPostBack)
+            lft.InnerHtml += fun.loadTree(treeString, 2, tbName, 1);
+    }
+
+    //insert catalog
+    protected void btnAdd_Click(object sender, EventArgs e)
+    {
+        int pId = 0;
+        if (Request.Form["pId"] != null)
+            pId = int.Parse(Request.Form["pId"].ToString());
+        fun.catalogAdd(pId, txtAdd.Text, txtRemark.Text, tbName);
+        fun.alertMsg("Insert catalog success!", "newsCatalog.aspx");
+    }
+    //update catalog
+    protected void btnMod_Click(object sender, EventArgs e)
+    {
+        int pId = 0;
+        if (Request.Form["pId"] != null)
+            pId = int.Parse(Request.Form["pId"].ToString());
+        fun.catalogMod(pId, txtMod.Text, txtRemarkMod.Text, tbName);
+        fun.alertMsg("Update catalog success!", "newsCatalog.aspx");
+    }
+    //delete catalog
+    protected void btnDel_Click(object sender, EventArgs e)
+    {
+        int pId = 0;
+        if (Request.Form["pId"] != null)
+            pId = int.Parse(Request.Form["pId"].ToString());
+        fun.catalogDel(pId, tbName);
+        fun.alertMsg("Delete catalog success!", "newsCatalog.aspx");
+    }
+}

@@ -1,0 +1,4 @@
+public partial class manage_pages_pageDel
+{
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Configuration;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Xml;
+using System.Xml.Xsl;
+
+public partial class cn_pubControl_xslNewsSet : System.Web.UI.UserControl
+{
+    public string _xslName { set { xslName = value; } }
+    public int _bigId { set { bigId = value; } }
+    public int _midId { set { midId = value; } }
+
+    private string xslName = "";
+    private int bigId = 0;
+    private int midId = 0;
+    private Bll.news bll = new Bll.news();
+    private Bll.function func = new Bll.function();
+    private long id =0;
+    private int page = 1;
+    
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Parent.Page.Request.QueryString["bigId"] != null && Parent.Page.Request.QueryString["bigId"] != "") bigId = int.Parse(Parent.Page.Request.QueryString["bigId"].ToString());
+        if (Parent.Page.Request.QueryString["midId"] != null && Parent.Page.Request.QueryString["midId"] != "") midId = int.Parse(Parent.Page.Request.QueryString["midId"].ToString());
+        if (Parent.Page.Request.QueryString["id"] != null && Parent.Page.Request.QueryString["id"] != "") id = int.Parse(Parent.Page.Request.QueryString["id"].ToString());
+        if (Parent.Page.Request.QueryString["page"] != null && Parent.Page.Request.QueryString["page"] != "") page = int.Parse(Parent.Page.Request.QueryString["page"].ToString());
+
+        XmlReader xmlreader = func.getNullXml();
+
+        if (id > 0)
+            xmlreader = bll.getXmlDetail(id);
+        else
+            xmlreader = bll.getXmlList(bigId, midId);
+
+
+        XsltArgumentList xsltArgList = new XsltArgumentList();
+        xsltArgList.AddParam("bigId", "", bigId);
+        xsltArgList.AddParam("midId", "", midId);
+        xsltArgList.AddParam("id", "", id); 
+        xsltArgList.AddParam("nav_home", "", Resources.front.nav_home);
+
+
+        xslParam xsltArg = new xslParam();
+        xsltArg.xslPrm_public(xsltArgList);
+        xsltArgList.AddParam("page", "", page);
+        xsltArgList.AddParam("pageCount", "", System.Configuration.ConfigurationManager.AppSettings["pageCountNews"].ToString());
+        xsltArg.xslPage(xsltArgList);
+        xsltArgList.AddParam("author", "", Resources.front.author);
+        xsltArgList.AddParam("source", "", Resources.front.source);
+        xsltArgList.AddParam("countNum", "", Resources.front.countNum);
+        xsltArgList.AddParam("relateNews", "", Resources.front.relateNews);
+        xsltArgList.AddParam("recommendNews", "", Resources.front.newsRecommend);
+        xsltArg.xslComment(xsltArgList);
+        xsltArgList.AddParam("tbName", "", "web_commentNews");
+
+        if (xmlreader == null)
+            xmlreader = func.getNullXml();
+
+        func.outPutHtml(xmlreader, Server.MapPath(func.xslPath + xslName + ".xsl"), xsltArgList);
+
+        xmlreader.Close();
+    }
+}

@@ -1,0 +1,140 @@
+namespace Model
+{
+	/// <summary>
+	/// Db_ProAtt 实体类
+	/// </summary>
+	public class Db_ProAtt
+	{
+		/// <summary>
+		/// The constructor is private, so code outside this class cannot create an instance with
+		/// new.
+		/// </summary>
+		private Db_ProAtt()
+		{}
+		#region Model
+		/// <summary>
+		/// Holds the ten attribute slots, aCid, ErrorMsg and Statvalue that Db_ProClass also
+		/// carries, under the same names.
+		/// </summary>
+		private int _ID;
+		private string _aProAtt1;
+		private string _aProAtt2;
+		private string _aProAtt3;
+		private string _aProAtt4;
+		private string _aProAtt5;
+		private string _aProAtt6;
+		private string _aProAtt7;
+		private string _aProAtt8;
+		private string _aProAtt9;
+		private string _aProAtt10;
+		private int _aCid;
+		private string _ErrorMsg;
+		private string _Statvalue;
+
+		public int ID
+		{
+			set{ _ID=value;}
+			get{return _ID;}
+		}
+	
+		
+		/// <summary>
+		/// 属性
+		/// </summary>
+		public string aProAtt1
+		{
+			set{ _aProAtt1=value;}
+			get{return _aProAtt1;}
+		}
+		
+		
+		public string aProAtt2
+		{
+			set{ _aProAtt2=value;}
+			get{return _aProAtt2;}
+		}
+		
+		
+		public string aProAtt3
+		{
+			set{ _aProAtt3=value;}
+			get{return _aProAtt3;}
+		}
+		
+		
+		public string aProAtt4
+		{
+			set{ _aProAtt4=value;}
+			get{return _aProAtt4;}
+		}
+		
+		
+		public string aProAtt5
+		{
+			set{ _aProAtt5=value;}
+			get{return _aProAtt5;}
+		}
+		
+		
+		public string aProAtt6
+		{
+			set{ _aProAtt6=value;}
+			get{return _aProAtt6;}
+		}
+		
+		
+		public string aProAtt7
+		{
+			set{ _aProAtt7=value;}
+			get{return _aProAtt7;}
+		}
+		
+		
+		public string aProAtt8
+		{
+			set{ _aProAtt8=value;}
+			get{return _aProAtt8;}
+		}
+		
+		
+		public string aProAtt9
+		{
+			set{ _aProAtt9=value;}
+			get{return _aProAtt9;}
+		}
+		
+		
+		public string aProAtt10
+		{
+			set{ _aProAtt10=value;}
+			get{return _aProAtt10;}
+		}
+		
+		
+		/// <summary>
+		/// 分类
+		/// </summary>
+		public int aCid
+		{
+			set{ _aCid=value;}
+			get{return _aCid;}
+		}
+		
+		
+		public string ErrorMsg
+		{
+			set{ _ErrorMsg=value;}
+			get{return _ErrorMsg;}
+		}
+		
+		
+		public string Statvalue
+		{
+			set{ _Statvalue=value;}
+			get{return _Statvalue;}
+		}
+		
+		#endregion Model
+
+	}
+}
