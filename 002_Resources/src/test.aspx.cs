@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -6,32 +7,71 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public partial class manage_Product_test : System.Web.UI.Page
-{
-    protected ProfileCommon Profile
-    {
-        get
-        {
-            return (ProfileCommon)Context.Profile;
-        }
-    }
-    protected global_asax ApplicationInstance
-    {
-        get
-        {
-            return (global_asax)this.Context.ApplicationInstance;
-        }
-    }
 
+public partial class test : System.Web.UI.Page
+{
     protected void Page_Load(object sender, EventArgs e)
     {
-        // ProfileCommon is built from the profile section of the configuration, so these values
-        // belong to the current request's user.
-        lblUsername.Text = Profile.UserName;
-        lblFavoriteColor.Text = Profile.FavoriteColor;
+        Response.Write(GetPYString("中华人民共和国"));
     }
-    protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
-    {
 
+    public string GetPYString(string str)
+    {
+        string tempStr = "";
+        string tempstr1 = str;
+        for (int i = 0; i < tempstr1.Length; i++)
+        {
+            char ff = tempstr1[i];
+            if ((int)ff >= 33 && (int)ff <= 126)
+            {
+                tempStr += ff.ToString();
+            }
+            else if ((int)ff != 32)
+            {
+                tempStr += GetPYChar(ff.ToString());
+            }
+            else
+            {
+                tempStr += " ";
+            }
+        }
+        return tempStr;
+
+    }
+    public string GetPYChar(string c)
+    {
+        byte[] array = new byte[2];
+
+        array = System.Text.Encoding.Default.GetBytes(c);
+        if (array.Length < 2) return "";
+
+        int i = array[0] * 256 + array[1];
+       
+        if (i < 0xB0A1) return "";
+        if (i < 0xB0C5) return "a";
+        if (i < 0xB2C1) return "b";
+        if (i < 0xB4EE) return "c";
+        if (i < 0xB6EA) return "d";
+        if (i < 0xB7A2) return "e";
+        if (i < 0xB8C1) return "f";
+        if (i < 0xB9FE) return "g";
+        if (i < 0xBBF7) return "h";
+        if (i < 0xBFA6) return "j";
+        if (i < 0xC0AC) return "k";
+        if (i < 0xC2E8) return "l";
+        if (i < 0xC4C3) return "m";
+        if (i < 0xC5B6) return "n";
+        if (i < 0xC5BE) return "o";
+        if (i < 0xC6DA) return "p";
+        if (i < 0xC8BB) return "q";
+        if (i < 0xC8F6) return "r";
+        if (i < 0xCBFA) return "s";
+        if (i < 0xCDDA) return "t";
+        if (i < 0xCEF4) return "w";
+        if (i < 0xD1B9) return "x";
+        if (i < 0xD4D1) return "y";
+        if (i < 0xD7FA) return "z";
+
+        return "";
     }
 }

@@ -1,0 +1,37 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public partial class manage_Product_test : System.Web.UI.Page
+{
+    protected ProfileCommon Profile
+    {
+        get
+        {
+            return (ProfileCommon)Context.Profile;
+        }
+    }
+    protected global_asax ApplicationInstance
+    {
+        get
+        {
+            return (global_asax)this.Context.ApplicationInstance;
+        }
+    }
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        // ProfileCommon is built from the profile section of the configuration, so these values
+        // belong to the current request's user.
+        lblUsername.Text = Profile.UserName;
+        lblFavoriteColor.Text = Profile.FavoriteColor;
+    }
+    protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
+    {
+
+    }
+}
