@@ -2,7 +2,7 @@ using System;
 using System.Xml;
 using System.Web;
 using System.Web.SessionState;
-namespace ASP {
+namespace App {
     using System;
     using System.Diagnostics;
     using System.Resources;
@@ -10,7 +10,6 @@ namespace ASP {
     using System.Web;
     using System.Web.Caching;
     using System.Web.Profile;
-    using System.Web.RegularExpressions;
     using System.Web.Security;
     using System.Web.SessionState;
     using System.Web.UI;

@@ -42,6 +42,6 @@ public partial class manage_left : System.Web.UI.UserControl
         if (userInfo != null)
             tblMng.Visible = true;
         else
-            fc.alertMsg(Resources.webSet.loginNo, "../set/login.aspx");
+            fc.alertMsg(Resources.webSet.loginNo, "../system/login.aspx");
     }
 }

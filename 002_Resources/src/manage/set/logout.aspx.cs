@@ -23,6 +23,6 @@ public partial class manage_set_logout : System.Web.UI.Page
             cook.Expires = now + yesterday;
             Response.Cookies.Add(cook);
         }
-        fun.alertMsg(Resources.webSet.logout, "login.aspx");
+        fun.alertMsg(Resources.webSet.logout, "../system/login.aspx");
     }
 }

@@ -43,7 +43,7 @@ public partial class manage_system_login : System.Web.UI.Page
             HttpCookie adminId = new HttpCookie(function.cookieName);
             adminId["mngId"] = result.ToString();
             Response.Cookies.Add(adminId);
-            Response.Redirect("../product/ProductList.aspx");
+            Response.Redirect("../Product/ProductList.aspx");
         }
     }
 }
