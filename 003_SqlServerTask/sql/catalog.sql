@@ -1,0 +1,22 @@
+-- Catalog tree (003_SqlServerTask/src/function.cs; the catalog pages and the admin menu).
+-- Roots: 1 content pages, 2 news, 4 links and ads (14 friend links, 15 home ads), 28 video.
+CREATE TABLE web_catalog (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  pId INT NOT NULL DEFAULT 0,
+  catalogName VARCHAR(200) NOT NULL DEFAULT '',
+  remark VARCHAR(100) NOT NULL DEFAULT ''
+);
+INSERT INTO web_catalog (id, pId, catalogName) VALUES
+  (1, 0, '内容页'), (2, 0, '新闻'), (4, 0, '链接广告'), (14, 4, '友情链接'), (15, 4, '首页广告'), (28, 0, '视频');
+ALTER TABLE web_catalog AUTO_INCREMENT = 100;
+
+DELIMITER //
+-- Children of pId in table tbName (only web_catalog is passed); topNum 0 = all, n > 0 = the first n.
+CREATE PROCEDURE spCatalogShow(IN pId INT, IN tbName VARCHAR(20), IN topNum INT)
+BEGIN
+  SET @sql = CONCAT('SELECT id, catalogName, remark FROM ', COALESCE(tbName, 'web_catalog'), ' WHERE pId = ? ORDER BY id',
+    IF(COALESCE(topNum, 0) > 0, CONCAT(' LIMIT ', topNum), ''));
+  SET @pId = pId;
+  PREPARE s FROM @sql; EXECUTE s USING @pId; DEALLOCATE PREPARE s;
+END//
+DELIMITER ;
