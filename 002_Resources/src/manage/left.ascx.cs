@@ -38,7 +38,7 @@ public partial class manage_left : System.Web.UI.UserControl
         }
         dtLink.Dispose();
         Bll.function fc = new Bll.function();
-        HttpCookie userInfo = Request.Cookies[Bll.function.cookieName];
+        HttpCookie userInfo = Request.Cookies[function.cookieName];
         if (userInfo != null)
             tblMng.Visible = true;
         else

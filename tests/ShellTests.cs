@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using Xunit;
+
+public class ShellTests
+{
+    static Dictionary<string, string> Login(string name, string pwd) =>
+        new Dictionary<string, string> { { "txtAdminName", name }, { "txtAdminPass", pwd } };
+
+    [Fact]
+    public void AdminSignsInAndIsSentToProductList()
+    {
+        var w = new Web();
+        w.Submit("/manage/system/login.aspx", "Button1", Login("admin", "admin"));
+        Assert.Equal("/manage/Product/ProductList.aspx", w.Location);
+        Assert.Equal("1", w.Cookie("searchFrontier").Replace("mngId=", ""));
+    }
+
+    [Theory]
+    [InlineData("", "admin", "请输入用户名")]
+    [InlineData("admin", "", "请输入密码")]
+    [InlineData("admin", "wrong", "用户名或密码错误")]
+    public void SignInIsRefused(string name, string pwd, string alert)
+    {
+        var w = new Web();
+        w.Submit("/manage/system/login.aspx", "Button1", Login(name, pwd));
+        Assert.Contains("alert('" + alert + "')", w.Html);
+        Assert.Null(w.Cookie("searchFrontier"));
+    }
+
+    [Fact]
+    public void LogoutClearsSignInAndMenuSendsVisitorToSignIn()
+    {
+        var w = Web.Admin();
+        Assert.Contains("adminMng.aspx", w.Get("/manage/system/adminMng.aspx"));
+        Assert.DoesNotContain("请先登录", w.Html);
+        w.Get("/manage/set/logout.aspx");
+        Assert.Contains("location.href='../system/login.aspx'", w.Html);
+        Assert.Null(w.Cookie("searchFrontier"));
+        w.Get("/manage/system/adminMng.aspx");
+        Assert.Contains("alert('请先登录');location.href='../system/login.aspx'", w.Html);
+    }
+}
