@@ -21,7 +21,7 @@ public class PagerTests
     public void PageLinkRaisesChangedPageAndTakesHandlersCount()
     {
         var p = new PageControlDigital2();
-        new Page { EnableEventValidation = false }.Controls.Add(p);
+        new Control().Controls.Add(p);
         int asked = 0;
         p.ChangedPage += (object s, int page, int size, out int count) => { asked = page; count = 42; };
         p.ResetUI(1, 25);
