@@ -39,7 +39,8 @@ public partial class manage_Product_exchangeRateMod : System.Web.UI.Page
             string result = bll.update(md);
             if (result == "1")
                 fun.alertMsg(Resources.exchangeRate.update_ok, "exchangeRate.aspx");
-            fun.alertMsgBack(result);
+            else
+                fun.alertMsgBack(result);
         }
     }
 }

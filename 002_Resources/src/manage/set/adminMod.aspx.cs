@@ -23,14 +23,14 @@ public partial class manage_set_adminMod : System.Web.UI.Page
         aa.id = int.Parse(Request.QueryString["id"].ToString()); 
         if (txtAdminName.Text != "")
             aa.adminName = txtAdminName.Text;
-        else { fun.alertMsg(Resources.webSet.login_chk_name, "adminMng.aspx"); return; }
+        else { fun.alertMsg(Resources.webSet.login_chk_name, "../system/adminMng.aspx"); return; }
         if (txtAdminPass.Text != "")
             aa.adminPass = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(txtAdminPass.Text, "MD5");
         else
-        { fun.alertMsg(Resources.webSet.login_chk_pwd, "adminMng.aspx"); return; }
+        { fun.alertMsg(Resources.webSet.login_chk_pwd, "../system/adminMng.aspx"); return; }
         string result = bllRight.Mod(aa);
         if (result == "1")
-            fun.alertMsg(Resources.webSet.admin_mod_Ok, "adminMng.aspx");
+            fun.alertMsg(Resources.webSet.admin_mod_Ok, "../system/adminMng.aspx");
         else
             fun.alertMsg(result, "adminMod.aspx?id=" + aa.id);
     }

@@ -1,0 +1,16 @@
+<%@ Page Language="C#" MasterPageFile="~/manage/MasterPage.master" AutoEventWireup="true" CodeFile="payType.aspx.cs" Inherits="manage_set_payType" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:DataList ID="DataList1" runat="server">
+        <HeaderTemplate>编号 名称 商家账号 代码 手续费 启用</HeaderTemplate>
+        <ItemTemplate><%# Eval("id") %> <a href="payTypeMod.aspx?id=<%# Eval("id") %>"><%# Eval("payName") %></a> <%# Eval("payAccount") %> <%# Eval("payCode") %> <%# Eval("commission") %> <%# (bool)Eval("isUse") ? "是" : "否" %></ItemTemplate>
+    </asp:DataList>
+    <table>
+        <tr><td>名称</td><td><asp:TextBox ID="txtName" runat="server" /></td></tr>
+        <tr><td>商家账号</td><td><asp:TextBox ID="txtAccount" runat="server" /></td></tr>
+        <tr><td>密钥</td><td><asp:TextBox ID="txtKey" runat="server" /></td></tr>
+        <tr><td>手续费</td><td><asp:TextBox ID="txtCommission" runat="server" Text="0" /></td></tr>
+        <tr><td>代码</td><td><asp:TextBox ID="txtCode" runat="server" /></td></tr>
+        <tr><td>启用</td><td><asp:CheckBox ID="chkUse" runat="server" /></td></tr>
+        <tr><td></td><td><asp:Button ID="Button1" runat="server" Text="添加" OnClick="Button1_Click" /></td></tr>
+    </table>
+</asp:Content>
