@@ -8,7 +8,8 @@ mkdir -p "$RUN"
 stop_site() {
   [ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null || true
   [ -f "$RUN/fastcgi.pid" ] && kill "$(cat "$RUN/fastcgi.pid")" 2>/dev/null || true
-  rm -f "$RUN/nginx.pid" "$RUN/fastcgi.pid"
+  [ -f "$RUN/linkexchange.pid" ] && kill "$(cat "$RUN/linkexchange.pid")" 2>/dev/null || true
+  rm -f "$RUN/nginx.pid" "$RUN/fastcgi.pid" "$RUN/linkexchange.pid"
 }
 if [ "$1" = stop ]; then stop_site; "$ROOT/scripts/db.sh" stop; exit 0; fi
 "$ROOT/scripts/db.sh" start
@@ -43,6 +44,9 @@ cd "$SITE"
 nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:9000 > "$RUN/fastcgi.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
 nginx -c "$RUN/nginx.conf"
+# Stand-in for the link-exchange service that pages/link and pages/resource read (appSettings linkExchangeUrl).
+nohup python3 "$ROOT/stubs/LinkExchange/linkExchange.py" 8091 > "$RUN/linkexchange.log" 2>&1 &
+echo $! > "$RUN/linkexchange.pid"
 for i in $(seq 1 60); do
   curl -s -o /dev/null "http://127.0.0.1:$PORT/xml/config.xml" && break; sleep 1
 done

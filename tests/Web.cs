@@ -13,6 +13,7 @@ public class Web
     public string Html = "";
     public HttpStatusCode Status;
     public string Location;
+    Uri last;
 
     public Web()
     {
@@ -50,8 +51,11 @@ public class Web
         return Send(new HttpRequestMessage(HttpMethod.Post, path) { Content = body });
     }
 
+    /// <summary>Like a browser, each request names the page before it as its Referer.</summary>
     string Send(HttpRequestMessage req)
     {
+        req.Headers.Referrer = last;
+        last = new Uri(http.BaseAddress, req.RequestUri);
         var res = http.SendAsync(req).Result;
         Status = res.StatusCode;
         Location = res.Headers.Location?.ToString();

@@ -16,9 +16,9 @@ public partial class pages_link : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        string content = getContent("http://autolinks.example/autolinks/category.php?fromsite=demosite&column=2&href=aspx");
+        string content = getContent(System.Configuration.ConfigurationManager.AppSettings["linkExchangeUrl"] + "category.php?fromsite=demosite&column=2&href=aspx");
         //获得xml数据源
-        function fun = new function();
+        Bll.function fun = new Bll.function();
         XmlReader reader = fun.getNullXml();
         XsltArgumentList xslt_list = new XsltArgumentList();
         xslt_list.AddParam("pId", "", 0);

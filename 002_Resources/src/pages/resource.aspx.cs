@@ -20,9 +20,9 @@ public partial class pages_resource : System.Web.UI.Page
         if (Request.QueryString["page"] != null)
             page = Request.QueryString["page"].ToString();
 
-        string content = getContent("http://autolinks.example/autolinks/links.php?fromsite=demosite&href=aspx&cat_id=" + Request.QueryString["cat_id"].ToString() +"&page="+page);
+        string content = getContent(System.Configuration.ConfigurationManager.AppSettings["linkExchangeUrl"] + "links.php?fromsite=demosite&href=aspx&cat_id=" + Request.QueryString["cat_id"].ToString() +"&page="+page);
         //获得xml数据源
-        function fun = new function();
+        Bll.function fun = new Bll.function();
         XmlReader reader = fun.getNullXml();
         XsltArgumentList xslt_list = new XsltArgumentList();
         xslt_list.AddParam("pId", "", 0);

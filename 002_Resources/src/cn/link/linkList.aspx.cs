@@ -11,7 +11,7 @@ using Bll;
 
 public partial class cn_link_linkList : System.Web.UI.Page
 {
-    Bll.function func = new function();
+    Bll.function func = new Bll.function();
 
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -1,0 +1,7 @@
+namespace Rules
+{
+    // Only constructed (manage/ADAdd, manage/pageAdd); no member is called.
+    public class global
+    {
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="link.aspx.cs" Inherits="pages_link" %>
