@@ -154,7 +154,7 @@ namespace SqlServerTask
                     break;
             }
             
-            XmlTextWriter xw = new XmlTextWriter(HttpContext.Current.Server.MapPath("/xml" + filename), System.Text.Encoding.UTF8);
+            XmlTextWriter xw = new XmlTextWriter(HttpContext.Current.Server.MapPath("/xml/" + filename), System.Text.Encoding.UTF8);
             xw.Formatting = Formatting.Indented;
 
             xw.WriteStartDocument();

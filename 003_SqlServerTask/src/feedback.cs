@@ -55,6 +55,8 @@ namespace SqlServerTask
                 mdl.email = dr["email"].ToString();
                 mdl.state = bool.Parse(dr["state"].ToString());
                 mdl.addTime = DateTime.Parse(dr["addTime"].ToString());
+                mdl.userName = dr["userName"].ToString();
+                mdl.reply = dr["Reply"].ToString();
                 dr.Delete();
                 ds.Dispose();
                 return mdl;

@@ -93,7 +93,7 @@ public class xslParam
         if (cookies != null && cookies["account"] != null)
         {
             account = cookies["account"].ToString();
-            currencyId = cookies["currencyId"].ToString();
+            currencyId = cookies["currencyId"] ?? currencyId;
         }
         xslArg.AddParam("account", "", account);
         xslArg.AddParam("btn_login", "", Resources.front.memP_btn_login);

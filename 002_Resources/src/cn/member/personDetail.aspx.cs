@@ -25,7 +25,7 @@ public partial class cn_member_personDetail : System.Web.UI.Page
         if (id == 0)
         {
             HttpCookie cookies = Request.Cookies[function.cookieName];
-            if (cookies != null)
+            if (cookies != null && cookies["memId"] != null)
             {
                 id = Int64.Parse(cookies["memId"].ToString());
             }

@@ -21,7 +21,7 @@ public partial class cn_member_psnMod : System.Web.UI.Page
         {
             Bll.memPerson bll = new Bll.memPerson();
             HttpCookie cookies = Request.Cookies[function.cookieName];
-            if (cookies != null)
+            if (cookies != null && cookies["memId"] != null)
             {
                 XmlReader xr = bll.detailXml(Int64.Parse(cookies["memId"].ToString()));
 

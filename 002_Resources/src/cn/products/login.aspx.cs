@@ -20,7 +20,7 @@ public partial class cn_products_login : System.Web.UI.Page
         string pwd = Request.Form["pwd"].ToString();
         memPerson bllObj = new memPerson();
         Model.memPerson mdlObj = new Model.memPerson();
-        function fun = new function();
+        Bll.function fun = new Bll.function();
         pwd = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(pwd, "MD5");
 
             long result = bllObj.login(account, pwd);
@@ -33,7 +33,7 @@ public partial class cn_products_login : System.Web.UI.Page
                 memId["account"] = account;
                 memId["pwd"] = pwd;
                 Response.Cookies.Add(memId);
-                fun.alertMsg(Resources.front.memP_loginOk, "checkout.aspx");
+                fun.alertMsg(Resources.front.memP_loginOk, "checkOut.aspx");
             }
             else
                 fun.alertMsgBack(Resources.front.memP_loginErr);

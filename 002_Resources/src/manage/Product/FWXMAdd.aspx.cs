@@ -61,7 +61,7 @@ public partial class manage_Product_FWXMAdd : System.Web.UI.Page
 
         if (sky.Up_Del(ht, bnt_addpro.Text, "PROC_PRO_ADD_TZFL", "PROC_PRO_TZFL_UPDATE"))
         {
-            fun.alertMsg("操作成功!", "fwxmlist.aspx");
+            fun.alertMsg("操作成功!", "../pages/fwxmlist.aspx");
         }
         else
             fun.alertMsgBack("此特别证已经存在!");

@@ -85,7 +85,7 @@ public partial class manage_Product_ProductClass : System.Web.UI.Page
         int allcount = 0;//总记录数
         int classid = -1;//显示大类
 
-        this.Big_Grid.DataSource = ProductClass.Proclasslist(newpage, this.PageControlDigital2_1.PageSize, out allcount, classid);
+        this.Big_Grid.DataSource = Bll.ProductClass.Proclasslist(newpage, this.PageControlDigital2_1.PageSize, out allcount, classid);
         this.Big_Grid.DataBind();
         // The pager is only rebuilt when page 1 is bound. Other pages just refresh the record
         // count, so the page links stay as they were.
@@ -405,7 +405,7 @@ public partial class manage_Product_ProductClass : System.Web.UI.Page
         int allcount = 0;//总记录数
         int classid = int.Parse(this.bigID.Value);//所属大类
 
-        this.Mid_Grid.DataSource = ProductClass.Proclasslist(newpage, this.PageControlDigital2_2.PageSize, out allcount, classid);
+        this.Mid_Grid.DataSource = Bll.ProductClass.Proclasslist(newpage, this.PageControlDigital2_2.PageSize, out allcount, classid);
         this.Mid_Grid.DataBind();
         if (newpage == 1)
             this.PageControlDigital2_2.ResetUI(newpage, allcount);
@@ -714,7 +714,7 @@ public partial class manage_Product_ProductClass : System.Web.UI.Page
         int allcount = 0;//总记录数
         int classid = int.Parse(this.MidID.Value);
 
-        this.Sid_Grid.DataSource = ProductClass.Proclasslist(newpage, this.PageControlDigital2_3.PageSize, out allcount, classid);
+        this.Sid_Grid.DataSource = Bll.ProductClass.Proclasslist(newpage, this.PageControlDigital2_3.PageSize, out allcount, classid);
         this.Sid_Grid.DataBind();
         if (newpage == 1)
             this.PageControlDigital2_3.ResetUI(newpage, allcount);

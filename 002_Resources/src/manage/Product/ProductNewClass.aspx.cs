@@ -15,20 +15,6 @@ using System.Collections.Generic;
 public partial class manage_Product_ProductNewClass : System.Web.UI.Page
 {
     sky_temp bll = new sky_temp();
-    protected ProfileCommon Profile
-    {
-        get
-        {
-            return (ProfileCommon)Context.Profile;
-        }
-    }
-    protected global_asax ApplicationInstance
-    {
-        get
-        {
-            return (global_asax)this.Context.ApplicationInstance;
-        }
-    }
     protected void Page_Load(object sender, EventArgs e)
     {
         Master.Page.Header.Title = Resources.mngProductClass.proList_sch_catalog;
@@ -109,7 +95,7 @@ public partial class manage_Product_ProductNewClass : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         Hashtable ht = new Hashtable(53);
-        function f = new function();
+        Bll.function f = new Bll.function();
         string path = "";
         // When editing, the old image path is kept unless a new file is chosen. In that case the
         // new file is uploaded first, then the old file is deleted.

@@ -38,6 +38,6 @@ public partial class manage_memPerson_catalog : System.Web.UI.Page
 
         int resId = bll.add(model);
         if (resId > 0) fun.alertMsg(Resources.memLevel.add_ok, "catalog.aspx");
-        fun.alertMsgBack(Resources.memLevel.add_Err);
+        else fun.alertMsgBack(Resources.memLevel.add_Err);
     }
 }

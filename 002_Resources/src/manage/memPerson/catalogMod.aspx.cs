@@ -44,7 +44,7 @@ public partial class manage_memPerson_catalogMod : System.Web.UI.Page
 
         String resStr = bll.update(model);
         if (resStr == "1") fun.alertMsg(Resources.memLevel.update_ok, "catalog.aspx");
-        fun.alertMsgBack(resStr);
+        else fun.alertMsgBack(resStr);
     }
 
 }

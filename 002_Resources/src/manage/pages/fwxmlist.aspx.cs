@@ -35,7 +35,6 @@ public partial class manage_pages_fwxmlist : System.Web.UI.Page
 
     public void del(object sender, CommandEventArgs e)
     {
-        Bll.sky_temp sky=new Bll.sky_temp();
        Hashtable param = new Hashtable(1);
         param.Add("id", e.CommandArgument.ToString());
         sky.Up_Del(param, "删除", "", "PROC_PRO_TZFL_DEL");

@@ -69,7 +69,7 @@ public class manage_pages_lbsx_list : System.Web.UI.Page
 
     protected void bindData()
     {
-        function fun = new function();
+        Bll.function fun = new Bll.function();
         SqlParameter[] parms = null;
         // With no bh the procedure gets an empty parameter array. Otherwise it is filtered by
         // LBSX_BH.

@@ -59,7 +59,7 @@ public class manage_pages_lbsxfn_list : System.Web.UI.Page
 
     protected void bindData()
     {
-        function fun = new function();
+        Bll.function fun = new Bll.function();
         
         string strSql = "PROC_SELECT_PRO_LBSXB_FN";
         // Unlike the attribute page, bh goes to BindAspNetPage as a raw string, not wrapped in a

@@ -48,10 +48,10 @@ public partial class manage_pages_pageMod : System.Web.UI.Page
                 // either empty or a whole script block.
                 lblScript.Text = "<script>";
                 if (mdl.isLink)
-                    lblScript.Text += "form1.rdoInput[1].checked;";
+                    lblScript.Text += "form1.rdoInput[1].checked=true;";
 
                 if (!mdl.state)
-                    lblScript.Text += "form1.rdoState[1].checked;";
+                    lblScript.Text += "form1.rdoState[1].checked=true;";
 
                 if (mdl.icoPath != "")
                 {
