@@ -40,6 +40,7 @@ http {
   }
 }
 CONF
+rm -rf "/tmp/$(whoami)-temp-aspnet-0"   # Mono's compiled pages: rebuilt on first request
 cd "$SITE"
 nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:9000 > "$RUN/fastcgi.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
@@ -48,6 +49,6 @@ nginx -c "$RUN/nginx.conf"
 nohup python3 "$ROOT/stubs/LinkExchange/linkExchange.py" 8091 > "$RUN/linkexchange.log" 2>&1 &
 echo $! > "$RUN/linkexchange.pid"
 for i in $(seq 1 60); do
-  curl -s -o /dev/null "http://127.0.0.1:$PORT/xml/config.xml" && break; sleep 1
+  curl -sf -o /dev/null "http://127.0.0.1:$PORT/manage/system/login.aspx" && break; sleep 1
 done
 echo "Site: http://127.0.0.1:$PORT/manage/system/login.aspx"

@@ -172,11 +172,11 @@ public partial class manage_Product_ProductAdd : System.Web.UI.Page
         if (SqlServerTask.sky_temp.strSql(sqlstr))
         {
             //生成精品推荐XML
-            Bll.Productlist xml = new Productlist();
+            Bll.Productlist xml = new Bll.Productlist();
             xml.buildFeatureXml();
 
             //生成首页产品推荐XML
-             Bll.ProductClass xml2 = new ProductClass();
+             Bll.ProductClass xml2 = new Bll.ProductClass();
             xml2.buildIndexProXml();
 
             func.alertMsg("产品添加成功!", "ProductList.aspx");

@@ -10,7 +10,7 @@ using Bll;
 
 public partial class manage_Product_ProductComment : System.Web.UI.Page
 {
-    function fun = new function();
+    Bll.function fun = new Bll.function();
     comment bll = new comment();
     string tbName = "web_commentProduct";
 

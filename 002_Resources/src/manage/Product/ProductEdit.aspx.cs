@@ -71,7 +71,7 @@ public class manage_Product_ProductEdit : System.Web.UI.Page
     protected Button bnt_addpro;
     protected Label lbl_state;
 
-    function func = new function();
+    Bll.function func = new Bll.function();
     public int proID;
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -333,11 +333,11 @@ public class manage_Product_ProductEdit : System.Web.UI.Page
             // The feature and index XML are rebuilt only after the update succeeds. Any
             // exception's message is shown in lbl_state.
             SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.Text, "update DB_product set " + strsx.ToString(), "db_product", parms.ToArray());
-            Productlist pk = new Productlist();
+            Bll.Productlist pk = new Bll.Productlist();
             pk.buildFeatureXml();
-            ProductClass pcASS = new ProductClass();
+            Bll.ProductClass pcASS = new Bll.ProductClass();
             pcASS.buildIndexProXml();
-            Response.Write("<script>alert('产品修改成功!');location.href='productlist.aspx'</script>");
+            Response.Write("<script>alert('产品修改成功!');location.href='ProductList.aspx'</script>");
         }
         catch (Exception ex)
         {

@@ -27,7 +27,7 @@ public class manage_Product_ProductList : System.Web.UI.Page
     protected System.Web.UI.WebControlsEx.PageControlDigital2 PageControlDigital2_1;
     protected UpdatePanel UpdatePanel1;
 
-    public function fun = new function();
+    public Bll.function fun = new Bll.function();
     Productlist bll = new Productlist();
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -173,7 +173,7 @@ public class manage_Product_ProductList : System.Web.UI.Page
             ProductClass pcASS = new ProductClass();
             pcASS.buildIndexProXml();
             // After any action the index XML is rebuilt and the list reloaded.
-            fun.alertMsg("操作成功!", "productlist.aspx");
+            fun.alertMsg("操作成功!", "ProductList.aspx");
         }
         catch (Exception ex)
         {

@@ -68,9 +68,9 @@ public partial class manage_Product_ProductView : System.Web.UI.Page
         //文本
         string _txt = dt.Rows[0]["aprotxt"].ToString();
 
-        string pic_path = Server.MapPath("~/uploadfiles/ProBigPic/");
-        string video_path = Server.MapPath("~/uploadfiles/ProVideo/");
-        string txt_path = Server.MapPath("~/uploadfiles/ProTxt/");
+        string pic_path = ResolveUrl("~/uploadfiles/ProBigPic/");
+        string video_path = ResolveUrl("~/uploadfiles/ProVideo/");
+        string txt_path = ResolveUrl("~/uploadfiles/ProTxt/");
 
         FilesOper(_img, pic_path, this.lbl_img, this.linkimg);
         FilesOper(_video, video_path, this.lbl_video, this.linkvideo);
