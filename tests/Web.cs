@@ -4,6 +4,9 @@ using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 
+// The page tests share one site and one database: one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>A browser for page tests: keeps cookies and posts forms back with their hidden fields.</summary>
 public class Web
 {
