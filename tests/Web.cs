@@ -37,6 +37,12 @@ public class Web
     public string Submit(string path, string button, IDictionary<string, string> fields, IDictionary<string, byte[]> files = null)
     {
         Get(path);
+        return PostBack(path, button, fields, files);
+    }
+
+    /// <summary>Posts the form of the page last shown back to path, as Submit does without opening the page first.</summary>
+    public string PostBack(string path, string button, IDictionary<string, string> fields, IDictionary<string, byte[]> files = null)
+    {
         var form = new Dictionary<string, string>();
         foreach (Match m in Regex.Matches(Html, "<input type=\"hidden\" name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
             form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
