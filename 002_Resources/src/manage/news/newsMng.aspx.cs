@@ -32,7 +32,7 @@ public partial class manage_news_newsMng : System.Web.UI.Page
         int pId = 0;
         if (Request.QueryString["pId"] != null)
             pId = int.Parse(Request.QueryString["pId"].ToString());
-        if (ddlMid != null && ddlMid.SelectedValue != "")
+        if (ddlMid != null && ddlMid.SelectedValue != "" && ddlMid.SelectedValue != "0")
             pId = int.Parse(ddlMid.SelectedValue);
         fun.BindAspNetPage(CommandType.StoredProcedure, procName, pId, DataList1, AspNetPager1);
     }

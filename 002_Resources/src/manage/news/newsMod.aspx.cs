@@ -48,14 +48,14 @@ public partial class manage_news_newsMod : System.Web.UI.Page
                     chkIndex.Checked = true;
                 lblScript.Text = "<script>";
                 if (mdl.isLink)
-                    lblScript.Text += "form1.rdoInput[1].checked;";
+                    lblScript.Text += "form1.rdoInput[1].checked=true;";
                 if (mdl.icoPath != "")
                 {
                     lblIco.Text = Resources.mngNews.mod_hasPic;
                     Image1.ImageUrl = fun.pagesIconPath + mdl.icoPath;
                     Image1.Visible = true;
-                    Image1.Attributes.Add("onmouseover", "Image1.style.width=150;");
-                    Image1.Attributes.Add("onmouseout", "Image1.style.width=50;");
+                    Image1.Attributes.Add("onmouseover", "ctl00_ContentPlaceHolder1_Image1.style.width=150;");
+                    Image1.Attributes.Add("onmouseout", "ctl00_ContentPlaceHolder1_Image1.style.width=50;");
                     chkDelPic.Visible = true;
                 }
                 else
