@@ -32,7 +32,7 @@ public partial class manage_memPerson_mng : System.Web.UI.Page
 
     protected void btnDel_Click(object sender, EventArgs e)
     {
-        string id = Convert.ToString(Request.Form["chkOne"]);
+        string id = Request.Form["chkOne"].ToString();
         int resId = bll.delMulti(id);
 
         if (resId == 1) fun.alertMsg(Resources.mngMemPerson.delete_OK, Request.UrlReferrer.ToString());
@@ -40,7 +40,7 @@ public partial class manage_memPerson_mng : System.Web.UI.Page
     }
     protected void btnStateOpen_Click(object sender, EventArgs e)
     {
-        string id = Convert.ToString(Request.Form["chkOne"]);
+        string id = Request.Form["chkOne"].ToString();
         int resId = bll.chgState(id, true);
 
         if (resId == 1) fun.alertMsg(Resources.mngMemPerson.mng_chgState_Ok, Request.UrlReferrer.ToString());
@@ -48,7 +48,7 @@ public partial class manage_memPerson_mng : System.Web.UI.Page
     }
     protected void btnStateStop_Click(object sender, EventArgs e)
     {
-        string id = Convert.ToString(Request.Form["chkOne"]);
+        string id = Request.Form["chkOne"].ToString();
         int resId = bll.chgState(id, false);
 
         if (resId == 1) fun.alertMsg(Resources.mngMemPerson.mng_chgState_Ok, Request.UrlReferrer.ToString());
@@ -57,7 +57,7 @@ public partial class manage_memPerson_mng : System.Web.UI.Page
 
     protected void btnRmdOpen_Click(object sender, EventArgs e)
     {
-        string id = Convert.ToString(Request.Form["chkOne"]);
+        string id = Request.Form["chkOne"].ToString();
         int resId = bll.chgRecommend(id, true);
 
         if (resId == 1) fun.alertMsg(Resources.mngMemPerson.mng_chgState_Ok, Request.UrlReferrer.ToString());
@@ -65,7 +65,7 @@ public partial class manage_memPerson_mng : System.Web.UI.Page
     }
     protected void btnRmdStop_Click(object sender, EventArgs e)
     {
-        string id = Convert.ToString(Request.Form["chkOne"]);
+        string id = Request.Form["chkOne"].ToString();
         int resId = bll.chgRecommend(id, false);
 
         if (resId == 1) fun.alertMsg(Resources.mngMemPerson.mng_chgState_Ok, Request.UrlReferrer.ToString());

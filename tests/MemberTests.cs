@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Xunit;
+
+// Members and member levels (manage/memPerson), the front sign-in (cn/products/login) and member pages (cn/member).
+public class MemberTests
+{
+    const string P = "ctl00$ContentPlaceHolder1$";
+    static string Uniq(string s) => s + Guid.NewGuid().ToString("N").Substring(0, 10);
+
+    // The list buttons go back to Request.UrlReferrer, which a browser sends and Web does not.
+    static Web Admin()
+    {
+        var w = Web.Admin();
+        ((HttpClient)typeof(Web).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w))
+            .DefaultRequestHeaders.Referrer = new Uri(Web.Site + "/manage/memPerson/mng.aspx");
+        return w;
+    }
+
+    static string Add(Web w, string email, string name) => w.Submit("/manage/memPerson/add.aspx", P + "Button1",
+        new Dictionary<string, string> { { P + "txtEmail", email }, { P + "txtPass", "pw" }, { P + "txtTrueName", name }, { P + "rdoSex", "女" } });
+
+    static string Id(Web w, string email) =>
+        Regex.Match(w.Get("/manage/memPerson/mng.aspx"), "mod.aspx\\?id=(\\d+)\">" + Regex.Escape(email) + "<").Groups[1].Value;
+
+    static string Mng(Web w, string button, string ids) =>
+        w.Submit("/manage/memPerson/mng.aspx", P + button, new Dictionary<string, string> { { "chkOne", ids } });
+
+    static Dictionary<string, string> Login(string account, string pwd) =>
+        new Dictionary<string, string> { { "account", account }, { "pwd", pwd } };
+
+    static Dictionary<string, string> Level(string name) =>
+        new Dictionary<string, string> { { P + "txtName", name }, { P + "txtOrder", "1" }, { P + "txtRate", "0.9" } };
+
+    [Fact]
+    public void AdminAddsEditsChecksRecommendsAndDeletesMembers()
+    {
+        var w = Admin();
+        string a = Uniq("a") + "@t.cn", b = Uniq("b") + "@t.cn";
+        Assert.Contains("alert('添加成功');location.href='add.aspx'", Add(w, a, "甲"));
+        Add(w, b, "乙");
+        w.Submit("/manage/memPerson/mod.aspx?id=" + Id(w, a), P + "Button1", new Dictionary<string, string> { { P + "txtTrueName", "丙" } });
+        Assert.Contains("alert('修改成功');location.href='mng.aspx'", w.Html);
+        Assert.Contains("value=\"丙\"", w.Get("/manage/memPerson/mod.aspx?id=" + Id(w, a)));
+        string ids = Id(w, a) + "," + Id(w, b);
+        Assert.Contains("alert('操作成功')", Mng(w, "btnStateOpen", ids));
+        Assert.Contains("alert('操作成功')", Mng(w, "btnRmdOpen", ids));
+        string list = w.Get("/manage/memPerson/mng.aspx");
+        foreach (var e in new[] { a, b }) Assert.Matches(Regex.Escape(e) + "</a>[^<]*已审核 推荐", list);
+        Assert.Contains("alert('删除成功')", Mng(w, "btnDel", ids));
+        Assert.DoesNotContain(a, w.Get("/manage/memPerson/mng.aspx"));
+        Assert.DoesNotContain(b, w.Html);
+    }
+
+    [Fact]
+    public void AddRefusesEmptyOrTakenEmail()
+    {
+        var w = Admin();
+        string a = Uniq("a") + "@t.cn";
+        Assert.Contains("alert('添加失败');history.go(-1)", Add(w, "", "甲"));
+        Add(w, a, "甲");
+        Assert.Contains("alert('添加失败');history.go(-1)", Add(w, a, "乙"));
+    }
+
+    [Fact]
+    public void ListButtonWithNothingCheckedFails()
+    {
+        Assert.Contains("alert('删除失败');history.go(-1)",
+            Admin().Submit("/manage/memPerson/mng.aspx", P + "btnDel", new Dictionary<string, string>()));
+    }
+
+    [Theory]
+    [InlineData("/manage/memPerson/mod.aspx?id=0", "alert('参数错误');history.go(-1)")]
+    [InlineData("/cn/member/personDetail.aspx", "alert('参数错误');history.go(-1)")]
+    [InlineData("/cn/member/psnMod.aspx", "alert('参数错误');location.href='/cn/products/login.aspx'")]
+    public void NoMemberIdSaysBadParam(string path, string alert)
+    {
+        Assert.Contains(alert, Admin().Get(path));   // the admin's cookie holds no memId
+    }
+
+    [Fact]
+    public void AdminAddsAndEditsLevels()
+    {
+        var w = Admin();
+        string a = Uniq("级"), b = Uniq("级");
+        foreach (var n in new[] { a, b })
+        {
+            w.Submit("/manage/memPerson/catalog.aspx", P + "Button1", Level(n));
+            Assert.Contains("alert('添加成功');location.href='catalog.aspx'", w.Html);
+            Assert.DoesNotContain("添加失败", w.Html);
+        }
+        string id = Regex.Match(w.Get("/manage/memPerson/catalog.aspx"), "catalogMod.aspx\\?id=(\\d+)\">" + a).Groups[1].Value;
+        w.Submit("/manage/memPerson/catalogMod.aspx?id=" + id, P + "Button1", Level(a + "改"));
+        Assert.Contains("alert('修改成功');location.href='catalog.aspx'", w.Html);
+        Assert.Contains(">" + a + "改<", w.Get("/manage/memPerson/catalog.aspx"));
+        Assert.Contains(">" + b + "<", w.Html);
+    }
+
+    [Fact]
+    public void EmptyLevelNameIsRefused()
+    {
+        Assert.Contains("alert('添加失败');history.go(-1)", Admin().Submit("/manage/memPerson/catalog.aspx", P + "Button1", Level("")));
+    }
+
+    [Fact]
+    public void MembersSignInFromLoginPageAndSignInBox()
+    {
+        var admin = Admin();
+        string a = Uniq("a") + "@t.cn", b = Uniq("b") + "@t.cn";
+        Add(admin, a, "甲");
+        Add(admin, b, "乙");
+        var w = new Web();
+        w.Submit("/cn/products/login.aspx", "bnt_login", Login(a, "pw"));
+        Assert.Contains("alert('登录成功');location.href='checkOut.aspx'", w.Html);
+        Assert.Contains("memId=" + Id(admin, a) + "&account=" + a, w.Cookie("searchFrontier"));
+        // The sign-in box of the member pages posts account and pwd with an empty __VIEWSTATE.
+        var box = new Web();
+        Assert.Contains("<input type=\"hidden\" name=\"__VIEWSTATE\" value=\"\">", box.Get("/cn/member/registP.aspx"));
+        var fields = Login(b, "pw");
+        fields["__VIEWSTATE"] = fields["__EVENTVALIDATION"] = "";
+        box.Submit("/cn/products/login.aspx", "bnt_login", fields);
+        Assert.Contains("alert('登录成功')", box.Html);
+        Assert.Contains("memId=" + Id(admin, b), box.Cookie("searchFrontier"));
+    }
+
+    [Fact]
+    public void WrongPasswordIsRefused()
+    {
+        var admin = Admin();
+        string a = Uniq("a") + "@t.cn";
+        Add(admin, a, "甲");
+        var w = new Web();
+        w.Submit("/cn/products/login.aspx", "bnt_login", Login(a, "bad"));
+        Assert.Contains("alert('登录失败或尚未登录');history.go(-1)", w.Html);
+        Assert.Null(w.Cookie("searchFrontier"));
+    }
+
+    [Fact]
+    public void MemberPagesShowRegistrationOwnFormAndProfiles()
+    {
+        var admin = Admin();
+        string a = Uniq("a") + "@t.cn", b = Uniq("b") + "@t.cn";
+        Add(admin, a, "甲");
+        Add(admin, b, "乙");
+        var w = new Web();
+        Assert.Contains("<input type=\"text\" name=\"email\">", w.Get("/cn/member/registP.aspx"));
+        Assert.Contains("<form method=\"post\" action=\"/cn/products/login.aspx\">", w.Html);
+        w.Submit("/cn/products/login.aspx", "bnt_login", Login(a, "pw"));
+        Assert.Contains("name=\"trueName\" value=\"甲\"", w.Get("/cn/member/psnMod.aspx"));
+        Assert.Contains("欢迎您 " + a, w.Html);
+        Assert.Contains("<td>甲</td>", w.Get("/cn/member/personDetail.aspx"));
+        Assert.Contains("<td>乙</td>", w.Get("/cn/member/personDetail.aspx?id=" + Id(admin, b)));
+    }
+}
