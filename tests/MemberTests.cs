@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net.Http;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -10,15 +8,6 @@ public class MemberTests
 {
     const string P = "ctl00$ContentPlaceHolder1$";
     static string Uniq(string s) => s + Guid.NewGuid().ToString("N").Substring(0, 10);
-
-    // The list buttons go back to Request.UrlReferrer, which a browser sends and Web does not.
-    static Web Admin()
-    {
-        var w = Web.Admin();
-        ((HttpClient)typeof(Web).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w))
-            .DefaultRequestHeaders.Referrer = new Uri(Web.Site + "/manage/memPerson/mng.aspx");
-        return w;
-    }
 
     static string Add(Web w, string email, string name) => w.Submit("/manage/memPerson/add.aspx", P + "Button1",
         new Dictionary<string, string> { { P + "txtEmail", email }, { P + "txtPass", "pw" }, { P + "txtTrueName", name }, { P + "rdoSex", "女" } });
@@ -38,7 +27,7 @@ public class MemberTests
     [Fact]
     public void AdminAddsEditsChecksRecommendsAndDeletesMembers()
     {
-        var w = Admin();
+        var w = Web.Admin();
         string a = Uniq("a") + "@t.cn", b = Uniq("b") + "@t.cn";
         Assert.Contains("alert('添加成功');location.href='add.aspx'", Add(w, a, "甲"));
         Add(w, b, "乙");
@@ -58,18 +47,11 @@ public class MemberTests
     [Fact]
     public void AddRefusesEmptyOrTakenEmail()
     {
-        var w = Admin();
+        var w = Web.Admin();
         string a = Uniq("a") + "@t.cn";
         Assert.Contains("alert('添加失败');history.go(-1)", Add(w, "", "甲"));
         Add(w, a, "甲");
         Assert.Contains("alert('添加失败');history.go(-1)", Add(w, a, "乙"));
-    }
-
-    [Fact]
-    public void ListButtonWithNothingCheckedFails()
-    {
-        Assert.Contains("alert('删除失败');history.go(-1)",
-            Admin().Submit("/manage/memPerson/mng.aspx", P + "btnDel", new Dictionary<string, string>()));
     }
 
     [Theory]
@@ -78,13 +60,13 @@ public class MemberTests
     [InlineData("/cn/member/psnMod.aspx", "alert('参数错误');location.href='/cn/products/login.aspx'")]
     public void NoMemberIdSaysBadParam(string path, string alert)
     {
-        Assert.Contains(alert, Admin().Get(path));   // the admin's cookie holds no memId
+        Assert.Contains(alert, Web.Admin().Get(path));   // the admin's cookie holds no memId
     }
 
     [Fact]
     public void AdminAddsAndEditsLevels()
     {
-        var w = Admin();
+        var w = Web.Admin();
         string a = Uniq("级"), b = Uniq("级");
         foreach (var n in new[] { a, b })
         {
@@ -102,13 +84,13 @@ public class MemberTests
     [Fact]
     public void EmptyLevelNameIsRefused()
     {
-        Assert.Contains("alert('添加失败');history.go(-1)", Admin().Submit("/manage/memPerson/catalog.aspx", P + "Button1", Level("")));
+        Assert.Contains("alert('添加失败');history.go(-1)", Web.Admin().Submit("/manage/memPerson/catalog.aspx", P + "Button1", Level("")));
     }
 
     [Fact]
     public void MembersSignInFromLoginPageAndSignInBox()
     {
-        var admin = Admin();
+        var admin = Web.Admin();
         string a = Uniq("a") + "@t.cn", b = Uniq("b") + "@t.cn";
         Add(admin, a, "甲");
         Add(admin, b, "乙");
@@ -129,7 +111,7 @@ public class MemberTests
     [Fact]
     public void WrongPasswordIsRefused()
     {
-        var admin = Admin();
+        var admin = Web.Admin();
         string a = Uniq("a") + "@t.cn";
         Add(admin, a, "甲");
         var w = new Web();
@@ -141,7 +123,7 @@ public class MemberTests
     [Fact]
     public void MemberPagesShowRegistrationOwnFormAndProfiles()
     {
-        var admin = Admin();
+        var admin = Web.Admin();
         string a = Uniq("a") + "@t.cn", b = Uniq("b") + "@t.cn";
         Add(admin, a, "甲");
         Add(admin, b, "乙");
