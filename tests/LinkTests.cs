@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -12,13 +11,6 @@ public class LinkTests
     const string P = "ctl00$ContentPlaceHolder1$", Mng = "/manage/link/mng.aspx?pId=";
     readonly Web w = Web.Admin();
     readonly string tag = "lk" + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-    public LinkTests()
-    {
-        // The state buttons answer with a script back to the referring page, as a browser sends it.
-        var http = (HttpClient)typeof(Web).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
-        http.DefaultRequestHeaders.Referrer = new Uri(Web.Site + Mng + "14");
-    }
 
     static Dictionary<string, string> Form(string pId, string type, string name) => new Dictionary<string, string> {
         { P + "ddlPid", pId }, { "rdoInput", type }, { P + "txtText", name }, { P + "txtLink", "http://" + name + ".example/" },

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Net;
 using System.Net.Http;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -28,13 +27,7 @@ public class ProductClassTests
     }
 
     // Posts the page now in w.Html back, keeping its state (the second postback after one that opened a form).
-    internal static string Back(Web w, string path, Dictionary<string, string> f)
-    {
-        foreach (Match m in Regex.Matches(w.Html, "<input type=\"hidden\" name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
-            if (!f.ContainsKey(m.Groups[1].Value)) f[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
-        var http = (HttpClient)typeof(Web).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
-        return w.Html = http.PostAsync(path, new FormUrlEncodedContent(f)).Result.Content.ReadAsStringAsync().Result;
-    }
+    internal static string Back(Web w, string path, Dictionary<string, string> f) => w.PostBack(path, null, f);
 
     // Clicks the row link (lbEdit, lbDel, ...) that follows text on the page, posting kv too.
     internal static string Click(Web w, string path, string text, string link, params string[] kv)

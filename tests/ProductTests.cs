@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Net.Http;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using Xunit;
 using static ProductClassTests;
@@ -15,12 +14,6 @@ public class ProductTests
     const string List = "/manage/Product/ProductList.aspx", Add = "/manage/Product/ProductAdd.aspx", Com = "/manage/Product/ProductComment.aspx";
     static readonly byte[] Gif = Convert.FromBase64String("R0lGODlhAQABAAAAACw=");
     readonly Web w = Web.Admin();
-
-    public ProductTests()
-    {
-        // The comment page answers with a script back to the referring page, as a browser sends it.
-        ((HttpClient)typeof(Web).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w)).DefaultRequestHeaders.Referrer = new Uri(Web.Site + Com);
-    }
 
     // The four file inputs in form order: small picture, big picture, video, document.
     static Dictionary<string, byte[]> Files(byte[] big = null) => new Dictionary<string, byte[]> {
@@ -36,16 +29,7 @@ public class ProductTests
         return f;
     }
 
-    static string PostForm(Web w, string path, Dictionary<string, string> f, Dictionary<string, byte[]> files)
-    {
-        foreach (Match m in Regex.Matches(w.Html, "<input type=\"hidden\" name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
-            if (!f.ContainsKey(m.Groups[1].Value)) f[m.Groups[1].Value] = System.Net.WebUtility.HtmlDecode(m.Groups[2].Value);
-        var body = new MultipartFormDataContent();
-        foreach (var x in f) body.Add(new StringContent(x.Value), x.Key);
-        foreach (var x in files) body.Add(new ByteArrayContent(x.Value), x.Key.Split('|')[0], x.Key.Split('|')[1]);
-        var http = (HttpClient)typeof(Web).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
-        return w.Html = http.PostAsync(path, body).Result.Content.ReadAsStringAsync().Result;
-    }
+    static string PostForm(Web w, string path, Dictionary<string, string> f, Dictionary<string, byte[]> files) => w.PostBack(path, null, f, files);
 
     // Opens ProductAdd, loads the class's attributes, then saves a product.
     static string AddProduct(Web w, string cls, string code, string attr, string name, string feature = "首页推荐", byte[] big = null)
