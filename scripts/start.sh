@@ -14,7 +14,7 @@ stop_site() {
 if [ "$1" = stop ]; then stop_site; "$ROOT/scripts/db.sh" stop; exit 0; fi
 "$ROOT/scripts/db.sh" start
 stop_site; sleep 1
-mkdir -p "$SITE/App_Data" "$SITE/xml" "$SITE/uploadfiles"/{images,ProSmlPic,ProBigPic,ProVideo,ProTxt,catPic}
+mkdir -p "$SITE/App_Data" "$SITE/xml" "$SITE/uploadfiles"/{images,ProSmlPic,ProBigPic,ProVideo,ProTxt,catPic,downloadfile,downloadpic}
 sqlite3 "$SITE/App_Data/aspnetdb.sqlite" < "$ROOT/scripts/profile.sql"
 cat > "$RUN/nginx.conf" <<CONF
 user root;

@@ -1,6 +1,7 @@
 using System.Data;
 using Model;
 using System.Data.SqlClient;
+using System.Web.UI.WebControls;
 namespace Bll
 {
     /// <summary>
@@ -28,6 +29,25 @@ namespace Bll
         public static DataTable Datalist(int NewPageIndex, int PageSize, out int Recordcount)
         {
             return Uip.GetList(NewPageIndex, PageSize, out Recordcount);
+        }
+        /// <summary>
+        /// Fills Drop with the categories under Cid (0: the big ones), text aclsname, value id.
+        /// </summary>
+        public static void BigClass(DropDownList Drop, int Cid)
+        {
+            Drop.DataSource = DownLoadClass.GetBig(Drop, Cid);
+            Drop.DataTextField = "aclsname";
+            Drop.DataValueField = "id";
+            Drop.DataBind();
+        }
+        /// <summary>
+        /// As above, with a first prompt item of value 0, and the item of value Selected chosen.
+        /// </summary>
+        public static void BigClass(DropDownList Drop, string Text, int Cid, string Selected)
+        {
+            BigClass(Drop, Cid);
+            Drop.Items.Insert(0, new ListItem(Text, "0"));
+            Drop.SelectedIndex = Drop.Items.IndexOf(Drop.Items.FindByValue(Selected));
         }
     }
 }

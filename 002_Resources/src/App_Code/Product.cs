@@ -24,17 +24,6 @@ public class Product
 
     public static void Fileup(FileUpload files, string Paths, string Oldfile)
     {
-        if (files.HasFile)
-        {
-            if (System.IO.File.Exists(Paths + Oldfile))
-            {
-                //附件存在
-                System.IO.File.Delete(Paths + Oldfile);
-            }
-            string types = System.IO.Path.GetExtension(files.FileName).ToLower();
-            Paths = Paths + files.FileName;
-            files.SaveAs(Paths);
-
-        }
+        Bll.Product.Fileup(files, Paths, Oldfile);
     }
 }

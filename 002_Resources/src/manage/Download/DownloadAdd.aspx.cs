@@ -5,6 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
+using Bll;
 
 public partial class manage_Download_DownloadAdd : System.Web.UI.Page
 {
@@ -22,9 +23,8 @@ public partial class manage_Download_DownloadAdd : System.Web.UI.Page
         Model.Db_DownLoad model = new Model.Db_DownLoad();
         //获取大类编号
         model.aBigID = int.Parse(Dropbig.Text);
-        // The small list must have been filled by choosing a big category. With no items its Text
-        // is empty and int.Parse throws.
-        model.aSmallID = int.Parse(Dropsmall.Text);
+        // The small list is shown, and filled, only once a big category is chosen.
+        if (Dropsmall.Visible) model.aSmallID = int.Parse(Dropsmall.Text);
         model.aDownName = txt_downname.Text;
         model.aContent = FCKeditor1.Value;
         string fileupadd = Server.MapPath("~/uploadfiles/downloadfile/");

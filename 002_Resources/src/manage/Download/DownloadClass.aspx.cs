@@ -51,7 +51,7 @@ using System.Web.UI.WebControlsEx;
                 BindBig(drop_big);
                 //填充分类大列表
                 if (types == 2)
-                    Bind_Smalllist(1);
+                { Hiddenbig.Value = drop_big.Text; Bind_Smalllist(1); }
                 Bind_Biglist(PageControlDigital2_1.CurrentPageIndex);
             }
             else
@@ -212,13 +212,13 @@ using System.Web.UI.WebControlsEx;
         protected void PageControlDigital2_2_AjaxChangedPage(object sender, System.EventArgs e)
         {
 
-            Bind_Smalllist(PageControlDigital2_2.CurrentPageIndex);
+            Bind_Smalllist(PageControlDigital2_2.NewPageIndex);
         }
         private void Bind_Smalllist(int newpage)
         {
             int iRecordCount = 0;
-            // Hiddenbig must already hold a numeric id, which Enter_Click sets. An empty value
-            // makes int.Parse throw.
+            // Hiddenbig must already hold a numeric id, which Enter_Click or a small category's add
+            // sets. An empty value makes int.Parse throw.
             Grid_Small.DataSource = Bll.DownLoadClass.GetList(newpage, PageControlDigital2_2.PageSize, out iRecordCount,int.Parse(Hiddenbig.Value));
             Grid_Small.DataBind();
             if (newpage == 1)

@@ -84,7 +84,7 @@ public partial class manage_Download_DownloadEdit : System.Web.UI.Page
         model.ID = Fid;        
         if (Bll.Download.Edit(model))
         {            
-            Response.Redirect("downloadlist.aspx");
+            Response.Redirect("DownloadList.aspx");
         }
         else
         {

@@ -27,7 +27,7 @@ public partial class manage_Download_DownloadList : System.Web.UI.Page
     }
     protected void PageControlDigital2_1_AjaxChangedPage(object sender, EventArgs e)
     {
-        BindDownload(PageControlDigital2_1.CurrentPageIndex); 
+        BindDownload(PageControlDigital2_1.NewPageIndex); 
     }
     protected void GridDown_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {

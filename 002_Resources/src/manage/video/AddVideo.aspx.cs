@@ -38,7 +38,7 @@ public partial class manage_video_AddVideo : System.Web.UI.Page
         if (Convert.ToString(dt.Rows[0]["type"])=="1")
             path= Convert.ToString(dt.Rows[0]["video_url"]);
         else
-           path = "/Uploadfiles/ProVideo/" + Convert.ToString(dt.Rows[0]["video_file"]);
+           path = "/uploadfiles/ProVideo/" + Convert.ToString(dt.Rows[0]["video_file"]);
     }
 
     protected void AddVideo_Click(object sender, EventArgs e)
@@ -50,8 +50,8 @@ public partial class manage_video_AddVideo : System.Web.UI.Page
             {
                 if (File2.Value != "")
                 {
-                    string savePath = Server.MapPath("../../Uploadfiles/ProVideo/");     //保存路径
-                    string fileType = "wma,avi";        //文件类型
+                    string savePath = Server.MapPath("../../uploadfiles/ProVideo/");     //保存路径
+                    string fileType = "|.wma|.avi|";        //文件类型
                     string oldFilePath = string.Empty;
                     if (Request.QueryString["modifyID"] != null && Request.QueryString["modifyID"] != "")
                     {
@@ -67,7 +67,7 @@ public partial class manage_video_AddVideo : System.Web.UI.Page
             }
             string link = txtLink.Text.Trim();
             string summary = txtSummary.Text.Trim();
-            string imgName = FileName;
+            string imgName = FileName != "" ? FileName : hidTemp.Value;
             Hashtable map_field_value = new Hashtable();
             map_field_value["video_url"] = link;
             map_field_value["video_detail"] = summary;
