@@ -42,7 +42,7 @@ public partial class products_products : System.Web.UI.Page
         xslParam.AddParam("schInput", "", Resources.front.pro_schInput);
         xslParam.AddParam("schBtn", "", Resources.front.pro_schBtn);
         xslParam.AddParam("highSchTxt", "", Resources.front.pro_highSchTxt);
-        Bll.xslParam prm = new Bll.xslParam();
+        global::xslParam prm = new global::xslParam();
         prm.xslPrm_public(xslParam);
         prm.xslPage(xslParam);
         prm.xslExchangeRate(xslParam);

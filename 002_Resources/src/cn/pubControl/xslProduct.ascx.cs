@@ -37,6 +37,7 @@ public partial class cn_pubControl_xslProduct : System.Web.UI.UserControl
         XsltArgumentList xsltArgList = new XsltArgumentList();
         xsltArgList.AddParam("cartBtn", "", Resources.front.cartGoBtn);
         xsltArgList.AddParam("bigId", "", bigId);
+        xsltArgList.AddParam("typ", "", typ);
         xsltArgList.AddParam("page", "", page);
         xsltArgList.AddParam("pageCount", "", int.Parse(System.Configuration.ConfigurationManager.AppSettings["pageCountProduct"].ToString()));
         xsltArgList.AddParam("nav_home", "", Resources.front.nav_home);

@@ -20,6 +20,8 @@ public partial class cn_pubControl_xslProductDtail : System.Web.UI.UserControl
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Parent.Page.Request.QueryString["id"] != null) id = int.Parse(Parent.Page.Request.QueryString["id"].ToString());
+        mdl.ID = id;
+        mdl.aPBig = int.Parse(bll.getCatalogId(id)[0].ToString());
         XmlReader xmlreader = bll.getXmlDetail(id);
 
         XsltArgumentList xsltArgList = new XsltArgumentList();

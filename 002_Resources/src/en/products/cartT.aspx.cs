@@ -29,7 +29,7 @@ public partial class en_products_cartT : System.Web.UI.Page
         xslParam.AddParam("schInput", "", Resources.front.pro_schInput);
         xslParam.AddParam("schBtn", "", Resources.front.pro_schBtn);
         xslParam.AddParam("nav_home", "", Resources.front.nav_home);
-        Bll.xslParam prm = new Bll.xslParam();
+        global::xslParam prm = new global::xslParam();
         prm.xslPrm_public(xslParam);
 
         func.outPutHtml(xml, Server.MapPath(func.xslPath + xslName + ".xsl"), xslParam);

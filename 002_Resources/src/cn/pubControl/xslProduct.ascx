@@ -1,0 +1,1 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeFile="xslProduct.ascx.cs" Inherits="cn_pubControl_xslProduct" %>

@@ -1,0 +1,1 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeFile="xslProductDtail.ascx.cs" Inherits="cn_pubControl_xslProductDtail" %>
