@@ -12,6 +12,13 @@ namespace Bll
     {
         private static SqlServerTask.Order Uip = new SqlServerTask.Order();
         /// <summary>
+        /// 新订单号(下单时间到毫秒),订单和它的明细共用
+        /// </summary>
+        public static string OrderID()
+        {
+            return System.DateTime.Now.ToString("yyyyMMddHHmmssfff");
+        }
+        /// <summary>
         /// 订单浏览
         /// </summary>
         /// <returns>内存表</returns>

@@ -12,6 +12,7 @@ namespace SqlServerTask
         public bool Add(Model.Db_Orders obj)
         {
             SqlParameter[] pars ={
+                                     new SqlParameter("@aOrderID",obj.aOrderID),
                                      new SqlParameter("@aConsignee",obj.aConsignee),
                                      new SqlParameter("@aemail",obj.aEmail),
                                      new SqlParameter("@aaddress",obj.aAddress),

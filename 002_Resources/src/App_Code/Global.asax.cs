@@ -57,6 +57,7 @@ namespace App {
             foreach (CartItem item in anonymousProfile.ShoppingCart._CartItem.Values)//先把属性复制到隐藏对象中
             {
                 Profile.ShoppingCart.AddItem(item.aProductID, item.aPname, item.aPrice, item.Guid);
+                Profile.ShoppingCart.EditItem(item.aProductID, item.aQuantity);//数量也带过去
             }
 
             //删除匿名的个性化信息
@@ -64,6 +65,22 @@ namespace App {
     
             //删除cookie
             AnonymousIdentificationModule.ClearAnonymousIdentifier();
+        }
+
+        // Mono 的 ProfileModule 只为带过期时间的匿名 cookie 迁移,浏览器从不发送过期时间:登录后带匿名 cookie 的请求在这里迁移,再删掉这个 cookie
+        private void Application_PostAuthenticateRequest(Object sender, EventArgs e)
+        {
+            if (Request.IsAuthenticated && Request.Cookies[".ASPXANONYMOUS"] != null && Request.AnonymousID != null)
+            {
+                Profile_MigrateAnonymous(this, new ProfileMigrateEventArgs(Context, Request.AnonymousID));
+                Response.Cookies.Add(new HttpCookie(".ASPXANONYMOUS", "") { Expires = new DateTime(1970, 1, 1) });
+            }
+        }
+
+        // Mono 只保存设置过的属性:把购物车重新设置一次,它的改动才会像 ASP.NET 那样自动保存
+        private void Profile_ProfileAutoSaving(Object sender, ProfileAutoSaveEventArgs e)
+        {
+            Profile.ShoppingCart = Profile.ShoppingCart;
         }
           
         #endregion

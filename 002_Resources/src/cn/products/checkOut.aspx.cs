@@ -43,7 +43,7 @@ public partial class cn_products_checkOut : System.Web.UI.Page
             {
                 Query.email = user["account"].ToString();
 
-                DataTable dt = Order.ViewUser(Query);//接收返回的参数
+                DataTable dt = Bll.Order.ViewUser(Query);//接收返回的参数
                 txt_name.Text = dt.Rows[0]["truename"].ToString();
                 txt_addr.Text = dt.Rows[0]["address"].ToString();
                 txt_post.Text = dt.Rows[0]["zipcode"].ToString();
@@ -72,7 +72,7 @@ public partial class cn_products_checkOut : System.Web.UI.Page
         Query.aMobile = txt_mobile.Text;
         Query.aPay =Int32.Parse(Radiopay.Text);
         Query.aTotalPrice =decimal.Parse(Profile.ShoppingCart.TotalPrice.ToString());
-        Query.aOrderID = Order.OrderID();
+        Query.aOrderID = Bll.Order.OrderID();
 
         //插入order表
         if (Bll.Order.Add(Query))

@@ -71,6 +71,7 @@ public partial class manage_Order_OrderList : System.Web.UI.Page
     }
     protected void drop_state_SelectedIndexChanged(object sender, EventArgs e)
     {
+        if (drop_state.SelectedIndex == 0) return;//第一项“全部状态”不是状态
         Model.Db_Orders aa = new Model.Db_Orders();
         aa.aOrderState = int.Parse(drop_state.SelectedValue);
         for (int i = 0; i < Grid_order.Rows.Count; i++)

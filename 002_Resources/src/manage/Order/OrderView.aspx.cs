@@ -44,6 +44,7 @@ public partial class manage_Order_OrderView : System.Web.UI.Page
     }
     protected void bnt_state_Click(object sender, EventArgs e)
     {
+        if (drop_state.SelectedIndex == 0) return;//第一项“全部状态”不是状态
         Model.Db_Orders aa = new Model.Db_Orders();
         aa.aOrderID = hid_state.Value;
         aa.aOrderState =int.Parse(drop_state.SelectedValue);
@@ -75,7 +76,7 @@ public partial class manage_Order_OrderView : System.Web.UI.Page
         {
             Hashtable listEdit = new Hashtable();
             listEdit["atotalprice"] = TextBox1.Text.Trim();
-            Bll.jons_bll.updateTable(listEdit, "db_orders", "aorderid", Request.QueryString["Orderid"]);
+            if (Bll.jons_bll.updateTable(listEdit, "db_orders", "aorderid", Request.QueryString["Orderid"]))
             ScriptManager.RegisterStartupScript(this, this.GetType(), "key", "alert('总价格设置成功。');", true);
         }
         catch (Exception)

@@ -18,12 +18,12 @@ public partial class manage_Product_Cart : System.Web.UI.Page
         if (!IsPostBack)
         {
             string PId = Request.QueryString["Pid"];
-            if (!string.IsNullOrEmpty(PId))
+            if (!string.IsNullOrEmpty(PId) && PId != "0")
             {
                 ProductID = int.Parse(PId);
                 AddCart();
                 //得到信息后刷新自己,页面更简洁.
-                Response.Redirect("cart.aspx", true);
+                Response.Redirect("Cart.aspx", true);
             }
         }
     }

@@ -12,39 +12,25 @@ using Bll;
 
 public partial class manage_Product_Checkout : System.Web.UI.Page
 {
-    protected ProfileCommon Profile
-    {
-        get
-        {
-            return (ProfileCommon)Context.Profile;
-        }
-    }
-    protected global_asax ApplicationInstance
-    {
-        get
-        {
-            return (global_asax)this.Context.ApplicationInstance;
-        }
-    }
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!IsPostBack)
             {
             // The wizard is bound only when the cart has items. An empty cart sends the buyer back
-            // to the page they came from.
+            // to the page they came from (the cart when there is none).
             if (Profile.ShoppingCart.CartItem.Count != 0)
             {
                 BindPaystyle();
             }
             else
             {
-                Response.Redirect(Request.UrlReferrer.ToString());
+                Response.Redirect(Request.UrlReferrer == null ? "Cart.aspx" : Request.UrlReferrer.ToString());
             }
            
         }
          // This runs on every request, postbacks included, so the return button always sends the
          // parent frame to the new-product list.
-         bnt_return.OnClientClick = "parent.location.href='/Products/ProductList.aspx?typ=new'";
+         bnt_return.OnClientClick = "parent.location.href='/products/ProductList.aspx?typ=new'";
 
     }
     private void BindUser()

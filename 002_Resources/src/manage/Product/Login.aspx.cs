@@ -21,11 +21,11 @@ public partial class manage_Product_Login : System.Web.UI.Page
         mem.email = this.txt_user.Text;
         mem.userPass = FormsAuthentication.HashPasswordForStoringInConfigFile(this.txt_pass.Text,"MD5");
 
-        if (login.logins(mem))
+        if (Bll.login.logins(mem))
         {
             //登录成功时跳转到购物车页面
             FormsAuthentication.SetAuthCookie(txt_user.Text, false);
-            Response.Redirect("checkout.aspx");
+            Response.Redirect("Checkout.aspx");
         }
         else
             this.lbl_state.Text = Resources.front.memP_loginErr;

@@ -8,21 +8,6 @@ using System.Web.UI.HtmlControls;
 
 public partial class manage_Product_test : System.Web.UI.Page
 {
-    protected ProfileCommon Profile
-    {
-        get
-        {
-            return (ProfileCommon)Context.Profile;
-        }
-    }
-    protected global_asax ApplicationInstance
-    {
-        get
-        {
-            return (global_asax)this.Context.ApplicationInstance;
-        }
-    }
-
     protected void Page_Load(object sender, EventArgs e)
     {
         // ProfileCommon is built from the profile section of the configuration, so these values
