@@ -16,4 +16,10 @@ public class PinyinTests
     {
         Assert.Equal("ZGSJ-x1", StrToPinyin.GetChineseSpell("中国手机-x1"));
     }
+
+    [Fact]
+    public void DemoPageShowsInitialsOfItsText()
+    {
+        Assert.StartsWith("zhrmghg", new Web().Get("/test.aspx"));
+    }
 }

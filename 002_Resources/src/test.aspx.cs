@@ -42,7 +42,7 @@ public partial class test : System.Web.UI.Page
     {
         byte[] array = new byte[2];
 
-        array = System.Text.Encoding.Default.GetBytes(c);
+        array = System.Text.Encoding.GetEncoding("gb2312").GetBytes(c);
         if (array.Length < 2) return "";
 
         int i = array[0] * 256 + array[1];
