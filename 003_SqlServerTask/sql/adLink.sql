@@ -17,10 +17,6 @@ CREATE OR REPLACE TABLE web_adLink (
 );
 
 DELIMITER //
--- Text escaped for an XML element.
-CREATE OR REPLACE FUNCTION adLinkXml(s TEXT) RETURNS TEXT DETERMINISTIC
-  RETURN REPLACE(REPLACE(REPLACE(COALESCE(s, ''), '&', '&amp;'), '<', '&lt;'), '>', '&gt;')//
-
 -- @bkId: the new id, or 0 when pId is no catalog (none chosen).
 CREATE OR REPLACE PROCEDURE spadLinkAdd(IN type VARCHAR(10), IN text VARCHAR(200), IN link VARCHAR(500), IN filePth VARCHAR(200),
   IN width SMALLINT, IN height SMALLINT, IN pId INT, IN sort INT, IN remark VARCHAR(500), OUT bkId INT)
@@ -70,8 +66,8 @@ END//
 -- The shown links of a catalog, one web_adLink element each.
 CREATE OR REPLACE PROCEDURE spadLinkXmlList(IN pId INT)
 BEGIN
-  SELECT CONCAT('<web_adLink><id>', a.id, '</id><type>', a.type, '</type><text>', adLinkXml(a.text), '</text><link>', adLinkXml(a.link),
-    '</link><filePth>', adLinkXml(a.filePth), '</filePth><width>', a.width, '</width><height>', a.height, '</height></web_adLink>') AS XML_F52E2B61
+  SELECT CONCAT('<web_adLink><id>', a.id, '</id><type>', a.type, '</type><text>', xmlText(a.text), '</text><link>', xmlText(a.link),
+    '</link><filePth>', xmlText(a.filePth), '</filePth><width>', a.width, '</width><height>', a.height, '</height></web_adLink>') AS XML_F52E2B61
   FROM web_adLink a WHERE a.pId = pId AND a.state = 1 ORDER BY a.sort, a.id DESC;
 END//
 DELIMITER ;

@@ -20,10 +20,6 @@ INSERT IGNORE INTO web_content (id, title, content, summary, pId) VALUES
   (7, '关于我们', '<p>欢迎光临本站。</p>', '关于我们', 1), (46, '首页广告', '首页广告内容', '', 1000);
 
 DELIMITER //
--- Text escaped for an XML element.
-CREATE OR REPLACE FUNCTION contentXml(s TEXT) RETURNS TEXT DETERMINISTIC
-  RETURN REPLACE(REPLACE(REPLACE(COALESCE(s, ''), '&', '&amp;'), '<', '&lt;'), '>', '&gt;')//
-
 -- @bkId: 1 added, 0 refused (no title or no catalog chosen).
 CREATE OR REPLACE PROCEDURE spContentpagesAdd(IN title VARCHAR(200), IN content MEDIUMTEXT, IN summary TEXT, IN isLink TINYINT(1),
   IN linkUrl VARCHAR(200), IN pId INT, IN icoPath VARCHAR(200), IN state TINYINT(1), IN addTime DATETIME, IN seoTitle VARCHAR(200),
@@ -74,10 +70,10 @@ END//
 -- One open page as a web_content element (none when it is stopped or missing).
 CREATE OR REPLACE PROCEDURE spContentpagesXmlGet(IN id INT)
 BEGIN
-  SELECT CONCAT('<web_content><id>', c.id, '</id><title>', contentXml(c.title), '</title><content>', contentXml(c.content),
-    '</content><summary>', contentXml(c.summary), '</summary><pId>', c.pId, '</pId><icoPath>', contentXml(c.icoPath),
-    '</icoPath><isLink>', c.isLink, '</isLink><linkUrl>', contentXml(c.linkUrl), '</linkUrl><seoTitle>', contentXml(c.seoTitle),
-    '</seoTitle><seoKeywords>', contentXml(c.seoKeywords), '</seoKeywords><seoDescription>', contentXml(c.seoDescription),
+  SELECT CONCAT('<web_content><id>', c.id, '</id><title>', xmlText(c.title), '</title><content>', xmlText(c.content),
+    '</content><summary>', xmlText(c.summary), '</summary><pId>', c.pId, '</pId><icoPath>', xmlText(c.icoPath),
+    '</icoPath><isLink>', c.isLink, '</isLink><linkUrl>', xmlText(c.linkUrl), '</linkUrl><seoTitle>', xmlText(c.seoTitle),
+    '</seoTitle><seoKeywords>', xmlText(c.seoKeywords), '</seoKeywords><seoDescription>', xmlText(c.seoDescription),
     '</seoDescription><addTime>', c.addTime, '</addTime></web_content>') AS XML_F52E2B61
   FROM web_content c WHERE c.id = id AND c.state = 1;
 END//

@@ -17,10 +17,6 @@ CREATE OR REPLACE TABLE web_feedback (
 );
 
 DELIMITER //
--- Text escaped for an XML element.
-CREATE OR REPLACE FUNCTION feedbackXml(s TEXT) RETURNS TEXT DETERMINISTIC
-  RETURN REPLACE(REPLACE(REPLACE(COALESCE(s, ''), '&', '&amp;'), '<', '&lt;'), '>', '&gt;')//
-
 -- A new message waits unpublished; @bkId: its id.
 CREATE OR REPLACE PROCEDURE spFeedbackAdd(IN title VARCHAR(200), IN content TEXT, IN tel VARCHAR(50), IN email VARCHAR(100),
   IN ip VARCHAR(50), IN pId INT, IN userName VARCHAR(50), OUT bkId INT)
@@ -55,9 +51,9 @@ END//
 -- The published messages with their replies, newest first, one web_feedback element each.
 CREATE OR REPLACE PROCEDURE spFeedbackXmlList(IN pId INT)
 BEGIN
-  SELECT CONCAT('<web_feedback><id>', id, '</id><title>', feedbackXml(title), '</title><content>', feedbackXml(content),
-    '</content><userName>', feedbackXml(userName), '</userName><addTime>', addTime, '</addTime><isReply>', isReply,
-    '</isReply><Reply>', feedbackXml(Reply), '</Reply><repTime>', COALESCE(repTime, ''), '</repTime></web_feedback>') AS XML_F52E2B61
+  SELECT CONCAT('<web_feedback><id>', id, '</id><title>', xmlText(title), '</title><content>', xmlText(content),
+    '</content><userName>', xmlText(userName), '</userName><addTime>', addTime, '</addTime><isReply>', isReply,
+    '</isReply><Reply>', xmlText(Reply), '</Reply><repTime>', COALESCE(repTime, ''), '</repTime></web_feedback>') AS XML_F52E2B61
   FROM web_feedback WHERE state = 1 ORDER BY id DESC;
 END//
 DELIMITER ;

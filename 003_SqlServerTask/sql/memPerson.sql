@@ -22,10 +22,6 @@ CREATE OR REPLACE TABLE web_memPerson (
 );
 
 DELIMITER //
--- <tag>text</tag> with the text XML-escaped, for spMemPersonDetailXml.
-CREATE OR REPLACE FUNCTION memPersonXml(tag VARCHAR(20), v TEXT) RETURNS TEXT DETERMINISTIC
-  RETURN CONCAT('<', tag, '>', REPLACE(REPLACE(REPLACE(COALESCE(v, ''), '&', '&amp;'), '<', '&lt;'), '>', '&gt;'), '</', tag, '>')//
-
 -- @bkId: the new id, 0 when the e-mail is empty or taken.
 CREATE OR REPLACE PROCEDURE spMemPersonAdd(IN email VARCHAR(100), IN userPass VARCHAR(50), IN nickName VARCHAR(100),
   IN sex VARCHAR(10), IN birthYear SMALLINT, IN birthMonth SMALLINT, IN birthDay SMALLINT, IN trueName VARCHAR(100),
@@ -55,12 +51,12 @@ END//
 -- One web_memPerson element (no password) for memDetailP.xsl and memPsnMod.xsl.
 CREATE OR REPLACE PROCEDURE spMemPersonDetailXml(IN id BIGINT)
 BEGIN
-  SELECT CONCAT('<web_memPerson>', memPersonXml('id', m.id), memPersonXml('email', m.email),
-    memPersonXml('nickName', m.nickName), memPersonXml('sex', m.sex), memPersonXml('birthYear', m.birthYear),
-    memPersonXml('birthMonth', m.birthMonth), memPersonXml('birthDay', m.birthDay), memPersonXml('trueName', m.trueName),
-    memPersonXml('company', m.company), memPersonXml('zipCode', m.zipCode), memPersonXml('address', m.address),
-    memPersonXml('city', m.city), memPersonXml('province', m.province), memPersonXml('country', m.country),
-    memPersonXml('tel', m.tel), memPersonXml('fax', m.fax), '</web_memPerson>') AS XML_F52E2B61
+  SELECT CONCAT('<web_memPerson>', xmlElement('id', m.id), xmlElement('email', m.email),
+    xmlElement('nickName', m.nickName), xmlElement('sex', m.sex), xmlElement('birthYear', m.birthYear),
+    xmlElement('birthMonth', m.birthMonth), xmlElement('birthDay', m.birthDay), xmlElement('trueName', m.trueName),
+    xmlElement('company', m.company), xmlElement('zipCode', m.zipCode), xmlElement('address', m.address),
+    xmlElement('city', m.city), xmlElement('province', m.province), xmlElement('country', m.country),
+    xmlElement('tel', m.tel), xmlElement('fax', m.fax), '</web_memPerson>') AS XML_F52E2B61
   FROM web_memPerson m WHERE m.id = id;
 END//
 

@@ -25,10 +25,6 @@ CREATE OR REPLACE TABLE web_news (
 );
 
 DELIMITER //
--- Text escaped for an XML element.
-CREATE OR REPLACE FUNCTION newsXml(s TEXT) RETURNS TEXT DETERMINISTIC
-  RETURN REPLACE(REPLACE(REPLACE(COALESCE(s, ''), '&', '&amp;'), '<', '&lt;'), '>', '&gt;')//
-
 -- @bkId: 1 added, 0 refused (no title or no catalog chosen).
 CREATE OR REPLACE PROCEDURE spNewsAdd(IN title VARCHAR(200), IN content MEDIUMTEXT, IN summary TEXT, IN isLink TINYINT(1),
   IN linkUrl VARCHAR(200), IN key1 VARCHAR(50), IN key2 VARCHAR(50), IN key3 VARCHAR(50), IN author VARCHAR(50),
@@ -98,9 +94,9 @@ END//
 -- Published news of catalog bigId and its sub-catalogs (0 = all), or of sub-catalog midId when it is set.
 CREATE OR REPLACE PROCEDURE spNewsXmlList(IN bigId INT, IN midId INT)
 BEGIN
-  SELECT CONCAT('<web_news><id>', n.id, '</id><title>', newsXml(n.title), '</title><summary>', newsXml(n.summary),
-    '</summary><icoPath>', newsXml(n.icoPath), '</icoPath><pId>', n.pId, '</pId><isLink>', n.isLink, '</isLink><linkUrl>',
-    newsXml(n.linkUrl), '</linkUrl><addTime>', n.addTime, '</addTime></web_news>') AS XML_F52E2B61
+  SELECT CONCAT('<web_news><id>', n.id, '</id><title>', xmlText(n.title), '</title><summary>', xmlText(n.summary),
+    '</summary><icoPath>', xmlText(n.icoPath), '</icoPath><pId>', n.pId, '</pId><isLink>', n.isLink, '</isLink><linkUrl>',
+    xmlText(n.linkUrl), '</linkUrl><addTime>', n.addTime, '</addTime></web_news>') AS XML_F52E2B61
   FROM web_news n
   WHERE n.state = 1 AND (midId > 0 AND n.pId = midId OR midId = 0 AND
     (bigId = 0 OR n.pId = bigId OR n.pId IN (SELECT c.id FROM web_catalog c WHERE c.pId = bigId)))
@@ -111,11 +107,11 @@ END//
 CREATE OR REPLACE PROCEDURE spNewsXmlDetail(IN id BIGINT)
 BEGIN
   UPDATE web_news n SET n.countNum = n.countNum + 1 WHERE n.id = id AND n.state = 1;
-  SELECT CONCAT('<web_news><id>', n.id, '</id><title>', newsXml(n.title), '</title><content>', newsXml(n.content),
-    '</content><summary>', newsXml(n.summary), '</summary><icoPath>', newsXml(n.icoPath), '</icoPath><pId>', n.pId,
-    '</pId><author>', newsXml(n.author), '</author><source>', newsXml(n.source), '</source><countNum>', n.countNum,
-    '</countNum><seoTitle>', newsXml(n.seoTitle), '</seoTitle><seoKeywords>', newsXml(n.seoKeywords),
-    '</seoKeywords><seoDescription>', newsXml(n.seoDescription), '</seoDescription><addTime>', n.addTime,
+  SELECT CONCAT('<web_news><id>', n.id, '</id><title>', xmlText(n.title), '</title><content>', xmlText(n.content),
+    '</content><summary>', xmlText(n.summary), '</summary><icoPath>', xmlText(n.icoPath), '</icoPath><pId>', n.pId,
+    '</pId><author>', xmlText(n.author), '</author><source>', xmlText(n.source), '</source><countNum>', n.countNum,
+    '</countNum><seoTitle>', xmlText(n.seoTitle), '</seoTitle><seoKeywords>', xmlText(n.seoKeywords),
+    '</seoKeywords><seoDescription>', xmlText(n.seoDescription), '</seoDescription><addTime>', n.addTime,
     '</addTime></web_news>') AS XML_F52E2B61
   FROM web_news n WHERE n.id = id AND n.state = 1;
 END//

@@ -18,10 +18,6 @@ CREATE OR REPLACE TABLE db_lineitem (
 );
 
 DELIMITER //
--- <tag>text</tag> with the text XML-escaped.
-CREATE OR REPLACE FUNCTION orderXml(tag VARCHAR(20), v TEXT) RETURNS TEXT DETERMINISTIC
-  RETURN CONCAT('<', tag, '>', REPLACE(REPLACE(REPLACE(COALESCE(v, ''), '&', '&amp;'), '<', '&lt;'), '>', '&gt;'), '</', tag, '>')//
-
 CREATE OR REPLACE PROCEDURE p_order(IN aOrderID VARCHAR(50), IN aConsignee VARCHAR(100), IN aemail VARCHAR(100),
   IN aaddress VARCHAR(200), IN asheng VARCHAR(100), IN acity VARCHAR(100), IN apostcode VARCHAR(20), IN atelphone VARCHAR(50),
   IN amobile VARCHAR(50), IN apay INT, IN atotalprice DECIMAL(18,2), IN ProName TEXT, IN ProNumber INT, IN Remark TEXT)
@@ -62,14 +58,14 @@ END//
 -- The order (one db_orders element) and its line items (db_lineitem elements with the product name) for orderDetail.xsl.
 CREATE OR REPLACE PROCEDURE spOrderXmlDetail(IN orderId VARCHAR(50))
 BEGIN
-  SELECT CONCAT('<db_orders>', orderXml('aOrderID', o.aOrderID), orderXml('aEmail', o.aEmail), orderXml('aConsignee', o.aConsignee),
-    orderXml('asheng', o.asheng), orderXml('acity', o.acity), orderXml('aAddress', o.aAddress), orderXml('aPostCode', o.aPostCode),
-    orderXml('aTelPhone', o.aTelPhone), orderXml('aMobile', o.aMobile), orderXml('aPay', o.aPay), orderXml('aOrderDate', o.aOrderDate),
-    orderXml('aTotalPrice', o.aTotalPrice), orderXml('aOrderState', o.aOrderState), '</db_orders>') AS XML_F52E2B61
+  SELECT CONCAT('<db_orders>', xmlElement('aOrderID', o.aOrderID), xmlElement('aEmail', o.aEmail), xmlElement('aConsignee', o.aConsignee),
+    xmlElement('asheng', o.asheng), xmlElement('acity', o.acity), xmlElement('aAddress', o.aAddress), xmlElement('aPostCode', o.aPostCode),
+    xmlElement('aTelPhone', o.aTelPhone), xmlElement('aMobile', o.aMobile), xmlElement('aPay', o.aPay), xmlElement('aOrderDate', o.aOrderDate),
+    xmlElement('aTotalPrice', o.aTotalPrice), xmlElement('aOrderState', o.aOrderState), '</db_orders>') AS XML_F52E2B61
   FROM db_orders o WHERE o.aOrderID = orderId
   UNION ALL
-  SELECT CONCAT('<db_lineitem>', orderXml('aProductID', i.aProductID), orderXml('aPName', p.aPName), orderXml('aPrice', i.aPrice),
-    orderXml('aQuantity', i.aQuantity), '</db_lineitem>')
+  SELECT CONCAT('<db_lineitem>', xmlElement('aProductID', i.aProductID), xmlElement('aPName', p.aPName), xmlElement('aPrice', i.aPrice),
+    xmlElement('aQuantity', i.aQuantity), '</db_lineitem>')
   FROM db_lineitem i LEFT JOIN db_product p ON p.ID = i.aProductID WHERE i.aOrderID = orderId;
 END//
 DELIMITER ;

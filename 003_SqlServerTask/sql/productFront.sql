@@ -1,19 +1,15 @@
 -- Front catalogue (003_SqlServerTask/src/Productlist.cs getXmlList/getXmlFeature/getXmlSch/getXmlDetail/getCatalogId;
 -- pages products/*.aspx, cn/pubControl/xslProduct*.ascx). Locked products (aProisLock 1) are not shown.
 DELIMITER //
--- Text escaped for an XML element.
-CREATE OR REPLACE FUNCTION productXml(s TEXT) RETURNS TEXT DETERMINISTIC
-  RETURN REPLACE(REPLACE(REPLACE(COALESCE(s, ''), '&', '&amp;'), '<', '&lt;'), '>', '&gt;')//
-
 -- One <db_product> element: product id with its class name (a function, so this file does not need product.sql loaded first).
 CREATE OR REPLACE FUNCTION productRow(id INT) RETURNS TEXT READS SQL DATA
-  RETURN (SELECT CONCAT('<db_product><ID>', p.ID, '</ID><aPNo>', productXml(p.aPNo), '</aPNo><aPName>', productXml(p.aPName),
+  RETURN (SELECT CONCAT('<db_product><ID>', p.ID, '</ID><aPNo>', xmlText(p.aPNo), '</aPNo><aPName>', xmlText(p.aPName),
       '</aPName><aPrice>', COALESCE(p.aPrice, ''), '</aPrice><aWPrice>', COALESCE(p.aWPrice, ''), '</aWPrice><aPBig>',
-      productXml(p.aPBig), '</aPBig><class_name>', productXml(c.class_name), '</class_name><aPImageS>', productXml(p.aPImageS),
-      '</aPImageS><aPImage>', productXml(p.aPImage), '</aPImage><aProinstr>', productXml(p.aProinstr), '</aProinstr><aPContent>',
-      productXml(p.aPContent), '</aPContent><aProVideo>', productXml(p.aProVideo), '</aProVideo><aProTxt>', productXml(p.aProTxt),
-      '</aProTxt><aPClickCount>', p.aPClickCount, '</aPClickCount><aTitle>', productXml(p.aTitle), '</aTitle><aKeywords>',
-      productXml(p.aKeywords), '</aKeywords><adescription>', productXml(p.adescription), '</adescription><aPDate>', p.aPDate,
+      xmlText(p.aPBig), '</aPBig><class_name>', xmlText(c.class_name), '</class_name><aPImageS>', xmlText(p.aPImageS),
+      '</aPImageS><aPImage>', xmlText(p.aPImage), '</aPImage><aProinstr>', xmlText(p.aProinstr), '</aProinstr><aPContent>',
+      xmlText(p.aPContent), '</aPContent><aProVideo>', xmlText(p.aProVideo), '</aProVideo><aProTxt>', xmlText(p.aProTxt),
+      '</aProTxt><aPClickCount>', p.aPClickCount, '</aPClickCount><aTitle>', xmlText(p.aTitle), '</aTitle><aKeywords>',
+      xmlText(p.aKeywords), '</aKeywords><adescription>', xmlText(p.adescription), '</adescription><aPDate>', p.aPDate,
       '</aPDate></db_product>')
     FROM db_product p LEFT JOIN pro_class c ON c.class_bh = p.aPBig WHERE p.ID = id)//
 
