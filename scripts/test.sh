@@ -4,7 +4,6 @@ set -e
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 cd "$ROOT"
 dotnet build Program.slnx -nologo -v q
-scripts/db.sh start
 scripts/db.sh reset
 scripts/start.sh
 dotnet test tests/Tests.csproj --no-build -nologo "$@"
