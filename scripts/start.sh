@@ -33,6 +33,7 @@ http {
     listen 127.0.0.1:$PORT;
     root $SITE;
     index index.aspx;
+    location = / { return 302 /en/index/index.aspx; }   # the home page
     location ~ (\.(aspx|ascx|ashx|axd|asmx|asax|master|config|cs|resx|sqlite)$|^/(bin|App_Code|App_Data|App_GlobalResources)/) {
       fastcgi_pass 127.0.0.1:9000;
       include /etc/nginx/fastcgi_params;

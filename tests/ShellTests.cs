@@ -36,7 +36,23 @@ public class ShellTests
         w.Get("/manage/set/logout.aspx");
         Assert.Contains("location.href='../system/login.aspx'", w.Html);
         Assert.Null(w.Cookie("searchFrontier"));
-        w.Get("/manage/system/adminMng.aspx");
-        Assert.Contains("alert('请先登录');location.href='../system/login.aspx'", w.Html);
+        w.Get("/manage/config.aspx");
+        Assert.Contains("alert('请先登录');location.href='/manage/system/login.aspx'", w.Html);
+        Assert.Equal(System.Net.HttpStatusCode.OK, Status(w, "/manage/system/login.aspx"));
+    }
+
+    static System.Net.HttpStatusCode Status(Web w, string path) { w.Get(path); return w.Status; }
+
+    [Fact]
+    public void CatalogMenuLinksOpenFromPageDirectlyUnderManage()
+    {
+        var w = Web.Admin();
+        ContentTests.Cat(w, "/manage/pages/pageCatalog.aspx", "btnAdd", "1", ContentTests.Name());
+        ContentTests.Cat(w, "/manage/news/newsCatalog.aspx", "btnAdd", "2", ContentTests.Name());
+        string menu = w.Get("/manage/ADAdd.aspx");
+        foreach (var page in new[] { "/manage/pages/pageMng.aspx", "/manage/news/newsMng.aspx", "/manage/link/mng.aspx" })
+            Assert.Contains("href='" + page + "?pId=", menu);
+        foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(menu, "href='([^']*\\?pId=\\d+)'"))
+            Assert.Equal(System.Net.HttpStatusCode.OK, Status(w, m.Groups[1].Value));
     }
 }
