@@ -49,6 +49,11 @@ public class DownloadTests
         Assert.Contains("分类名称为空或已存在", AddClass("", b));
         Assert.Contains(n + "b</td>", AddClass(n + "s", b));
         int s = ClassId(n + "s", b);
+        // Under the older big a: the page shows a's small categories, with a still chosen.
+        string added = AddClass(n + "u", a);
+        Assert.Contains(n + "u</td>", added);
+        Assert.Contains("selected=\"selected\" value=\"" + a + "\"", added);
+        Bll.DownLoadClass.Del(new Model.Db_DownloadClass { ID = ClassId(n + "u", a) });
 
         // Rename big a (the second row, newest first), then move small s under it.
         w.Get(Cls);

@@ -57,6 +57,7 @@ public class OrderAdminTests
         Bll.Order.Add(new Model.Db_LineItem { aOrderID = id, aProductID = int.Parse(Product(a + "乙", 1, 3)), aQuantity = 2, aPrice = 3 });
         string view = "/manage/Order/OrderView.aspx?Orderid=" + id;
         Assert.Contains(a + " 9.00 x 1<br/>" + a + "乙 3.00 x 2", w.Get(view));
+        Assert.Contains("<td>数量</td><td><span id=\"ctl00_ContentPlaceHolder1_Label5\">3</span>", w.Html);
         Assert.Contains("未处理", w.Html);
         Assert.Contains("已付款", w.Submit(view, P + "bnt_state", F(P + "drop_state", "2")));
         w.Submit(view, P + "bnt_state", F(P + "drop_state", "全部状态"));   // the placeholder changes nothing

@@ -38,14 +38,14 @@ BEGIN
 END//
 
 -- The table-valued functions F_OrderView and F_OrderItem (the stand-in calls them as procedures).
--- ProName and ProNumber: the line items (name price x quantity, one a line) and their count, unless the order has its own.
+-- ProName and ProNumber: the line items (name price x quantity, one a line) and their count, unless the order has its own (ProNumber 0 is unset).
 CREATE OR REPLACE PROCEDURE F_OrderView(IN aorderid VARCHAR(50))
 BEGIN
   SELECT o.aConsignee, o.aAddress AS aaddress, o.aPostCode AS apostcode, o.aEmail AS aemail, o.aTelPhone AS atelphone,
     o.aMobile AS amobile, o.aOrderState AS aorderstate, o.aTotalPrice AS atotalprice,
     COALESCE(o.ProName, SUBSTRING(GROUP_CONCAT(CONCAT(CHAR(13, 10 USING utf8mb4), p.aPName, ' ', i.aPrice, ' x ', i.aQuantity)
       ORDER BY i.aItemID SEPARATOR ''), 3)) AS ProName,
-    COALESCE(o.ProNumber, SUM(i.aQuantity)) AS ProNumber, o.Remark
+    COALESCE(NULLIF(o.ProNumber, 0), SUM(i.aQuantity)) AS ProNumber, o.Remark
   FROM db_orders o LEFT JOIN db_lineitem i ON i.aOrderID = o.aOrderID LEFT JOIN db_product p ON p.ID = i.aProductID
   WHERE o.aOrderID = aorderid GROUP BY o.aOrderID;
 END//

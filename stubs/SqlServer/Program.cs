@@ -46,6 +46,7 @@ static class Program
         while (true)
         {
             var c = listener.AcceptTcpClient();
+            c.NoDelay = true;   // each reply goes out at once, not after a delayed acknowledgement
             new Thread(() => new Session(c).Run()) { IsBackground = true }.Start();
         }
     }

@@ -51,7 +51,7 @@ using System.Web.UI.WebControlsEx;
                 BindBig(drop_big);
                 //填充分类大列表
                 if (types == 2)
-                { Hiddenbig.Value = drop_big.Text; Bind_Smalllist(1); }
+                { Hiddenbig.Value = drop_big.SelectedValue = dlt.aClsID.ToString(); Bind_Smalllist(1); }
                 Bind_Biglist(PageControlDigital2_1.CurrentPageIndex);
             }
             else
