@@ -12,7 +12,7 @@ public class LinkTests
     readonly Web w = Web.Admin();
     readonly string tag = "lk" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-    static Dictionary<string, string> Form(string pId, string type, string name) => new Dictionary<string, string> {
+    internal static Dictionary<string, string> Form(string pId, string type, string name) => new Dictionary<string, string> {
         { P + "ddlPid", pId }, { "rdoInput", type }, { P + "txtText", name }, { P + "txtLink", "http://" + name + ".example/" },
         { P + "txtWidth", "88" }, { P + "txtHeight", "31" }, { P + "txtRemark", name }, { P + "txtSort", "999999" } };
 

@@ -93,11 +93,29 @@ public class NewsTests
         var w = new Web();
         Assert.Contains(s[3], w.Get("/cn/news/news.aspx?bigId=" + s[0]));
         Assert.Contains(s[2], w.Html);
-        Assert.DoesNotContain(s[2], w.Get("/cn/news/news.aspx?bigId=" + s[0] + "&midId=" + s[1]));
+        string mid = w.Get("/cn/news/news.aspx?bigId=" + s[0] + "&midId=" + s[1]);
+        Assert.DoesNotContain(s[2], mid.Substring(0, mid.IndexOf("<h3>")));
+        // The catalog menu and the recommended news (t1) beside the list.
+        Assert.Contains("<a href=\"news.aspx?bigId=" + s[0] + "&amp;midId=" + s[1] + "\">", mid);
+        Assert.Matches("</h3>(?s:.)*<a href=\"news.aspx\\?id=" + s[4] + "\">" + s[2] + "</a>", mid);
         Assert.Contains("<h1>" + s[2] + "</h1>", w.Get("/cn/news/news.aspx?id=" + s[4]));
         Assert.Contains("<b>" + s[2] + "</b>", w.Html);
         Assert.Contains("作者甲", w.Html);
         Assert.Contains("浏览次数: 2", w.Get("/cn/news/news.aspx?id=" + s[4]));
         Assert.Contains("没有新闻", w.Get("/cn/news/news.aspx?id=999999999"));
+    }
+
+    [Fact]
+    public void HomePageShowsAdBlockAdLinkAndHomeNews()
+    {
+        var w = Web.Admin();
+        var s = Setup(w);
+        string tag = Name();
+        w.Submit("/manage/ADAdd.aspx", P + "Button1", new Dictionary<string, string> { { P + "content", "<b>" + tag + "</b>" } });
+        w.Submit("/manage/link/add.aspx", P + "Button1", LinkTests.Form("15", "txt", tag + "c"));
+        string home = new Web().Get("/en/index/index.aspx");
+        Assert.Contains("<div><b>" + tag + "</b></div>", home);
+        Assert.Contains(">" + tag + "c</a>", home);
+        Assert.Contains("<a href=\"/cn/news/news.aspx?id=" + s[4] + "\">" + s[2] + "</a>", home);
     }
 }

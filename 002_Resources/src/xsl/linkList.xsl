@@ -9,17 +9,20 @@
       <body>
         <div><a href="/"><xsl:value-of select="$nav_home"/></a> &gt; <xsl:value-of select="$nav_cur"/></div>
         <ul class="links">
-          <xsl:for-each select="web_adLink">
-            <li>
-              <xsl:choose>
-                <xsl:when test="type = 'pic'"><a href="{link}" target="_blank"><img src="/uploadfiles/images/{filePth}" width="{width}" height="{height}" alt=""/></a></xsl:when>
-                <xsl:when test="type = 'flash'"><embed src="/uploadfiles/images/{filePth}" width="{width}" height="{height}" type="application/x-shockwave-flash"/></xsl:when>
-                <xsl:otherwise><a href="{link}" target="_blank"><xsl:value-of select="text"/></a></xsl:otherwise>
-              </xsl:choose>
-            </li>
-          </xsl:for-each>
+          <xsl:apply-templates select="web_adLink"/>
         </ul>
       </body>
     </html>
+  </xsl:template>
+
+  <!-- One link as text, picture or flash (also the home page's ad links). -->
+  <xsl:template match="web_adLink">
+    <li>
+      <xsl:choose>
+        <xsl:when test="type = 'pic'"><a href="{link}" target="_blank"><img src="/uploadfiles/images/{filePth}" width="{width}" height="{height}" alt=""/></a></xsl:when>
+        <xsl:when test="type = 'flash'"><embed src="/uploadfiles/images/{filePth}" width="{width}" height="{height}" type="application/x-shockwave-flash"/></xsl:when>
+        <xsl:otherwise><a href="{link}" target="_blank"><xsl:value-of select="text"/></a></xsl:otherwise>
+      </xsl:choose>
+    </li>
   </xsl:template>
 </xsl:stylesheet>

@@ -1,13 +1,14 @@
 <?xml version="1.0" encoding="utf-8"?>
 <!-- cn/news/news.aspx (cn/pubControl/xslNewsSet.ascx): the published news of catalog bigId (sub-catalog midId),
-     pageCount a page (spNewsXmlList), or one item when id is set (spNewsXmlDetail). -->
+     pageCount a page (spNewsXmlList), or one item when id is set (spNewsXmlDetail); the catalog menu (xml/newsMenu.xml)
+     and the recommended news (xml/newsRecommend.xml). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="html" encoding="utf-8" indent="yes"/>
   <xsl:param name="bigId"/><xsl:param name="midId"/><xsl:param name="id"/><xsl:param name="page"/><xsl:param name="pageCount"/>
   <xsl:param name="nav_home"/><xsl:param name="titleBegin"/><xsl:param name="titleEnd"/><xsl:param name="titleD"/><xsl:param name="designBy"/>
   <xsl:param name="page_First"/><xsl:param name="page_Last"/><xsl:param name="page_prev"/><xsl:param name="page_next"/>
   <xsl:param name="pageAll"/><xsl:param name="recordAll"/>
-  <xsl:param name="author"/><xsl:param name="source"/><xsl:param name="countNum"/>
+  <xsl:param name="recommendNews"/><xsl:param name="author"/><xsl:param name="source"/><xsl:param name="countNum"/>
   <xsl:variable name="all" select="count(web_news)"/>
   <xsl:variable name="last" select="ceiling($all div $pageCount)"/>
   <xsl:variable name="q" select="concat('news.aspx?bigId=', $bigId, '&amp;midId=', $midId, '&amp;page=')"/>
@@ -19,6 +20,10 @@
       </head>
       <body>
         <div><a href="/"><xsl:value-of select="$nav_home"/></a> &gt; <a href="news.aspx">新闻</a></div>
+        <ul><xsl:for-each select="document('../xml/newsMenu.xml')/root/catalog">
+          <li><a href="news.aspx?bigId={@catalogId}"><xsl:value-of select="@catalogName"/></a><xsl:for-each select="catalog">
+            　<a href="news.aspx?bigId={../@catalogId}&amp;midId={@catalogId}"><xsl:value-of select="@catalogName"/></a></xsl:for-each></li>
+        </xsl:for-each></ul>
         <xsl:choose>
           <xsl:when test="$n">
             <h1><xsl:value-of select="$n/title"/></h1>
@@ -42,6 +47,10 @@
               <a href="{$q}{$last}"><xsl:value-of select="$page_Last"/></a></p>
           </xsl:otherwise>
         </xsl:choose>
+        <h3><xsl:value-of select="$recommendNews"/></h3>
+        <ul><xsl:for-each select="document('../xml/newsRecommend.xml')/root/web_news">
+          <li><a href="news.aspx?id={@id}"><xsl:value-of select="@title"/></a>　<xsl:value-of select="@addTime"/></li>
+        </xsl:for-each></ul>
         <div><xsl:value-of select="$designBy" disable-output-escaping="yes"/></div>
       </body>
     </html>

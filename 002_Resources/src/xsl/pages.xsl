@@ -1,5 +1,5 @@
 <?xml version="1.0" encoding="utf-8"?>
-<!-- cn/pages/pages.aspx (cn/pubControl/xslPagesSet.ascx): one content page, from spContentpagesXmlGet. -->
+<!-- cn/pages/pages.aspx (cn/pubControl/xslPagesSet.ascx): one content page, from spContentpagesXmlGet, and the pages menu (xml/pagesMenu.xml). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="html" encoding="utf-8" indent="yes"/>
   <xsl:param name="pId"/>
@@ -18,6 +18,9 @@
       </head>
       <body>
         <div><a href="/"><xsl:value-of select="$nav_home"/></a> &gt; <xsl:value-of select="$nav_aboutUs"/><xsl:if test="$p"> &gt; <xsl:value-of select="$p/title"/></xsl:if></div>
+        <ul><xsl:for-each select="document('../xml/pagesMenu.xml')/root/catalog">
+          <li><xsl:value-of select="@catalogName"/><xsl:for-each select="content">　<a href="pages.aspx?id={id}"><xsl:value-of select="title"/></a></xsl:for-each></li>
+        </xsl:for-each></ul>
         <xsl:choose>
           <xsl:when test="$p/isLink = 1"><p><a href="{$p/linkUrl}"><xsl:value-of select="$p/title"/></a></p></xsl:when>
           <xsl:when test="$p">
