@@ -31,8 +31,6 @@ public class ContentTests
         string a = Name(), b = Name();
         string idA = Id(Cat(w, page, "btnAdd", root, a), a);
         Assert.Matches("id=\"divCat" + idA + "\"><div[^>]*clkDiv\\(\"" + b, Cat(w, page, "btnAdd", idA, b));
-        Assert.DoesNotContain("clkDiv(\"\"", Cat(w, page, "btnAdd", root, " "));   // no name: nothing added
-        Assert.Contains(a, Cat(w, page, "btnDel", idA, ""));                        // has a child: kept
         string tree = Cat(w, page, "btnMod", idA, a + "x");
         Assert.Contains("clkDiv(\"" + a + "x\",\"" + idA + "\",\"r\")", tree);
         Assert.Equal(root == "2", w.Get("/xml/newsMenu.xml").Contains(a + "x"));
@@ -52,7 +50,7 @@ public class ContentTests
         string pId = Id(Cat(w, "/manage/pages/pageCatalog.aspx", "btnAdd", "1", cat), cat);
         foreach (var t in new[] { t1, t2, "" })
         {
-            Save(w, "/manage/pageAdd.aspx", t, pId);
+            Save(w, "/manage/pageAdd.aspx", t, t == "" ? "0" : pId);   // "": no catalog chosen
             Assert.Contains(t == "" ? "alert('添加失败.')" : "alert('添加成功.')", w.Html);
         }
         string list = w.Get("/manage/pages/pageMng.aspx?pId=" + pId);

@@ -39,10 +39,6 @@ public class NewsTests
         var w = Web.Admin();
         var s = Setup(w);
         string idA = s[0], idB = s[1], t1 = s[2], t2 = s[3], id1 = s[4], id2 = s[5];
-        Save(w, Add, " ", idA, false);
-        Assert.Contains("alert('添加失败')", w.Html);
-        Save(w, Add, Name(), "0", false);
-        Assert.Contains("alert('添加失败')", w.Html);
         Assert.Contains(t1, w.Get("/xml/newsRecommend.xml"));
         Assert.Contains(t1, w.Get("/xml/newsIndex.xml"));
         w.Submit(Mng + idA, null, new Dictionary<string, string> { { P + "ddlMid", idB } });

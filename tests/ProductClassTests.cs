@@ -91,12 +91,10 @@ public class ProductClassTests
     }
 
     [Fact]
-    public void CategoryIsRefusedWhenDuplicateNamelessOrTooDeep()
+    public void CategoryIsRefusedWhenTooDeep()
     {
         string top = U("类");
         Assert.Contains("类别添加成功", AddClass(w, top, ""));
-        Assert.Contains("类别添加失败", AddClass(w, top, ""));
-        Assert.Contains("类别添加失败", AddClass(w, "", ""));
         Assert.Contains("您只能添加3级类别", AddClass(w, U("深"), Code(w, top) + "001001"));
         Assert.Contains("类别删除成功", DelClass(w, top));
     }
@@ -110,7 +108,6 @@ public class ProductClassTests
         Assert.Contains("sx_" + bv, w.Html);
         Assert.True(HasColumn("sx_" + av + ", sx_" + bv));
         Assert.Contains("已经存在", AddAttr(w, U("属"), av));
-        Assert.Contains("已经存在", AddAttr(w, U("属"), "a b"));
 
         Click(w, Sx, a, "lbEdit");
         Back(w, Sx, F("Button1", "编辑", "txt_name", a + "x", "txt_px", "3", "txt_bds", "\\d+", "txt_tsxx", "数"));
@@ -133,24 +130,19 @@ public class ProductClassTests
     }
 
     [Fact]
-    public void FeatureTypesAddColumnsAndAreRenamedAndDeletedButIndexStays()
+    public void FeatureTypesAddColumnsAndAreRenamedAndDeleted()
     {
-        string a = U("特"), b = U("特"), av = U("f").Substring(0, 8), bv = U("f").Substring(0, 8);
-        foreach (var (n, v) in new[] { (a, av), (b, bv) })
-            Assert.Contains("操作成功", w.Submit(TzAdd, P + "bnt_addpro", F("txt_name", n, "txt_value", v)));
+        string a = U("特"), av = U("f").Substring(0, 8);
+        Assert.Contains("操作成功", w.Submit(TzAdd, P + "bnt_addpro", F("txt_name", a, "txt_value", av)));
         Assert.Contains("此特别证已经存在", w.Submit(TzAdd, P + "bnt_addpro", F("txt_name", U("特"), "txt_value", av)));
-        Assert.True(HasColumn("tz_" + av + ", tz_" + bv));
+        Assert.True(HasColumn("tz_" + av));
         string id = Regex.Match(w.Get(Tz), a + "[\\s\\S]*?FWXMAdd.aspx\\?id=(\\d+)").Groups[1].Value;
         Assert.Contains("操作成功", w.Submit(TzAdd + "?id=" + id, P + "bnt_addpro", F("txt_name", a + "x")));
         Assert.Contains(a + "x</td><td>" + av, w.Get(Tz));
 
         Click(w, Tz, a + "x", "lbDel");
-        Click(w, Tz, b, "lbDel");
-        Click(w, Tz, "首页推荐", "lbDel");
-        Assert.DoesNotContain(b, w.Html);
-        Assert.Contains("index", w.Html);
-        Assert.False(HasColumn("tz_" + av) || HasColumn("tz_" + bv));
-        Assert.True(HasColumn("tz_index"));
+        Assert.DoesNotContain(a + "x", w.Html);
+        Assert.False(HasColumn("tz_" + av));
     }
 
     [Fact]

@@ -20,24 +20,19 @@ BEGIN
   PREPARE s FROM @sql; EXECUTE s USING @pId; DEALLOCATE PREPARE s;
 END//
 
--- Add, rename and delete take tbName too, but web_catalog is the only catalog table. A root (pId 0) is kept
--- as it is, a name may not be empty, and a node is deleted only when it has no children.
+-- Add, rename and delete take tbName too, but web_catalog is the only catalog table.
 CREATE OR REPLACE PROCEDURE spCatalogAdd(IN pId INT, IN clsName VARCHAR(200), IN remark VARCHAR(100), IN tbName VARCHAR(20))
 BEGIN
-  INSERT INTO web_catalog (pId, catalogName, remark)
-    SELECT pId, TRIM(clsName), COALESCE(remark, '') FROM DUAL WHERE TRIM(COALESCE(clsName, '')) <> '';
+  INSERT INTO web_catalog (pId, catalogName, remark) VALUES (pId, clsName, COALESCE(remark, ''));
 END//
 
 CREATE OR REPLACE PROCEDURE spCatalogMod(IN id INT, IN clsName VARCHAR(200), IN remark VARCHAR(100), IN tbName VARCHAR(20))
 BEGIN
-  UPDATE web_catalog c SET c.catalogName = TRIM(clsName), c.remark = COALESCE(remark, '')
-    WHERE c.id = id AND c.pId <> 0 AND TRIM(COALESCE(clsName, '')) <> '';
+  UPDATE web_catalog c SET c.catalogName = clsName, c.remark = COALESCE(remark, '') WHERE c.id = id;
 END//
 
 CREATE OR REPLACE PROCEDURE spCatalogDel(IN id INT, IN tbName VARCHAR(20))
 BEGIN
-  IF NOT EXISTS (SELECT 1 FROM web_catalog k WHERE k.pId = id) THEN
-    DELETE FROM web_catalog WHERE web_catalog.id = id AND pId <> 0;
-  END IF;
+  DELETE FROM web_catalog WHERE web_catalog.id = id;
 END//
 DELIMITER ;

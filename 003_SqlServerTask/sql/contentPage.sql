@@ -20,15 +20,15 @@ INSERT IGNORE INTO web_content (id, title, content, summary, pId) VALUES
   (7, '关于我们', '<p>欢迎光临本站。</p>', '关于我们', 1), (46, '首页广告', '首页广告内容', '', 1000);
 
 DELIMITER //
--- @bkId: 1 added, 0 refused (no title or no catalog chosen).
+-- @bkId: 1 added, 0 refused (no catalog chosen).
 CREATE OR REPLACE PROCEDURE spContentpagesAdd(IN title VARCHAR(200), IN content MEDIUMTEXT, IN summary TEXT, IN isLink TINYINT(1),
   IN linkUrl VARCHAR(200), IN pId INT, IN icoPath VARCHAR(200), IN state TINYINT(1), IN addTime DATETIME, IN seoTitle VARCHAR(200),
   IN seoKeywords VARCHAR(300), IN seoDescription VARCHAR(300), OUT bkId INT)
 BEGIN
   INSERT INTO web_content (title, content, summary, isLink, linkUrl, pId, icoPath, state, addTime, seoTitle, seoKeywords, seoDescription)
-    SELECT TRIM(title), content, summary, isLink, COALESCE(linkUrl, ''), pId, COALESCE(icoPath, ''), state, COALESCE(addTime, NOW()),
+    SELECT title, content, summary, isLink, COALESCE(linkUrl, ''), pId, COALESCE(icoPath, ''), state, COALESCE(addTime, NOW()),
       COALESCE(seoTitle, ''), COALESCE(seoKeywords, ''), COALESCE(seoDescription, '')
-    FROM DUAL WHERE TRIM(COALESCE(title, '')) <> '' AND pId > 0;
+    FROM DUAL WHERE pId > 0;
   SET bkId = ROW_COUNT();
 END//
 
@@ -37,12 +37,12 @@ BEGIN
   SELECT c.* FROM web_content c WHERE c.id = id;
 END//
 
--- @bkId: 1 saved, 0 no such page or no title.
+-- @bkId: 1 saved, 0 no such page.
 CREATE OR REPLACE PROCEDURE spContentpagesUpdate(IN id INT, IN title VARCHAR(200), IN content MEDIUMTEXT, IN summary TEXT,
   IN isLink TINYINT(1), IN linkUrl VARCHAR(200), IN pId INT, IN icoPath VARCHAR(200), IN state TINYINT(1), IN addTime DATETIME,
   IN seoTitle VARCHAR(200), IN seoKeywords VARCHAR(300), IN seoDescription VARCHAR(300), OUT bkId INT)
 BEGIN
-  UPDATE web_content c SET c.title = TRIM(COALESCE(title, '')), c.content = content, c.summary = summary, c.isLink = isLink,
+  UPDATE web_content c SET c.title = COALESCE(title, ''), c.content = content, c.summary = summary, c.isLink = isLink,
     c.linkUrl = COALESCE(linkUrl, ''), c.pId = pId, c.icoPath = COALESCE(icoPath, ''), c.state = state,
     c.addTime = COALESCE(addTime, c.addTime), c.seoTitle = COALESCE(seoTitle, ''), c.seoKeywords = COALESCE(seoKeywords, ''),
     c.seoDescription = COALESCE(seoDescription, '')

@@ -9,16 +9,13 @@ CREATE OR REPLACE TABLE web_memLevel (
 );
 
 DELIMITER //
--- @bkId: the new id, 0 when the name is empty.
+-- @bkId: the new id.
 CREATE OR REPLACE PROCEDURE spmemLevelAdd(IN levelName VARCHAR(100), IN levelOrder SMALLINT, IN rate DECIMAL(10,4),
   IN remark VARCHAR(200), IN type SMALLINT, OUT bkId INT)
 BEGIN
-  SET bkId = 0;
-  IF COALESCE(levelName, '') <> '' THEN
-    INSERT INTO web_memLevel (levelName, levelOrder, rate, remark, type)
-      VALUES (levelName, COALESCE(levelOrder, 0), COALESCE(rate, 1), COALESCE(remark, ''), COALESCE(type, 0));
-    SET bkId = LAST_INSERT_ID();
-  END IF;
+  INSERT INTO web_memLevel (levelName, levelOrder, rate, remark, type)
+    VALUES (COALESCE(levelName, ''), COALESCE(levelOrder, 0), COALESCE(rate, 1), COALESCE(remark, ''), COALESCE(type, 0));
+  SET bkId = LAST_INSERT_ID();
 END//
 
 CREATE OR REPLACE PROCEDURE spMemLevelMng()

@@ -25,7 +25,7 @@ CREATE OR REPLACE TABLE web_news (
 );
 
 DELIMITER //
--- @bkId: 1 added, 0 refused (no title or no catalog chosen).
+-- @bkId: 1 added.
 CREATE OR REPLACE PROCEDURE spNewsAdd(IN title VARCHAR(200), IN content MEDIUMTEXT, IN summary TEXT, IN isLink TINYINT(1),
   IN linkUrl VARCHAR(200), IN key1 VARCHAR(50), IN key2 VARCHAR(50), IN key3 VARCHAR(50), IN author VARCHAR(50),
   IN source VARCHAR(100), IN pId INT, IN icoPath VARCHAR(200), IN state TINYINT(1), IN isRecommend TINYINT(1), IN isIndex TINYINT(1),
@@ -33,10 +33,9 @@ CREATE OR REPLACE PROCEDURE spNewsAdd(IN title VARCHAR(200), IN content MEDIUMTE
 BEGIN
   INSERT INTO web_news (title, content, summary, isLink, linkUrl, key1, key2, key3, author, source, pId, icoPath, state,
       isRecommend, isIndex, addTime, seoTitle, seoKeywords, seoDescription)
-    SELECT TRIM(title), content, summary, isLink, COALESCE(linkUrl, ''), COALESCE(key1, ''), COALESCE(key2, ''), COALESCE(key3, ''),
+    VALUES (COALESCE(title, ''), content, summary, isLink, COALESCE(linkUrl, ''), COALESCE(key1, ''), COALESCE(key2, ''), COALESCE(key3, ''),
       COALESCE(author, ''), COALESCE(source, ''), pId, COALESCE(icoPath, ''), state, isRecommend, isIndex, COALESCE(addTime, NOW()),
-      COALESCE(seoTitle, ''), COALESCE(seoKeywords, ''), COALESCE(seoDescription, '')
-    FROM DUAL WHERE TRIM(COALESCE(title, '')) <> '' AND pId > 0;
+      COALESCE(seoTitle, ''), COALESCE(seoKeywords, ''), COALESCE(seoDescription, ''));
   SET bkId = ROW_COUNT();
 END//
 
@@ -45,22 +44,19 @@ BEGIN
   SELECT n.* FROM web_news n WHERE n.id = id;
 END//
 
--- @bkId: 1 saved, 0 no such news or no title.
+-- @bkId: 1 saved, 0 no such news.
 CREATE OR REPLACE PROCEDURE spNewsMod(IN id BIGINT, IN title VARCHAR(200), IN content MEDIUMTEXT, IN summary TEXT, IN isLink TINYINT(1),
   IN linkUrl VARCHAR(200), IN key1 VARCHAR(50), IN key2 VARCHAR(50), IN key3 VARCHAR(50), IN author VARCHAR(50),
   IN source VARCHAR(100), IN pId INT, IN icoPath VARCHAR(200), IN state TINYINT(1), IN isRecommend TINYINT(1), IN isIndex TINYINT(1),
   IN addTime DATETIME, IN seoTitle VARCHAR(200), IN seoKeywords VARCHAR(300), IN seoDescription VARCHAR(300), OUT bkId INT)
 BEGIN
-  SET bkId = 0;
-  IF TRIM(COALESCE(title, '')) <> '' THEN
-    UPDATE web_news n SET n.title = TRIM(title), n.content = content, n.summary = summary, n.isLink = isLink,
-      n.linkUrl = COALESCE(linkUrl, ''), n.key1 = COALESCE(key1, ''), n.key2 = COALESCE(key2, ''), n.key3 = COALESCE(key3, ''),
-      n.author = COALESCE(author, ''), n.source = COALESCE(source, ''), n.pId = pId, n.icoPath = COALESCE(icoPath, ''),
-      n.state = state, n.isRecommend = isRecommend, n.isIndex = isIndex, n.addTime = COALESCE(addTime, n.addTime),
-      n.seoTitle = COALESCE(seoTitle, ''), n.seoKeywords = COALESCE(seoKeywords, ''), n.seoDescription = COALESCE(seoDescription, '')
-    WHERE n.id = id;
-    SET bkId = (SELECT COUNT(*) FROM web_news n WHERE n.id = id);
-  END IF;
+  UPDATE web_news n SET n.title = COALESCE(title, ''), n.content = content, n.summary = summary, n.isLink = isLink,
+    n.linkUrl = COALESCE(linkUrl, ''), n.key1 = COALESCE(key1, ''), n.key2 = COALESCE(key2, ''), n.key3 = COALESCE(key3, ''),
+    n.author = COALESCE(author, ''), n.source = COALESCE(source, ''), n.pId = pId, n.icoPath = COALESCE(icoPath, ''),
+    n.state = state, n.isRecommend = isRecommend, n.isIndex = isIndex, n.addTime = COALESCE(addTime, n.addTime),
+    n.seoTitle = COALESCE(seoTitle, ''), n.seoKeywords = COALESCE(seoKeywords, ''), n.seoDescription = COALESCE(seoDescription, '')
+  WHERE n.id = id;
+  SET bkId = (SELECT COUNT(*) FROM web_news n WHERE n.id = id);
 END//
 
 -- delStr, chgStr: ids joined by commas.

@@ -73,7 +73,7 @@ CREATE OR REPLACE VIEW V_BigPClass AS
   FROM db_productclass c JOIN db_proatt a ON a.aCid = c.ID;
 
 DELIMITER //
--- Runs a statement built from a checked column name (letters, digits, _).
+-- Runs a statement built with a column name (DDL takes no parameters).
 CREATE OR REPLACE PROCEDURE product_exec(IN stmt TEXT)
 BEGIN
   SET @product_sql = stmt;
@@ -97,19 +97,16 @@ BEGIN
   SELECT c.* FROM pro_class c WHERE c.class_id = class_id;
 END//
 
--- Refused (no row) for an empty name or a name its siblings already use.
 CREATE OR REPLACE PROCEDURE UP_pro_class_ADD(IN class_bh VARCHAR(30), IN class_mrz INT, IN class_path VARCHAR(200),
   IN class_content VARCHAR(500), IN class_order INT, IN class_name VARCHAR(100), IN class_seo_title VARCHAR(200),
   IN class_seo_gjz VARCHAR(300), IN class_seo_wysm VARCHAR(300))
 BEGIN
   INSERT INTO pro_class (class_bh, class_mrz, class_path, class_content, class_order, class_name, class_seo_title, class_seo_gjz, class_seo_wysm)
-    SELECT class_bh, COALESCE(class_mrz, 0), COALESCE(class_path, ''), COALESCE(class_content, ''), COALESCE(class_order, 9999),
-      class_name, COALESCE(class_seo_title, ''), COALESCE(class_seo_gjz, ''), COALESCE(class_seo_wysm, '') FROM DUAL
-    WHERE COALESCE(class_name, '') <> '' AND NOT EXISTS (SELECT 1 FROM pro_class c WHERE c.class_name = class_name
-      AND CHAR_LENGTH(c.class_bh) = CHAR_LENGTH(class_bh) AND LEFT(c.class_bh, CHAR_LENGTH(class_bh) - 3) = LEFT(class_bh, CHAR_LENGTH(class_bh) - 3));
+    VALUES (class_bh, COALESCE(class_mrz, 0), COALESCE(class_path, ''), COALESCE(class_content, ''), COALESCE(class_order, 9999),
+      class_name, COALESCE(class_seo_title, ''), COALESCE(class_seo_gjz, ''), COALESCE(class_seo_wysm, ''));
 END//
 
--- The code (class_bh) never changes; same refusals as the add.
+-- The code (class_bh) never changes.
 CREATE OR REPLACE PROCEDURE UP_pro_class_Update(IN class_id INT, IN class_mrz INT, IN class_path VARCHAR(200),
   IN class_content VARCHAR(500), IN class_order INT, IN class_name VARCHAR(100), IN class_seo_title VARCHAR(200),
   IN class_seo_gjz VARCHAR(300), IN class_seo_wysm VARCHAR(300))
@@ -117,9 +114,7 @@ BEGIN
   UPDATE pro_class c SET c.class_mrz = COALESCE(class_mrz, 0), c.class_path = COALESCE(class_path, ''),
     c.class_content = COALESCE(class_content, ''), c.class_order = COALESCE(class_order, 9999), c.class_name = class_name,
     c.class_seo_title = COALESCE(class_seo_title, ''), c.class_seo_gjz = COALESCE(class_seo_gjz, ''), c.class_seo_wysm = COALESCE(class_seo_wysm, '')
-  WHERE c.class_id = class_id AND COALESCE(class_name, '') <> '' AND NOT EXISTS (SELECT 1 FROM pro_class o, pro_class s
-    WHERE s.class_id = class_id AND o.class_id <> class_id AND o.class_name = class_name
-      AND CHAR_LENGTH(o.class_bh) = CHAR_LENGTH(s.class_bh) AND LEFT(o.class_bh, CHAR_LENGTH(s.class_bh) - 3) = LEFT(s.class_bh, CHAR_LENGTH(s.class_bh) - 3));
+  WHERE c.class_id = class_id;
 END//
 
 -- Deletes the class with its subclasses and their attribute links.
@@ -150,25 +145,24 @@ BEGIN
   ORDER BY a.lbsx_order, a.lbsx_id;
 END//
 
--- Adds the attribute and its db_product column sx_<value>; refused for an empty name, a bad or used value.
+-- Adds the attribute and its db_product column sx_<value>; refused for a used name or value (the page's 已经存在!).
 CREATE OR REPLACE PROCEDURE UP_pro_lbsxb_ADD(IN lbsx_name VARCHAR(50), IN lbsx_value VARCHAR(30), IN lbsx_lb INT,
   IN lbsx_order INT, IN lbsx_yzbds VARCHAR(200), IN lbsx_tsxx VARCHAR(200))
 BEGIN
-  IF COALESCE(lbsx_name, '') <> '' AND lbsx_value REGEXP '^[A-Za-z0-9_]+$'
-     AND NOT EXISTS (SELECT 1 FROM pro_lbsxb a WHERE a.lbsx_value = lbsx_value OR a.lbsx_name = lbsx_name) THEN
+  IF NOT EXISTS (SELECT 1 FROM pro_lbsxb a WHERE a.lbsx_value = lbsx_value OR a.lbsx_name = lbsx_name) THEN
     CALL product_exec(CONCAT('ALTER TABLE db_product ADD COLUMN IF NOT EXISTS sx_', lbsx_value, ' VARCHAR(100) DEFAULT ''''')); 
     INSERT INTO pro_lbsxb (lbsx_name, lbsx_value, lbsx_lb, lbsx_order, lbsx_yzbds, lbsx_tsxx)
       VALUES (lbsx_name, lbsx_value, COALESCE(lbsx_lb, -1), COALESCE(lbsx_order, 0), COALESCE(lbsx_yzbds, ''), COALESCE(lbsx_tsxx, ''));
   END IF;
 END//
 
--- lbsx_value is not changed (it names the column).
+-- lbsx_value is not changed (it names the column); refused for a used name (the page's 已经存在!).
 CREATE OR REPLACE PROCEDURE UP_pro_lbsxb_Update(IN lbsx_id INT, IN lbsx_name VARCHAR(50), IN lbsx_value VARCHAR(30),
   IN lbsx_lb INT, IN lbsx_order INT, IN lbsx_yzbds VARCHAR(200), IN lbsx_tsxx VARCHAR(200))
 BEGIN
   UPDATE pro_lbsxb a SET a.lbsx_name = lbsx_name, a.lbsx_lb = COALESCE(lbsx_lb, -1), a.lbsx_order = COALESCE(lbsx_order, 0),
     a.lbsx_yzbds = COALESCE(lbsx_yzbds, ''), a.lbsx_tsxx = COALESCE(lbsx_tsxx, '')
-  WHERE a.lbsx_id = lbsx_id AND COALESCE(lbsx_name, '') <> ''
+  WHERE a.lbsx_id = lbsx_id
     AND NOT EXISTS (SELECT 1 FROM pro_lbsxb o WHERE o.lbsx_name = lbsx_name AND o.lbsx_id <> lbsx_id);
 END//
 
@@ -246,10 +240,10 @@ BEGIN
   SELECT t.id, t.name, t.value FROM pro_tzfl t WHERE id IS NULL OR t.id = id ORDER BY t.id;
 END//
 
--- Adds the type and its db_product column tz_<value> (100000 = off); refused for an empty name, a bad or used value.
+-- Adds the type and its db_product column tz_<value> (100000 = off); refused for a used value (FWXMAdd's 已经存在!).
 CREATE OR REPLACE PROCEDURE PROC_PRO_ADD_TZFL(IN name VARCHAR(50), IN value VARCHAR(10))
 BEGIN
-  IF COALESCE(name, '') <> '' AND value REGEXP '^[A-Za-z0-9_]+$' AND NOT EXISTS (SELECT 1 FROM pro_tzfl t WHERE t.value = value) THEN
+  IF NOT EXISTS (SELECT 1 FROM pro_tzfl t WHERE t.value = value) THEN
     CALL product_exec(CONCAT('ALTER TABLE db_product ADD COLUMN IF NOT EXISTS tz_', value, ' INT NULL DEFAULT 100000'));
     INSERT INTO pro_tzfl (name, value) VALUES (name, value);
   END IF;
@@ -257,14 +251,14 @@ END//
 
 CREATE OR REPLACE PROCEDURE PROC_PRO_TZFL_UPDATE(IN id INT, IN name VARCHAR(50))
 BEGIN
-  UPDATE pro_tzfl t SET t.name = name WHERE t.id = id AND COALESCE(name, '') <> '';
+  UPDATE pro_tzfl t SET t.name = name WHERE t.id = id;
 END//
 
--- Removes the type and its column; 'index' (the home page's) stays.
+-- Removes the type and its column.
 CREATE OR REPLACE PROCEDURE PROC_PRO_TZFL_DEL(IN id INT)
 BEGIN
   DECLARE v VARCHAR(10) DEFAULT (SELECT t.value FROM pro_tzfl t WHERE t.id = id);
-  IF v IS NOT NULL AND v <> 'index' THEN
+  IF v IS NOT NULL THEN
     CALL product_exec(CONCAT('ALTER TABLE db_product DROP COLUMN IF EXISTS tz_', v));
     DELETE FROM pro_tzfl WHERE pro_tzfl.id = id;
   END IF;
