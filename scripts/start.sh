@@ -16,7 +16,7 @@ if [ "$1" = stop ]; then stop_site; "$ROOT/scripts/db.sh" stop; exit 0; fi
 stop_site; sleep 1
 mkdir -p "$SITE/App_Data" "$SITE/xml" "$SITE/uploadfiles"/{images,ProSmlPic,ProBigPic,ProVideo,ProTxt,catPic,downloadfile,downloadpic}
 # The front XSL files read these before any admin save has written them.
-for f in IndexPro proMenu AD IndexADLink newsIndex newsRecommend newsMenu pagesMenu vedio; do [ -f "$SITE/xml/$f.xml" ] || echo '<root/>' > "$SITE/xml/$f.xml"; done
+for f in IndexPro proMenu AD IndexADLink newsIndex newsRecommend newsMenu pagesMenu vedio exchangeRate commentNews commentPro; do [ -f "$SITE/xml/$f.xml" ] || echo '<root/>' > "$SITE/xml/$f.xml"; done
 sqlite3 "$SITE/App_Data/aspnetdb.sqlite" < "$ROOT/scripts/profile.sql"
 cat > "$RUN/nginx.conf" <<CONF
 user root;

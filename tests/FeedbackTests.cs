@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
-// Front feedback page, admin list (state, delete) and reply, over HTTP; messages are added through Bll (no page adds them).
+// Front feedback page and its form, admin list (state, delete) and reply, over HTTP; most messages are added through Bll.
 public class FeedbackTests
 {
     const string List = "/manage/feedback/list.aspx", Front = "/cn/feedback/feedback.aspx", P = "ctl00$ContentPlaceHolder1$";
@@ -17,6 +18,18 @@ public class FeedbackTests
 
     string Chk(string button, (string t, int id)[] items) =>
         w.Submit(List, button, new Dictionary<string, string> { { "chkOne", string.Join(",", items.Select(i => i.id)) } });
+
+    [Fact]
+    public void VisitorsMessageShowsOncePublished()
+    {
+        string t = "fb" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        Assert.Contains("alert('留言提交成功')", new Web().Submit(Front, null, new Dictionary<string, string> { { "title", t }, { "userName", "u" }, { "content", "c" } }));
+        var item = new[] { (t, int.Parse(Regex.Match(w.Get(List), "fdID=(\\d+)'>" + t).Groups[1].Value)) };
+        Assert.DoesNotContain(t, w.Get(Front));
+        Chk(P + "btnStateOpen", item);
+        Assert.Contains(t, w.Get(Front));
+        Chk(P + "btnDel", item);
+    }
 
     [Fact]
     public void FrontShowsPublishedMessagesNewestFirstTenAPage()

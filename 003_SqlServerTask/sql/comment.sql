@@ -13,6 +13,16 @@ CREATE OR REPLACE TABLE web_commentNews (
 CREATE OR REPLACE TABLE web_commentProduct LIKE web_commentNews;
 
 DELIMITER //
+-- A new comment waits unapproved; @bkId: its id.
+CREATE OR REPLACE PROCEDURE spCommentAdd(IN content TEXT, IN userName VARCHAR(50), IN objId BIGINT, IN ip VARCHAR(50),
+  IN star VARCHAR(10), IN tbName VARCHAR(30), OUT bkId INT)
+BEGIN
+  SET @sql = CONCAT('INSERT INTO ', tbName, ' (content, userName, objId, ip, star) VALUES (?, ?, ?, ?, ?)'),
+    @c = content, @u = COALESCE(userName, ''), @o = COALESCE(objId, 0), @i = COALESCE(ip, ''), @s = COALESCE(star, '');
+  PREPARE s FROM @sql; EXECUTE s USING @c, @u, @o, @i, @s; DEALLOCATE PREPARE s;
+  SET bkId = LAST_INSERT_ID();
+END//
+
 -- delStr, chgStr: ids joined by commas.
 CREATE OR REPLACE PROCEDURE spCommentDelMulti(IN delStr VARCHAR(255), IN tbName VARCHAR(30))
 BEGIN

@@ -1,10 +1,12 @@
 <?xml version="1.0" encoding="utf-8"?>
-<!-- cn/feedback/feedback.aspx: the published messages (web_feedback elements) with their replies, pageCount a page. -->
+<!-- cn/feedback/feedback.aspx: the published messages (web_feedback elements) with their replies, pageCount a page;
+     the form posts a new message back to the page. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="html" encoding="utf-8" indent="yes"/>
   <xsl:param name="nav_home"/><xsl:param name="nav_cur"/><xsl:param name="page"/><xsl:param name="pageCount"/>
   <xsl:param name="titleBegin"/><xsl:param name="titleEnd"/>
   <xsl:param name="input_title"/><xsl:param name="input_content"/><xsl:param name="input_userName"/><xsl:param name="input_addTime"/>
+  <xsl:param name="input_tel"/><xsl:param name="input_email"/><xsl:param name="input_btn"/><xsl:param name="input_reset"/>
   <xsl:param name="page_First"/><xsl:param name="page_Last"/><xsl:param name="page_prev"/><xsl:param name="page_next"/>
   <xsl:param name="pageAll"/><xsl:param name="recordAll"/>
   <xsl:variable name="all" select="count(/web_feedback)"/>
@@ -29,6 +31,14 @@
           <xsl:if test="$page &lt; $last"><a href="feedback.aspx?page={$page + 1}"><xsl:value-of select="$page_next"/></a>　</xsl:if>
           <a href="feedback.aspx?page={$last}"><xsl:value-of select="$page_Last"/></a>
         </div>
+        <form method="post" action="feedback.aspx">
+          <p><xsl:value-of select="$input_title"/>: <input type="text" name="title"/></p>
+          <p><xsl:value-of select="$input_userName"/>: <input type="text" name="userName"/></p>
+          <p><xsl:value-of select="$input_tel"/>: <input type="text" name="tel"/></p>
+          <p><xsl:value-of select="$input_email"/>: <input type="text" name="email"/></p>
+          <p><xsl:value-of select="$input_content"/>: <textarea name="content"></textarea></p>
+          <p><input type="submit" value="{$input_btn}"/> <input type="reset" value="{$input_reset}"/></p>
+        </form>
       </body>
     </html>
   </xsl:template>

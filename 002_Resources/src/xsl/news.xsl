@@ -9,6 +9,8 @@
   <xsl:param name="page_First"/><xsl:param name="page_Last"/><xsl:param name="page_prev"/><xsl:param name="page_next"/>
   <xsl:param name="pageAll"/><xsl:param name="recordAll"/>
   <xsl:param name="recommendNews"/><xsl:param name="author"/><xsl:param name="source"/><xsl:param name="countNum"/>
+  <xsl:param name="input_content"/><xsl:param name="input_userName"/><xsl:param name="input_addTime"/><xsl:param name="input_ip"/>
+  <xsl:param name="input_btn"/><xsl:param name="input_reset"/>
   <xsl:variable name="all" select="count(web_news)"/>
   <xsl:variable name="last" select="ceiling($all div $pageCount)"/>
   <xsl:variable name="q" select="concat('news.aspx?bigId=', $bigId, '&amp;midId=', $midId, '&amp;page=')"/>
@@ -31,6 +33,15 @@
               　<xsl:value-of select="$n/addTime"/>　<xsl:value-of select="$countNum"/>: <xsl:value-of select="$n/countNum"/></p>
             <div><xsl:value-of select="$n/content" disable-output-escaping="yes"/></div>
             <p><a href="news.aspx?bigId={$n/pId}">返回列表</a></p>
+            <xsl:for-each select="document('../xml/commentNews.xml')/root/web_comment[objId = $id and state = 'True']">
+              <dl><dt><xsl:value-of select="$input_userName"/>: <xsl:value-of select="userName"/>　<xsl:value-of select="$input_addTime"/>: <xsl:value-of select="addTime"/>　<xsl:value-of select="$input_ip"/>: <xsl:value-of select="ip"/></dt>
+                <dd><xsl:value-of select="$input_content"/>: <xsl:value-of select="content"/></dd></dl>
+            </xsl:for-each>
+            <form method="post">
+              <p><xsl:value-of select="$input_userName"/>: <input type="text" name="userName"/></p>
+              <p><xsl:value-of select="$input_content"/>: <textarea name="content"></textarea></p>
+              <p><input type="submit" value="{$input_btn}"/> <input type="reset" value="{$input_reset}"/></p>
+            </form>
           </xsl:when>
           <xsl:when test="$id &gt; 0 or $all = 0"><p>没有新闻</p></xsl:when>
           <xsl:otherwise>

@@ -13,6 +13,22 @@ public partial class cn_feedback_feedback : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Request.Form["content"] != null)
+        {
+            Model.feedback mdl = new Model.feedback();
+            mdl.title = Request.Form["title"];
+            mdl.content = Request.Form["content"];
+            mdl.userName = Request.Form["userName"];
+            mdl.tel = Request.Form["tel"];
+            mdl.email = Request.Form["email"];
+            mdl.ip = Request.UserHostAddress;
+            mdl.addTime = DateTime.Now;
+            if (new Bll.feedback().add(mdl) > 0)
+                func.alertMsg(Resources.front.feedAdd_ok, "feedback.aspx");
+            else
+                func.alertMsgBack(Resources.front.feedAdd_err);
+            return;
+        }
         if (!IsPostBack)
         {
             int page = 1;
