@@ -12,10 +12,10 @@
             <div><%# Eval("lbsx_name") %> <asp:TextBox ID="txt_sx" runat="server" />
             <asp:RegularExpressionValidator ID="rev1" runat="server" ControlToValidate="txt_sx" ValidationExpression='<%# Eval("lbsx_yzbds") %>' ErrorMessage='<%# Eval("lbsx_tsxx") %>' /></div>
         </ItemTemplate></asp:Repeater></td></tr>
-        <tr><td>名称</td><td><asp:TextBox ID="txt_name" runat="server" /><asp:RequiredFieldValidator ID="r3" runat="server" ControlToValidate="txt_name" ErrorMessage="请输入名称" /></td></tr>
-        <tr><td>编号</td><td><asp:TextBox ID="txt_no" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txt_no" ErrorMessage="请输入编号" /></td></tr>
-        <tr><td>排序</td><td><asp:TextBox ID="txt_price" runat="server" Text="0" /><asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txt_price" ErrorMessage="请输入排序" /></td></tr>
-        <tr><td>价格</td><td><asp:TextBox ID="txtWPrice" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtWPrice" ErrorMessage="请输入价格" /></td></tr>
+        <tr><td>名称</td><td><asp:TextBox ID="txt_name" runat="server" /></td></tr>
+        <tr><td>编号</td><td><asp:TextBox ID="txt_no" runat="server" /></td></tr>
+        <tr><td>排序</td><td><asp:TextBox ID="txt_price" runat="server" Text="0" /></td></tr>
+        <tr><td>价格</td><td><asp:TextBox ID="txtWPrice" runat="server" /></td></tr>
         <tr><td>简介</td><td><asp:TextBox ID="txt_instr" runat="server" TextMode="MultiLine" /></td></tr>
         <tr><td>详细</td><td><FCKeditorV2:FCKeditor ID="FCKeditor1" runat="server" Width="500" Height="200" /></td></tr>
         <tr><td>缩略图</td><td><asp:FileUpload ID="FileUpload4" runat="server" /></td></tr>

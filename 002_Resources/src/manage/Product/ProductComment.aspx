@@ -1,12 +1,12 @@
 <%@ Page Language="C#" MasterPageFile="~/manage/MasterPage.master" AutoEventWireup="true" CodeFile="ProductComment.aspx.cs" Inherits="manage_Product_ProductComment" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:DataList ID="DataList1" runat="server">
-        <HeaderTemplate><input type="checkbox" onclick="chkAll(this.checked)" /> 内容 用户 产品 IP 评分 时间 状态</HeaderTemplate>
+        <HeaderTemplate>内容 用户 产品 IP 评分 时间 状态</HeaderTemplate>
         <ItemTemplate><input type="checkbox" name="chkOne" value='<%# Eval("id") %>' /> <%# Eval("content") %> | <%# Eval("userName") %> |
             <a href="ProductView.aspx?ProID=<%# Eval("objId") %>"><%# Eval("objId") %></a> | <%# Eval("ip") %> | <%# Eval("star") %> | <%# Eval("addTime") %> | <%# (bool)Eval("state") ? "已审核" : "未审核" %></ItemTemplate>
     </asp:DataList>
     <webdiyer:AspNetPager ID="AspNetPager1" runat="server" PageSize="20" OnPageChanged="AspNetPager1_PageChanged" />
     <asp:Button ID="btnStateOpen" runat="server" Text="审核" OnClick="btnStateOpen_Click" />
     <asp:Button ID="btnStateStop" runat="server" Text="取消审核" OnClick="btnStateStop_Click" />
-    <asp:Button ID="btnDel" runat="server" Text="删除" OnClick="btnDel_Click" OnClientClick="return confirm('确定删除吗')" />
+    <asp:Button ID="btnDel" runat="server" Text="删除" OnClick="btnDel_Click" />
 </asp:Content>

@@ -22,7 +22,6 @@
     </asp:GridView>
     <MyCustom:PageControlDigital2 ID="PageControlDigital2_1" runat="server" PageSize="20" OnAjaxChangedPage="PageControlDigital2_1_AjaxChangedPage" />
     </ContentTemplate></asp:UpdatePanel>
-    <input type="checkbox" onclick="chkAll(this.checked)" />全选
     <asp:Label ID="Label1" runat="server" Text="选中的产品" />
     <asp:DropDownList ID="ddlFunc" runat="server">
         <asp:ListItem Value="lock">锁定</asp:ListItem><asp:ListItem Value="noLock">解锁</asp:ListItem>

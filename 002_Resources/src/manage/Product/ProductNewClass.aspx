@@ -10,7 +10,7 @@
             <asp:TemplateField HeaderText="操作"><ItemTemplate>
                 <a href="../pages/lbsxfn_list.aspx?bh=<%# Eval("class_bh") %>">属性排序</a>
                 <asp:LinkButton ID="lbEdit" runat="server" OnCommand="edit" CommandArgument='<%# Eval("class_id") %>'>编辑</asp:LinkButton>
-                <asp:LinkButton ID="lbDel" runat="server" OnCommand="del" CommandArgument='<%# Eval("class_bh") %>' OnClientClick="return confirm('删除类别及其子类吗')">删除</asp:LinkButton>
+                <asp:LinkButton ID="lbDel" runat="server" OnCommand="del" CommandArgument='<%# Eval("class_bh") %>'>删除</asp:LinkButton>
             </ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>

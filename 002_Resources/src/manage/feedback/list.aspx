@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/manage/MasterPage.master" AutoEventWireup="true" CodeFile="list.aspx.cs" Inherits="manage_feedback_list" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <table>
-        <tr><th><input type="checkbox" onclick="chkAll(this.checked)" /></th><th>标题</th><th>姓名</th><th>电话</th><th>邮箱</th><th>IP</th><th>显示</th><th>已回复</th><th>时间</th></tr>
+        <tr><th></th><th>标题</th><th>姓名</th><th>电话</th><th>邮箱</th><th>IP</th><th>显示</th><th>已回复</th><th>时间</th></tr>
         <asp:Repeater ID="rp1" runat="server">
             <ItemTemplate>
                 <tr><td><input type="checkbox" name="chkOne" value='<%# Eval("id") %>' /></td>

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/manage/MasterPage.master" AutoEventWireup="true" CodeFile="mng.aspx.cs" Inherits="manage_link_mng" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:DataList ID="DataList1" runat="server">
-        <HeaderTemplate><input type="checkbox" onclick="chkAll(this.checked)" /> 类型 预览 链接 排序 备注 添加时间 状态</HeaderTemplate>
+        <HeaderTemplate>类型 预览 链接 排序 备注 添加时间 状态</HeaderTemplate>
         <ItemTemplate><input type="checkbox" name="chkOne" value='<%# Eval("id") %>' /> <%# getTyp(Eval("type").ToString()) %>
             <%# getCnt(Eval("type").ToString(), Server.HtmlEncode(Eval("text").ToString()), Eval("filePth").ToString()) %>
             <%# Server.HtmlEncode(Eval("link").ToString()) %> <%# Eval("sort") %> <%# Server.HtmlEncode(Eval("remark").ToString()) %>

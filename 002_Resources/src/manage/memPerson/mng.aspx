@@ -2,7 +2,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <p><a href="add.aspx">添加会员</a> <a href="catalog.aspx">会员级别</a></p>
     <asp:DataList ID="DataList1" runat="server">
-        <HeaderTemplate><input type="checkbox" onclick="chkAll(this.checked)" /> 邮箱 昵称 姓名 性别 会员级别 审核 推荐 开始时间 到期时间 注册时间</HeaderTemplate>
+        <HeaderTemplate>邮箱 昵称 姓名 性别 会员级别 审核 推荐 开始时间 到期时间 注册时间</HeaderTemplate>
         <ItemTemplate><input type="checkbox" name="chkOne" value='<%# Eval("id") %>' />
             <a href="mod.aspx?id=<%# Eval("id") %>"><%# Eval("email") %></a> <%# Eval("nickName") %> <%# Eval("trueName") %> <%# Eval("sex") %> <%# Eval("memLevel") %>
             <%# (bool)Eval("isChk") ? "已审核" : "未审核" %> <%# (bool)Eval("isRecommend") ? "推荐" : "不推荐" %>

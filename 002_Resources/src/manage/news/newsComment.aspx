@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/manage/MasterPage.master" AutoEventWireup="true" CodeFile="newsComment.aspx.cs" Inherits="manage_news_newsComment" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:DataList ID="DataList1" runat="server">
-        <HeaderTemplate><input type="checkbox" onclick="chkAll(this.checked)" /> 内容 用户 新闻 IP 评分 时间 审核</HeaderTemplate>
+        <HeaderTemplate>内容 用户 新闻 IP 评分 时间 审核</HeaderTemplate>
         <ItemTemplate><input type="checkbox" name="chkOne" value='<%# Eval("id") %>' />
             <%# Eval("content") %> <%# Eval("userName") %> <a href="../../cn/news/news.aspx?id=<%# Eval("objId") %>"><%# Eval("objId") %></a>
             <%# Eval("ip") %> <%# Eval("star") %> <%# Eval("addTime") %> <%# (bool)Eval("state") ? "已审核" : "未审核" %></ItemTemplate>

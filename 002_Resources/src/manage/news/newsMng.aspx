@@ -2,7 +2,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <p>分类 <asp:DropDownList ID="ddlMid" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlMid_SelectedIndexChanged" /></p>
     <asp:DataList ID="DataList1" runat="server">
-        <HeaderTemplate><input type="checkbox" onclick="chkAll(this.checked)" /> 标题 发布 推荐 首页 时间 阅读</HeaderTemplate>
+        <HeaderTemplate>标题 发布 推荐 首页 时间 阅读</HeaderTemplate>
         <ItemTemplate><input type="checkbox" name="chkOne" value='<%# Eval("id") %>' />
             <a href="newsMod.aspx?id=<%# Eval("id") %>"><%# Eval("title") %></a>
             <%# (bool)Eval("state") ? "是" : "否" %> <%# (bool)Eval("isRecommend") ? "是" : "否" %> <%# (bool)Eval("isIndex") ? "是" : "否" %>
