@@ -13,11 +13,9 @@ namespace AjaxControlToolkit
         public string PopupControlID { get; set; }
         public string CancelControlID { get; set; }
         public string BackgroundCssClass { get; set; }
-        public bool DropShadow { get; set; }
         bool shown;
 
         public void Show() { shown = true; }
-        public void Hide() { shown = false; }
 
         string ClientIdOf(string id)
         {
@@ -35,7 +33,6 @@ namespace AjaxControlToolkit
             p.Style["left"] = "30%";
             p.Style["top"] = "20%";
             p.Style["z-index"] = "10001";
-            if (DropShadow) p.Style["box-shadow"] = "5px 5px 5px #888";
             Page.ClientScript.RegisterStartupScript(GetType(), ClientID, string.Format(
                 "(function(){{var p=document.getElementById('{0}'),b=document.getElementById('{1}');" +
                 "function s(v){{p.style.display=b.style.display=v;return false;}}" +

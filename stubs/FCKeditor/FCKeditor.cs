@@ -1,6 +1,5 @@
 // Stand-in for the third-party FredCK.FCKeditorV2.FCKeditor rich text editor (not served by NuGet here).
-// Covers what this project uses: a <textarea> holding Value, read back on postback; BasePath
-// (where the editor's client files would be) is kept but not used; Width/Height come from WebControl.
+// Covers what this project uses: a <textarea> holding Value, read back on postback; Width/Height come from WebControl.
 using System.Collections.Specialized;
 using System.Web;
 using System.Web.UI;
@@ -11,7 +10,6 @@ namespace FredCK.FCKeditorV2
     public class FCKeditor : WebControl, IPostBackDataHandler
     {
         public string Value { get; set; } = "";
-        public string BasePath { get; set; }
 
         protected override HtmlTextWriterTag TagKey
         {

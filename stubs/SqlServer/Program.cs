@@ -16,7 +16,7 @@
 //   MEDIUMTEXT, LONGTEXT, long expressions) or when its name starts with XML_. ExecuteXmlReader needs one NTEXT
 //   column, so an XML procedure ends with `SELECT <fragment> AS XML_F52E2B61` (one column, non-NULL values;
 //   the client joins the rows; no rows = empty fragment).
-// - T-SQL forms translated (outside string literals): SELECT TOP n -> LIMIT n; [name] -> `name`; N'..' -> '..';
+// - T-SQL forms translated (outside string literals): SELECT TOP n -> LIMIT n; [name] -> `name`;
 //   select * from F(@x) -> CALL F(@x); IF NOT EXISTS (select ...) insert into t(...) values(...) ->
 //   INSERT INTO t(...) SELECT ... FROM DUAL WHERE NOT EXISTS (...). getdate() is a function of the schema.
 // - The reset flag of a pooled connection reopens the MariaDB session; an attention is acknowledged.
@@ -465,8 +465,7 @@ class Session
     // ---- T-SQL forms used by the given SQL
     static string Translate(string sql)
     {
-        sql = Regex.Replace(sql, @"'(?:[^']|'')*'|\[([^\[\]']*)\]|(?<![\w@#$])[Nn](?=')",
-            x => x.Value[0] == '\'' ? x.Value : x.Value[0] == '[' ? "`" + x.Groups[1].Value + "`" : "");
+        sql = Regex.Replace(sql, @"'(?:[^']|'')*'|\[([^\[\]']*)\]", x => x.Value[0] == '\'' ? x.Value : "`" + x.Groups[1].Value + "`");
         const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
         var top = Regex.Match(sql, @"^\s*select\s+top\s+\(?(\d+)\)?\s", I);
         if (top.Success) sql = "select " + sql[top.Length..].TrimEnd().TrimEnd(';') + " LIMIT " + top.Groups[1].Value;
