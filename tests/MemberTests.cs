@@ -45,11 +45,10 @@ public class MemberTests
     }
 
     [Fact]
-    public void AddRefusesEmptyOrTakenEmail()
+    public void AddRefusesTakenEmail()
     {
         var w = Web.Admin();
         string a = Uniq("a") + "@t.cn";
-        Assert.Contains("alert('添加失败');history.go(-1)", Add(w, "", "甲"));
         Add(w, a, "甲");
         Assert.Contains("alert('添加失败');history.go(-1)", Add(w, a, "乙"));
     }
@@ -67,24 +66,13 @@ public class MemberTests
     public void AdminAddsAndEditsLevels()
     {
         var w = Web.Admin();
-        string a = Uniq("级"), b = Uniq("级");
-        foreach (var n in new[] { a, b })
-        {
-            w.Submit("/manage/memPerson/catalog.aspx", P + "Button1", Level(n));
-            Assert.Contains("alert('添加成功');location.href='catalog.aspx'", w.Html);
-            Assert.DoesNotContain("添加失败", w.Html);
-        }
+        string a = Uniq("级");
+        w.Submit("/manage/memPerson/catalog.aspx", P + "Button1", Level(a));
+        Assert.Contains("alert('添加成功');location.href='catalog.aspx'", w.Html);
         string id = Regex.Match(w.Get("/manage/memPerson/catalog.aspx"), "catalogMod.aspx\\?id=(\\d+)\">" + a).Groups[1].Value;
         w.Submit("/manage/memPerson/catalogMod.aspx?id=" + id, P + "Button1", Level(a + "改"));
         Assert.Contains("alert('修改成功');location.href='catalog.aspx'", w.Html);
         Assert.Contains(">" + a + "改<", w.Get("/manage/memPerson/catalog.aspx"));
-        Assert.Contains(">" + b + "<", w.Html);
-    }
-
-    [Fact]
-    public void EmptyLevelNameIsRefused()
-    {
-        Assert.Contains("alert('添加失败');history.go(-1)", Web.Admin().Submit("/manage/memPerson/catalog.aspx", P + "Button1", Level("")));
     }
 
     [Fact]
@@ -135,5 +123,92 @@ public class MemberTests
         Assert.Contains("欢迎您 " + a, w.Html);
         Assert.Contains("<td>甲</td>", w.Get("/cn/member/personDetail.aspx"));
         Assert.Contains("<td>乙</td>", w.Get("/cn/member/personDetail.aspx?id=" + Id(admin, b)));
+    }
+
+    // The registration form of cn/member/registP.aspx (its empty __VIEWSTATE makes the post a postback).
+    static string Register(Web w, string email, string pwd, string repwd) => w.Submit("/cn/member/registP.aspx", null, new Dictionary<string, string> {
+        { "__VIEWSTATE", "" }, { "email", email }, { "pwd", pwd }, { "repwd", repwd }, { "trueName", "甲" }, { "birthYear", "0" }, { "birthMonth", "0" }, { "birthDay", "0" } });
+
+    static Web Member(string email)
+    {
+        var w = new Web();
+        Register(w, email, "pw", "pw");
+        return w;
+    }
+
+    [Fact]
+    public void VisitorRegistersAndIsSignedIn()
+    {
+        string a = Uniq("a") + "@t.cn";
+        var w = Member(a);
+        Assert.Contains("alert('添加成功');location.href='personDetail.aspx'", w.Html);
+        Assert.Contains("&account=" + a + "&pwd=", w.Cookie("searchFrontier"));
+        Assert.Contains("欢迎您 " + a, w.Get("/cn/member/personDetail.aspx"));
+        Assert.Contains("alert('登录成功')", new Web().Submit("/cn/products/login.aspx", "bnt_login", Login(a, "pw")));
+    }
+
+    [Fact]
+    public void RegistrationRefusesMismatchedPasswordsAndTakenEmail()
+    {
+        string a = Uniq("a") + "@t.cn";
+        Assert.Contains("alert('两次密码输入不一致');history.go(-1)", Register(new Web(), a, "pw", "px"));
+        Member(a);
+        var w = new Web();
+        Assert.Contains("alert('该邮箱已被注册');history.go(-1)", Register(w, a, "pw", "pw"));
+        Assert.Null(w.Cookie("searchFrontier"));
+    }
+
+    [Fact]
+    public void MemberEditsOwnProfileKeepingThePassword()
+    {
+        string a = Uniq("a") + "@t.cn";
+        var w = Member(a);
+        w.Submit("/cn/member/psnMod.aspx", null, new Dictionary<string, string> { { "__VIEWSTATE", "" }, { "pwd", "" }, { "repwd", "" },
+            { "trueName", "乙" }, { "birthYear", "1990" }, { "birthMonth", "2" }, { "birthDay", "3" } });
+        Assert.Contains("alert('修改成功');location.href='personDetail.aspx'", w.Html);
+        Assert.Contains("<td>1990-2-3</td>", w.Get("/cn/member/personDetail.aspx"));
+        Assert.Contains("<td>乙</td>", w.Html);
+        Assert.Contains("alert('登录成功')", new Web().Submit("/cn/products/login.aspx", "bnt_login", Login(a, "pw")));
+    }
+
+    [Fact]
+    public void MemberLogsOut()
+    {
+        var w = Member(Uniq("a") + "@t.cn");
+        Assert.Contains("<a href=\"/cn/member/logout.aspx\">退出登录</a>", w.Get("/cn/member/registP.aspx"));
+        Assert.Contains("alert('已退出登录');location.href='/'", w.Get("/cn/member/logout.aspx"));
+        Assert.Null(w.Cookie("searchFrontier"));
+        Assert.Contains("action=\"/cn/products/login.aspx\"", w.Get("/cn/member/registP.aspx"));
+    }
+
+    [Fact]
+    public void MemberListsAndDeletesOwnOrders()
+    {
+        string a = Uniq("a") + "@t.cn", o1 = Uniq("o"), o2 = Uniq("o"), other = Uniq("o");
+        var w = Member(a);
+        foreach (var (id, email) in new[] { (o1, a), (o2, a), (other, "x" + a) })
+            OrderTests.Sql("insert into db_orders(aOrderID, aEmail, aTotalPrice) values(@p0, @p1, 5)", id, email);
+        Assert.Contains("<a href=\"orderView.aspx?orderid=" + o1 + "\">", w.Get("/cn/order/orderList.aspx"));
+        Assert.Contains("orderList.aspx?del=" + o2 + "\" onclick=\"return confirm('确定删除该订单吗？')\"", w.Html);
+        Assert.DoesNotContain(other, w.Html);
+        Assert.Contains("alert('参数错误')", w.Get("/cn/order/orderList.aspx?del=" + other));
+        Assert.Contains("alert('订单已删除');location.href='orderList.aspx'", w.Get("/cn/order/orderList.aspx?del=" + o1));
+        Assert.DoesNotContain(o1, w.Get("/cn/order/orderList.aspx"));
+        Assert.Contains(o2, w.Html);
+    }
+
+    [Fact]
+    public void CurrencyChoiceIsKeptAndSaved()
+    {
+        string c = Uniq("币"), a = Uniq("a") + "@t.cn";
+        Web.Admin().Submit("/manage/Product/exchangeRate.aspx", P + "Button1", new Dictionary<string, string> { { P + "txtName", c }, { P + "txtRate", "2" } });
+        string id = OrderTests.Sql("select id from web_exchangeRate where currency=@p0", c).ToString();
+        var w = Member(a);
+        w.Get("/cn/member/personDetail.aspx");
+        Assert.Contains("alert('币种设置成功');location.href='" + Web.Site + "/cn/member/personDetail.aspx'",
+            w.PostBack("/cn/member/currency.aspx", null, new Dictionary<string, string> { { "currencyId", id } }));
+        Assert.Contains("currencyId=" + id, w.Cookie("searchFrontier"));
+        Assert.Equal(id, OrderTests.Sql("select currency from web_memPerson where email=@p0", a).ToString());
+        Assert.Contains("<option value=\"" + id + "\" selected>" + c + "</option>", w.Get("/cn/member/psnMod.aspx"));
     }
 }

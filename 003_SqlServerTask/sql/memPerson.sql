@@ -22,7 +22,7 @@ CREATE OR REPLACE TABLE web_memPerson (
 );
 
 DELIMITER //
--- @bkId: the new id, 0 when the e-mail is empty or taken.
+-- @bkId: the new id, 0 when the e-mail is taken.
 CREATE OR REPLACE PROCEDURE spMemPersonAdd(IN email VARCHAR(100), IN userPass VARCHAR(50), IN nickName VARCHAR(100),
   IN sex VARCHAR(10), IN birthYear SMALLINT, IN birthMonth SMALLINT, IN birthDay SMALLINT, IN trueName VARCHAR(100),
   IN tel VARCHAR(50), IN mobil VARCHAR(50), IN fax VARCHAR(50), IN country VARCHAR(100), IN province VARCHAR(100),
@@ -33,8 +33,14 @@ BEGIN
       country, province, city, address, zipCode, company, memType)
     SELECT email, userPass, nickName, sex, birthYear, birthMonth, birthDay, trueName, tel, mobil, fax,
       country, province, city, address, zipCode, company, COALESCE(memType, 1) FROM DUAL
-    WHERE email <> '' AND NOT EXISTS (SELECT 1 FROM web_memPerson m WHERE m.email = email);
+    WHERE NOT EXISTS (SELECT 1 FROM web_memPerson m WHERE m.email = email);
   SET bkId = IF(ROW_COUNT() > 0, LAST_INSERT_ID(), 0);
+END//
+
+-- @bkId: 1 when a member has this e-mail, else 0.
+CREATE OR REPLACE PROCEDURE spMemPersonExists(IN email VARCHAR(100), OUT bkId INT)
+BEGIN
+  SET bkId = EXISTS (SELECT 1 FROM web_memPerson m WHERE m.email = email);
 END//
 
 -- @bkId: the member id, 0 when account (e-mail) and password do not match.
@@ -73,6 +79,12 @@ BEGIN
     m.address = address, m.zipCode = zipCode, m.company = company, m.memType = COALESCE(memType, m.memType)
     WHERE m.id = id;
   SET bkId = IF(EXISTS (SELECT 1 FROM web_memPerson m WHERE m.id = id), id, 0);
+END//
+
+-- cId: the member's display currency (web_exchangeRate id).
+CREATE OR REPLACE PROCEDURE spMemCurrencyUpdate(IN id BIGINT, IN cId INT)
+BEGIN
+  UPDATE web_memPerson m SET m.currency = cId WHERE m.id = id;
 END//
 
 -- delStr / chgStr: the checked ids, comma separated; none checked is an error (the page says it failed).

@@ -37,6 +37,14 @@ BEGIN
     ORDER BY aOrderDate DESC, aOrderID DESC LIMIT skip, pagesize;
 END//
 
+-- The orders of one member (account: his e-mail, the order's aEmail), newest first, as db_orders elements for orderList.xsl.
+CREATE OR REPLACE PROCEDURE spOrderXmlList(IN account VARCHAR(50))
+BEGIN
+  SELECT CONCAT('<db_orders>', xmlElement('aOrderID', o.aOrderID), xmlElement('aOrderDate', o.aOrderDate),
+    xmlElement('aTotalPrice', o.aTotalPrice), xmlElement('aPay', o.aPay), xmlElement('aOrderState', o.aOrderState), '</db_orders>') AS XML_F52E2B61
+  FROM db_orders o WHERE o.aEmail = account ORDER BY o.aOrderDate DESC, o.aOrderID DESC;
+END//
+
 -- The table-valued functions F_OrderView and F_OrderItem (the stand-in calls them as procedures).
 -- ProName and ProNumber: the line items (name price x quantity, one a line) and their count, unless the order has its own (ProNumber 0 is unset).
 CREATE OR REPLACE PROCEDURE F_OrderView(IN aorderid VARCHAR(50))

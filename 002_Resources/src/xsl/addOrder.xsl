@@ -1,6 +1,7 @@
 <?xml version="1.0" encoding="utf-8"?>
 <!-- order/AddOrder.aspx: the published messages (web_feedback elements, as cn/feedback/feedback.aspx), pageCount a page. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+  <xsl:include href="memBox.xsl"/>
   <xsl:output method="html" encoding="utf-8" indent="yes"/>
   <xsl:param name="nav_home"/><xsl:param name="nav_cur"/><xsl:param name="page"/><xsl:param name="pageCount"/>
   <xsl:param name="titleBegin"/><xsl:param name="titleEnd"/><xsl:param name="input_title"/><xsl:param name="input_content"/>
@@ -11,6 +12,7 @@
       <head><title><xsl:value-of select="concat($titleBegin, $nav_cur, $titleEnd)"/></title></head>
       <body>
         <div><a href="/"><xsl:value-of select="$nav_home"/></a> &gt; <xsl:value-of select="$nav_cur"/></div>
+        <xsl:call-template name="memBox"/>
         <xsl:for-each select="web_feedback[position() &gt; ($page - 1) * $pageCount and position() &lt;= $page * $pageCount]">
           <dl>
             <dt><xsl:value-of select="$input_title"/>: <xsl:value-of select="title"/></dt>

@@ -2,6 +2,7 @@
 <!-- cn/feedback/feedback.aspx: the published messages (web_feedback elements) with their replies, pageCount a page;
      the form posts a new message back to the page. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+  <xsl:include href="memBox.xsl"/>
   <xsl:output method="html" encoding="utf-8" indent="yes"/>
   <xsl:param name="nav_home"/><xsl:param name="nav_cur"/><xsl:param name="page"/><xsl:param name="pageCount"/>
   <xsl:param name="titleBegin"/><xsl:param name="titleEnd"/>
@@ -16,6 +17,7 @@
       <head><title><xsl:value-of select="concat($titleBegin, $nav_cur, $titleEnd)"/></title></head>
       <body>
         <div><a href="/"><xsl:value-of select="$nav_home"/></a> &gt; <xsl:value-of select="$nav_cur"/></div>
+        <xsl:call-template name="memBox"/>
         <xsl:for-each select="web_feedback[position() &gt; ($page - 1) * $pageCount and position() &lt;= $page * $pageCount]">
           <dl class="feedback">
             <dt><xsl:value-of select="$input_title"/>: <xsl:value-of select="title"/></dt>

@@ -1,6 +1,7 @@
 <?xml version="1.0" encoding="utf-8"?>
 <!-- cn/link/linkList.aspx: the shown links of catalog 14 (web_adLink elements), as text, picture or flash. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+  <xsl:include href="memBox.xsl"/>
   <xsl:output method="html" encoding="utf-8" indent="yes"/>
   <xsl:param name="nav_home"/><xsl:param name="nav_cur"/><xsl:param name="titleBegin"/><xsl:param name="titleEnd"/>
   <xsl:template match="/">
@@ -8,6 +9,7 @@
       <head><title><xsl:value-of select="concat($titleBegin, $nav_cur, $titleEnd)"/></title></head>
       <body>
         <div><a href="/"><xsl:value-of select="$nav_home"/></a> &gt; <xsl:value-of select="$nav_cur"/></div>
+        <xsl:call-template name="memBox"/>
         <ul class="links">
           <xsl:apply-templates select="web_adLink"/>
         </ul>

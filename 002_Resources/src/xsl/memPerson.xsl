@@ -1,14 +1,14 @@
 <?xml version="1.0" encoding="utf-8"?>
-<!-- Shared by memRegistP.xsl, memPsnMod.xsl, memDetailP.xsl (cn/member pages): the page frame, the member sign-in box
-     (xslParam.xslPrmMemP_login) and the member's fields; the data is one web_memPerson element, or none (registration).
+<!-- Shared by memRegistP.xsl, memPsnMod.xsl, memDetailP.xsl (cn/member pages) and orderList.xsl: the page frame, the member
+     box (memBox.xsl) and the member's fields, a form posted back to its page;
+     the data is one web_memPerson element, or none (registration).
      Each including file defines the template named main. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+  <xsl:include href="memBox.xsl"/>
   <xsl:output method="html" encoding="utf-8" indent="yes"/>
   <xsl:param name="nav_home"/><xsl:param name="nav_cur"/><xsl:param name="titleBegin"/><xsl:param name="titleEnd"/>
   <xsl:param name="designBy"/><xsl:param name="nowYear"/>
-  <xsl:param name="logState"/><xsl:param name="loginTitle"/><xsl:param name="accountTxt"/><xsl:param name="pwdTxt"/>
-  <xsl:param name="account"/><xsl:param name="btn_login"/><xsl:param name="btn_reg"/><xsl:param name="welcome"/>
-  <xsl:param name="modPass"/><xsl:param name="cart"/><xsl:param name="showDetail"/>
+  <xsl:param name="btnOk"/><xsl:param name="repwdAlt"/>
   <xsl:param name="baseArea"/><xsl:param name="email"/><xsl:param name="emailAlt"/><xsl:param name="pwd"/><xsl:param name="pwdAlt"/>
   <xsl:param name="repwd"/><xsl:param name="nick"/><xsl:param name="nickAlt"/>
   <xsl:param name="trueName"/><xsl:param name="birth"/><xsl:param name="birthYear"/><xsl:param name="birthMonth"/>
@@ -23,25 +23,7 @@
       <head><title><xsl:value-of select="concat($titleBegin, $nav_cur, $titleEnd)"/></title></head>
       <body>
         <div><a href="/"><xsl:value-of select="$nav_home"/></a> &gt; <xsl:value-of select="$nav_cur"/></div>
-        <div class="login">
-          <xsl:choose>
-            <xsl:when test="$logState and $account != ''">
-              <xsl:value-of select="concat($welcome, ' ', $account)"/>
-              | <a href="/cn/member/personDetail.aspx"><xsl:value-of select="$showDetail"/></a>
-              | <a href="/cn/member/psnMod.aspx"><xsl:value-of select="$modPass"/></a>
-              | <a href="/cn/products/cart.aspx"><xsl:value-of select="$cart"/></a>
-            </xsl:when>
-            <xsl:otherwise>
-              <form method="post" action="/cn/products/login.aspx">
-                <input type="hidden" name="__VIEWSTATE" value=""/>
-                <xsl:value-of select="concat($loginTitle, ' ', $accountTxt)"/><input type="text" name="account"/>
-                <xsl:value-of select="$pwdTxt"/><input type="password" name="pwd"/>
-                <input type="submit" name="bnt_login" value="{$btn_login}"/>
-                <a href="/cn/member/registP.aspx"><xsl:value-of select="$btn_reg"/></a>
-              </form>
-            </xsl:otherwise>
-          </xsl:choose>
-        </div>
+        <xsl:call-template name="memBox"/>
         <xsl:call-template name="main"/>
         <div><xsl:value-of select="$designBy" disable-output-escaping="yes"/></div>
       </body>
@@ -50,6 +32,7 @@
 
   <!-- The member's fields to fill in: empty for a new member, the stored values for his own. -->
   <xsl:template name="memForm">
+    <form method="post"><input type="hidden" name="__VIEWSTATE" value=""/>
     <table>
       <tr><th colspan="2"><xsl:value-of select="$baseArea"/></th></tr>
       <tr><td><xsl:value-of select="$email"/></td><td>
@@ -58,7 +41,7 @@
           <xsl:otherwise><input type="text" name="email"/> <xsl:value-of select="$emailAlt"/></xsl:otherwise>
         </xsl:choose></td></tr>
       <xsl:call-template name="field"><xsl:with-param name="label" select="$pwd"/><xsl:with-param name="name" select="'pwd'"/><xsl:with-param name="hint" select="$pwdAlt"/><xsl:with-param name="type" select="'password'"/></xsl:call-template>
-      <xsl:call-template name="field"><xsl:with-param name="label" select="$repwd"/><xsl:with-param name="name" select="'repwd'"/><xsl:with-param name="type" select="'password'"/></xsl:call-template>
+      <xsl:call-template name="field"><xsl:with-param name="label" select="$repwd"/><xsl:with-param name="name" select="'repwd'"/><xsl:with-param name="hint" select="$repwdAlt"/><xsl:with-param name="type" select="'password'"/></xsl:call-template>
       <xsl:call-template name="field"><xsl:with-param name="label" select="$nick"/><xsl:with-param name="name" select="'nickName'"/><xsl:with-param name="hint" select="$nickAlt"/></xsl:call-template>
       <xsl:call-template name="field"><xsl:with-param name="label" select="$trueName"/><xsl:with-param name="name" select="'trueName'"/></xsl:call-template>
       <tr><td><xsl:value-of select="$birth"/></td><td>
@@ -83,6 +66,8 @@
       <xsl:call-template name="field"><xsl:with-param name="label" select="$tel"/><xsl:with-param name="name" select="'tel'"/><xsl:with-param name="hint" select="$telAlt"/></xsl:call-template>
       <xsl:call-template name="field"><xsl:with-param name="label" select="$fax"/><xsl:with-param name="name" select="'fax'"/></xsl:call-template>
     </table>
+    <input type="submit" value="{$btnOk}"/>
+    </form>
   </xsl:template>
 
   <!-- A text (or password) box holding the member's stored value of the element called name. -->

@@ -2,8 +2,9 @@
 <!-- cn/order/orderView.aspx: one order (db_orders) and its line items (db_lineitem with the product name), shown only to
      the member whose account placed it; pay and state texts from xml/orderSet.xml. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+  <xsl:include href="memBox.xsl"/>
   <xsl:output method="html" encoding="utf-8" indent="yes"/>
-  <xsl:param name="nav_home"/><xsl:param name="nav_cur"/><xsl:param name="account"/><xsl:param name="orderIdTxt"/>
+  <xsl:param name="nav_home"/><xsl:param name="nav_cur"/><xsl:param name="orderIdTxt"/>
   <xsl:param name="orderMoney"/><xsl:param name="orderDate"/><xsl:param name="orderState"/><xsl:param name="payType"/>
   <xsl:param name="step1"/><xsl:param name="step4"/><xsl:param name="mobil"/><xsl:param name="ProAll"/>
   <xsl:variable name="o" select="/db_orders[aEmail = $account]"/>
@@ -13,6 +14,7 @@
       <head><title><xsl:value-of select="$nav_cur"/></title></head>
       <body>
         <div><a href="/"><xsl:value-of select="$nav_home"/></a> &gt; <xsl:value-of select="$nav_cur"/></div>
+        <xsl:call-template name="memBox"/>
         <xsl:choose>
           <xsl:when test="$o">
             <table>

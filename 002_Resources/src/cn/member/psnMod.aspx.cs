@@ -17,32 +17,63 @@ public partial class cn_member_psnMod : System.Web.UI.Page
     private Bll.function func = new Bll.function();
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (!IsPostBack)
+        Bll.memPerson bll = new Bll.memPerson();
+        HttpCookie cookies = Request.Cookies[function.cookieName];
+        if (cookies != null && cookies["memId"] != null)
         {
-            Bll.memPerson bll = new Bll.memPerson();
-            HttpCookie cookies = Request.Cookies[function.cookieName];
-            if (cookies != null && cookies["memId"] != null)
+            if (IsPostBack)
             {
-                XmlReader xr = bll.detailXml(Int64.Parse(cookies["memId"].ToString()));
-
-                //交互传值部份开始
-                XsltArgumentList arg = new XsltArgumentList();
-                arg.AddParam("nav_home", "", Resources.front.nav_home);
-                arg.AddParam("nav_cur", "", Resources.front.nav_mem_mod);
-                arg.AddParam("nowYear", "", func.nowYear);
-                xslParam xslPrm = new xslParam();
-                xslPrm.xslPrm_public(arg);
-                xslPrm.xslPrmMemP_Mod(arg);
-                xslPrm.xslPrmMemP_login(arg);
-
-                //交互传值部份结束
-                func.outPutHtml(xr, Server.MapPath(func.xslPath + "memPsnMod.xsl"), arg);
-                xr.Close();
+                save(bll, Int64.Parse(cookies["memId"].ToString()));
+                return;
             }
-            else
-            {
-                func.alertMsg(Resources.mngMemPerson.badParam, System.Configuration.ConfigurationManager.AppSettings["LoginUrl"].ToString());
-            }
+            XmlReader xr = bll.detailXml(Int64.Parse(cookies["memId"].ToString()));
+
+            //交互传值部份开始
+            XsltArgumentList arg = new XsltArgumentList();
+            arg.AddParam("nav_home", "", Resources.front.nav_home);
+            arg.AddParam("nav_cur", "", Resources.front.nav_mem_mod);
+            arg.AddParam("nowYear", "", func.nowYear);
+            xslParam xslPrm = new xslParam();
+            xslPrm.xslPrm_public(arg);
+            xslPrm.xslPrmMemP_Mod(arg);
+            xslPrm.xslPrmMemP_login(arg);
+
+            //交互传值部份结束
+            func.outPutHtml(xr, Server.MapPath(func.xslPath + "memPsnMod.xsl"), arg);
+            xr.Close();
         }
+        else
+        {
+            func.alertMsg(Resources.mngMemPerson.badParam, System.Configuration.ConfigurationManager.AppSettings["LoginUrl"].ToString());
+        }
+    }
+
+    // The posted form: an empty password keeps the stored one.
+    void save(Bll.memPerson bll, long id)
+    {
+        Model.memPerson model = new Model.memPerson();
+        model.id = id;
+        model.userPass = "";
+        if (Request.Form["pwd"] != "") model.userPass = FormsAuthentication.HashPasswordForStoringInConfigFile(Request.Form["pwd"], "MD5");
+        model.nickName = Request.Form["nickName"];
+        model.trueName = Request.Form["trueName"];
+        model.birthYear = short.Parse(Request.Form["birthYear"]);
+        model.birthMonth = short.Parse(Request.Form["birthMonth"]);
+        model.birthDay = short.Parse(Request.Form["birthDay"]);
+        model.sex = Request.Form["sex"];
+        model.company = Request.Form["company"];
+        model.zipCode = Request.Form["zipCode"];
+        model.city = Request.Form["city"];
+        model.address = Request.Form["address"];
+        model.province = Request.Form["province"];
+        model.country = Request.Form["country"];
+        model.tel = Request.Form["tel"];
+        model.fax = Request.Form["fax"];
+        model.mobil = "";
+        model.memType = 1;
+        if (bll.update(model) >= 1)
+            func.alertMsg(Resources.mngMemPerson.update_OK, "personDetail.aspx");
+        else
+            func.alertMsgBack(Resources.mngMemPerson.update_Err);
     }
 }

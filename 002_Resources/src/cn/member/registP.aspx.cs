@@ -35,5 +35,48 @@ public partial class cn_member_registP : System.Web.UI.Page
             func.outPutHtml(xr, Server.MapPath(func.xslPath + "memRegistP.xsl"), arg);
             xr.Close();
         }
+        else
+        {
+            Bll.memPerson bll = new Bll.memPerson();
+            if (Request.Form["pwd"] != Request.Form["repwd"])
+                func.alertMsgBack(Resources.front.memP_input_rePassAlert);
+            else if (bll.exists(Request.Form["email"]))
+                func.alertMsgBack(Resources.front.memP_input_email_exist);
+            else
+            {
+                Model.memPerson model = new Model.memPerson();
+                model.email = Request.Form["email"];
+                model.userPass = FormsAuthentication.HashPasswordForStoringInConfigFile(Request.Form["pwd"], "MD5");
+                model.nickName = Request.Form["nickName"];
+                model.trueName = Request.Form["trueName"];
+                model.birthYear = short.Parse(Request.Form["birthYear"]);
+                model.birthMonth = short.Parse(Request.Form["birthMonth"]);
+                model.birthDay = short.Parse(Request.Form["birthDay"]);
+                model.sex = Request.Form["sex"];
+                model.company = Request.Form["company"];
+                model.zipCode = Request.Form["zipCode"];
+                model.city = Request.Form["city"];
+                model.address = Request.Form["address"];
+                model.province = Request.Form["province"];
+                model.country = Request.Form["country"];
+                model.tel = Request.Form["tel"];
+                model.fax = Request.Form["fax"];
+                model.mobil = "";
+                model.memType = 1;
+                long addid = bll.add(model);
+                if (addid >= 1)
+                {
+                    HttpCookie memId = new HttpCookie(function.cookieName);
+                    memId.Expires = DateTime.Now + new TimeSpan(1, 0, 0, 0);
+                    memId["memId"] = addid.ToString();
+                    memId["account"] = model.email;
+                    memId["pwd"] = model.userPass;
+                    Response.Cookies.Add(memId);
+                    func.alertMsg(Resources.mngMemPerson.Add_OK, "personDetail.aspx");
+                }
+                else
+                    func.alertMsgBack(Resources.mngMemPerson.Add_Err);
+            }
+        }
     }
 }
