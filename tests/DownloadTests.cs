@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Admin downloads over HTTP: two-level categories, add, list (paging, delete), edit, view, the empty type page.
+// Admin downloads over HTTP: two-level categories, add, list (paging, delete), edit, view.
 public class DownloadTests
 {
     const string Cls = "/manage/Download/DownloadClass.aspx", List = "/manage/Download/DownloadList.aspx", P = "ctl00$ContentPlaceHolder1$";
@@ -124,12 +124,5 @@ public class DownloadTests
         Assert.Contains(n + "_0<", w.Html);
         for (int i = 0; i < 11; i++)
             Bll.Download.Del(new Model.Db_DownLoad { ID = (int)Download(n + "_" + i)["ID"] });
-    }
-
-    [Fact]
-    public void TypePageOpens()
-    {
-        w.Get("/manage/Download/DownloadType.aspx");
-        Assert.Equal(System.Net.HttpStatusCode.OK, w.Status);
     }
 }

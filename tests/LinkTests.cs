@@ -73,11 +73,11 @@ public class LinkTests
     }
 
     [Theory]
-    [InlineData("/pages/link.aspx", "<a href=\"resource.aspx?cat_id=1\">电脑网络</a></li><li><a href=\"resource.aspx?cat_id=2\">商务贸易</a>")]
-    [InlineData("/pages/resource.aspx?cat_id=1&page=2", "免费邮箱</a></li></ul><a href=\"resource.aspx?cat_id=1&amp;page=1\">")]
-    [InlineData("/pages/resource.aspx?cat_id=9", "暂无链接")]
-    public void LinkExchangePagesShowTheServiceListing(string page, string shown)
+    [InlineData("/pages/link.aspx", "category.php?fromsite=demosite&column=2&href=aspx")]
+    [InlineData("/pages/resource.aspx?cat_id=1&page=2", "links.php?fromsite=demosite&href=aspx&cat_id=1&page=2")]
+    public void LinkExchangePagesShowWhatTheServiceReturns(string page, string service)
     {
-        Assert.Contains(shown, new Web().Get(page));
+        string served = new HttpClient().GetStringAsync("http://127.0.0.1:8091/" + service).Result;
+        Assert.Contains(served, new Web().Get(page));
     }
 }

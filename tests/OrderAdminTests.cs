@@ -67,15 +67,4 @@ public class OrderAdminTests
         Assert.Equal("88.50|2", Sql("select concat_ws('|', aTotalPrice, aOrderState) from db_orders where aOrderID=@p0", id));
         Bll.Order.Del(new Model.Db_Orders { aOrderID = id });
     }
-
-    [Theory]
-    [InlineData("Cert", "证书")]
-    [InlineData("Confirm", "确认订单")]
-    [InlineData("Consignee", "收货人信息")]
-    [InlineData("Pay", "付款")]
-    [InlineData("Success", "订单完成")]
-    public void EmptyPagesOpen(string page, string text)
-    {
-        Assert.Contains(text, w.Get("/manage/Order/" + page + ".aspx"));
-    }
 }

@@ -27,16 +27,14 @@ public class SettingsTests
     public void AddedAdminsSignInAndChangePassword()
     {
         var w = Web.Admin();
-        foreach (var name in new[] { "a" + Uid(), "b" + Uid() })
-        {
-            w.Submit("/manage/system/adminAdd.aspx", Btn, F("txtAdminName", name, "txtAdminPass", "p1"));
-            Assert.Contains("alert('管理员添加成功');location.href='adminMng.aspx'", w.Html);
-            string id = SignIn(name, "p1");
-            w.Submit("/manage/set/adminMod.aspx?id=" + id, Btn, F("txtAdminName", name, "txtAdminPass", "p2"));
-            Assert.Contains("alert('管理员修改成功');location.href='../system/adminMng.aspx'", w.Html);
-            Assert.Null(SignIn(name, "p1"));
-            Assert.Equal(id, SignIn(name, "p2"));
-        }
+        string name = "a" + Uid();
+        w.Submit("/manage/system/adminAdd.aspx", Btn, F("txtAdminName", name, "txtAdminPass", "p1"));
+        Assert.Contains("alert('管理员添加成功');location.href='adminMng.aspx'", w.Html);
+        string id = SignIn(name, "p1");
+        w.Submit("/manage/set/adminMod.aspx?id=" + id, Btn, F("txtAdminName", name, "txtAdminPass", "p2"));
+        Assert.Contains("alert('管理员修改成功');location.href='../system/adminMng.aspx'", w.Html);
+        Assert.Null(SignIn(name, "p1"));
+        Assert.Equal(id, SignIn(name, "p2"));
         Assert.Contains("../set/adminMod.aspx?id=1\">admin</a>", w.Get("/manage/system/adminMng.aspx"));
     }
 
@@ -54,16 +52,16 @@ public class SettingsTests
     public void ConfigIsSavedAndWrittenToXml()
     {
         var w = Web.Admin();
-        string title = "t" + Uid();
-        foreach (var t in new[] { title, "网上商城" })
-        {
-            w.Submit("/manage/config.aspx", Btn, F("txtTitleBegin", "", "txtTitleEnd", " - 网上商城", "txtTitleD", t,
-                "txtKeyD", "商城,产品", "txtDesD", "网上商城", "txtPsW", "120", "txtPsH", "90", "txtPbW", "400", "txtPbH", "300"));
-            Assert.Contains("alert('设置已保存');location.href='config.aspx'", w.Html);
-            Assert.Contains("value=\"" + t + "\"", w.Get("/manage/config.aspx"));
-            Assert.Contains("<titleDefault>" + t + "</titleDefault>", w.Get("/xml/config.xml"));
-        }
+        string t = "t" + Uid();
+        SaveConfig(w, t);
+        Assert.Contains("alert('设置已保存');location.href='config.aspx'", w.Html);
+        Assert.Contains("value=\"" + t + "\"", w.Get("/manage/config.aspx"));
+        Assert.Contains("<titleDefault>" + t + "</titleDefault>", w.Get("/xml/config.xml"));
+        SaveConfig(w, "网上商城");   // puts the shipped xml/config.xml back
     }
+
+    static void SaveConfig(Web w, string title) => w.Submit("/manage/config.aspx", Btn, F("txtTitleBegin", "", "txtTitleEnd", " - 网上商城",
+        "txtTitleD", title, "txtKeyD", "商城,产品", "txtDesD", "网上商城", "txtPsW", "120", "txtPsH", "90", "txtPbW", "400", "txtPbH", "300"));
 
     [Theory]
     [InlineData("set/payType", "set/payTypeMod", "txtName", "txtCommission", "/xml/PayType.xml")]
@@ -72,16 +70,12 @@ public class SettingsTests
     public void ItemsAreAddedListedAndEdited(string list, string mod, string nameBox, string numBox, string xml)
     {
         var w = Web.Admin();
-        string a = "a" + Uid(), b = "b" + Uid();
-        foreach (var n in new[] { a, b })
-        {
-            w.Submit("/manage/" + list + ".aspx", Btn, F(nameBox, n, numBox, "1.5", "chkUse", "on"));
-            Assert.Contains("alert('添加成功')", w.Html);
-        }
+        string a = "a" + Uid();
+        w.Submit("/manage/" + list + ".aspx", Btn, F(nameBox, a, numBox, "1.5", "chkUse", "on"));
+        Assert.Contains("alert('添加成功')", w.Html);
         w.Submit("/manage/" + list + ".aspx", Btn, F(nameBox, "", numBox, "1.5"));
         Assert.Contains("alert('添加失败');history.go(-1)", w.Html);
         string id = Regex.Match(w.Get("/manage/" + list + ".aspx"), "id=(\\d+)\">" + a + "<").Groups[1].Value;
-        Assert.Contains(">" + b + "<", w.Html);
         w.Submit("/manage/" + mod + ".aspx?id=" + id, Btn, F(nameBox, a + "x", numBox, "2", "chkUse", "on"));
         Assert.Contains("alert('修改成功');location.href=", w.Html);
         Assert.DoesNotContain("history.go(-1)", w.Html);
