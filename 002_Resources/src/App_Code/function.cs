@@ -93,6 +93,46 @@ public class function
         else return Resources.webSet.boolFalse;
     }
 
+    // The member's fields of the front registration and profile forms (xsl/memPerson.xsl memForm).
+    public static Model.memPerson memPersonOf(System.Collections.Specialized.NameValueCollection form)
+    {
+        Model.memPerson model = new Model.memPerson();
+        model.nickName = form["nickName"];
+        model.trueName = form["trueName"];
+        model.birthYear = short.Parse(form["birthYear"]);
+        model.birthMonth = short.Parse(form["birthMonth"]);
+        model.birthDay = short.Parse(form["birthDay"]);
+        model.sex = form["sex"];
+        model.company = form["company"];
+        model.zipCode = form["zipCode"];
+        model.city = form["city"];
+        model.address = form["address"];
+        model.province = form["province"];
+        model.country = form["country"];
+        model.tel = form["tel"];
+        model.fax = form["fax"];
+        model.mobil = "";
+        model.memType = 1;
+        return model;
+    }
+
+    // A visitor's comment posted under a news item or a product (tbName web_commentNews or web_commentProduct).
+    public static void commentAdd(long objId, string tbName)
+    {
+        HttpRequest request = HttpContext.Current.Request;
+        Model.comment cmt = new Model.comment();
+        cmt.content = request.Form["content"];
+        cmt.userName = request.Form["userName"];
+        cmt.objId = objId;
+        cmt.ip = request.UserHostAddress;
+        cmt.addTime = System.DateTime.Now;
+        cmt.tbName = tbName;
+        if (new Bll.comment().add(cmt) > 0)
+            new Bll.function().alertMsg(Resources.front.comment_add_Ok, request.RawUrl);
+        else
+            new Bll.function().alertMsgBack(Resources.front.comment_add_Err);
+    }
+
     public static string cookieName = ConfigurationManager.AppSettings["cookieName"].ToString();
     public static string proSmlPicPath = ConfigurationManager.AppSettings["smlPicPath"].ToString();
     public static string proBigPicPath = ConfigurationManager.AppSettings["bigPicPath"].ToString();

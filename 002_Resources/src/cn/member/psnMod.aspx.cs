@@ -51,26 +51,10 @@ public partial class cn_member_psnMod : System.Web.UI.Page
     // The posted form: an empty password keeps the stored one.
     void save(Bll.memPerson bll, long id)
     {
-        Model.memPerson model = new Model.memPerson();
+        Model.memPerson model = function.memPersonOf(Request.Form);
         model.id = id;
         model.userPass = "";
         if (Request.Form["pwd"] != "") model.userPass = FormsAuthentication.HashPasswordForStoringInConfigFile(Request.Form["pwd"], "MD5");
-        model.nickName = Request.Form["nickName"];
-        model.trueName = Request.Form["trueName"];
-        model.birthYear = short.Parse(Request.Form["birthYear"]);
-        model.birthMonth = short.Parse(Request.Form["birthMonth"]);
-        model.birthDay = short.Parse(Request.Form["birthDay"]);
-        model.sex = Request.Form["sex"];
-        model.company = Request.Form["company"];
-        model.zipCode = Request.Form["zipCode"];
-        model.city = Request.Form["city"];
-        model.address = Request.Form["address"];
-        model.province = Request.Form["province"];
-        model.country = Request.Form["country"];
-        model.tel = Request.Form["tel"];
-        model.fax = Request.Form["fax"];
-        model.mobil = "";
-        model.memType = 1;
         if (bll.update(model) >= 1)
             func.alertMsg(Resources.mngMemPerson.update_OK, "personDetail.aspx");
         else

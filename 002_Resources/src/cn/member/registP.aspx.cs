@@ -44,25 +44,9 @@ public partial class cn_member_registP : System.Web.UI.Page
                 func.alertMsgBack(Resources.front.memP_input_email_exist);
             else
             {
-                Model.memPerson model = new Model.memPerson();
+                Model.memPerson model = function.memPersonOf(Request.Form);
                 model.email = Request.Form["email"];
                 model.userPass = FormsAuthentication.HashPasswordForStoringInConfigFile(Request.Form["pwd"], "MD5");
-                model.nickName = Request.Form["nickName"];
-                model.trueName = Request.Form["trueName"];
-                model.birthYear = short.Parse(Request.Form["birthYear"]);
-                model.birthMonth = short.Parse(Request.Form["birthMonth"]);
-                model.birthDay = short.Parse(Request.Form["birthDay"]);
-                model.sex = Request.Form["sex"];
-                model.company = Request.Form["company"];
-                model.zipCode = Request.Form["zipCode"];
-                model.city = Request.Form["city"];
-                model.address = Request.Form["address"];
-                model.province = Request.Form["province"];
-                model.country = Request.Form["country"];
-                model.tel = Request.Form["tel"];
-                model.fax = Request.Form["fax"];
-                model.mobil = "";
-                model.memType = 1;
                 long addid = bll.add(model);
                 if (addid >= 1)
                 {

@@ -29,17 +29,7 @@ public partial class cn_pubControl_xslNewsSet : System.Web.UI.UserControl
         if (Parent.Page.Request.QueryString["page"] != null && Parent.Page.Request.QueryString["page"] != "") page = int.Parse(Parent.Page.Request.QueryString["page"].ToString());
         if (Request.Form["content"] != null)
         {
-            Model.comment cmt = new Model.comment();
-            cmt.content = Request.Form["content"];
-            cmt.userName = Request.Form["userName"];
-            cmt.objId = id;
-            cmt.ip = Request.UserHostAddress;
-            cmt.addTime = DateTime.Now;
-            cmt.tbName = "web_commentNews";
-            if (new Bll.comment().add(cmt) > 0)
-                func.alertMsg(Resources.front.comment_add_Ok, Request.RawUrl);
-            else
-                func.alertMsgBack(Resources.front.comment_add_Err);
+            function.commentAdd(id, "web_commentNews");
             return;
         }
 
