@@ -3,14 +3,13 @@
      pageCount a page (spNewsXmlList), or one item when id is set (spNewsXmlDetail); the catalog menu (xml/newsMenu.xml)
      and the recommended news (xml/newsRecommend.xml). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+  <xsl:include href="comment.xsl"/>
   <xsl:output method="html" encoding="utf-8" indent="yes"/>
   <xsl:param name="bigId"/><xsl:param name="midId"/><xsl:param name="id"/><xsl:param name="page"/><xsl:param name="pageCount"/>
   <xsl:param name="nav_home"/><xsl:param name="titleBegin"/><xsl:param name="titleEnd"/><xsl:param name="titleD"/><xsl:param name="designBy"/>
   <xsl:param name="page_First"/><xsl:param name="page_Last"/><xsl:param name="page_prev"/><xsl:param name="page_next"/>
   <xsl:param name="pageAll"/><xsl:param name="recordAll"/>
   <xsl:param name="recommendNews"/><xsl:param name="author"/><xsl:param name="source"/><xsl:param name="countNum"/>
-  <xsl:param name="input_content"/><xsl:param name="input_userName"/><xsl:param name="input_addTime"/><xsl:param name="input_ip"/>
-  <xsl:param name="input_btn"/><xsl:param name="input_reset"/>
   <xsl:variable name="all" select="count(web_news)"/>
   <xsl:variable name="last" select="ceiling($all div $pageCount)"/>
   <xsl:variable name="q" select="concat('news.aspx?bigId=', $bigId, '&amp;midId=', $midId, '&amp;page=')"/>
@@ -33,15 +32,7 @@
               　<xsl:value-of select="$n/addTime"/>　<xsl:value-of select="$countNum"/>: <xsl:value-of select="$n/countNum"/></p>
             <div><xsl:value-of select="$n/content" disable-output-escaping="yes"/></div>
             <p><a href="news.aspx?bigId={$n/pId}">返回列表</a></p>
-            <xsl:for-each select="document('../xml/commentNews.xml')/root/web_comment[objId = $id and state = 'True']">
-              <dl><dt><xsl:value-of select="$input_userName"/>: <xsl:value-of select="userName"/>　<xsl:value-of select="$input_addTime"/>: <xsl:value-of select="addTime"/>　<xsl:value-of select="$input_ip"/>: <xsl:value-of select="ip"/></dt>
-                <dd><xsl:value-of select="$input_content"/>: <xsl:value-of select="content"/></dd></dl>
-            </xsl:for-each>
-            <form method="post">
-              <p><xsl:value-of select="$input_userName"/>: <input type="text" name="userName"/></p>
-              <p><xsl:value-of select="$input_content"/>: <textarea name="content"></textarea></p>
-              <p><input type="submit" value="{$input_btn}"/> <input type="reset" value="{$input_reset}"/></p>
-            </form>
+            <xsl:call-template name="comments"><xsl:with-param name="c" select="document('../xml/commentNews.xml')/root/web_comment[objId = $id]"/></xsl:call-template>
           </xsl:when>
           <xsl:when test="$id &gt; 0 or $all = 0"><p>没有新闻</p></xsl:when>
           <xsl:otherwise>

@@ -3,12 +3,11 @@
      previous and next product of its class, its approved comments (xml/commentPro.xml) and a comment form posted back. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:include href="proCommon.xsl"/>
+  <xsl:include href="comment.xsl"/>
   <xsl:param name="back"/><xsl:param name="cartView"/><xsl:param name="ProAll"/>
   <xsl:param name="prevId"/><xsl:param name="prevName"/><xsl:param name="prevNo"/><xsl:param name="nextId"/><xsl:param name="nextName"/><xsl:param name="nextNo"/>
   <xsl:param name="price"/><xsl:param name="wprice"/><xsl:param name="typ"/><xsl:param name="content"/><xsl:param name="video"/>
   <xsl:param name="countNum"/><xsl:param name="word"/><xsl:param name="wordDown"/>
-  <xsl:param name="input_content"/><xsl:param name="input_userName"/><xsl:param name="input_addTime"/><xsl:param name="input_ip"/>
-  <xsl:param name="input_btn"/><xsl:param name="input_reset"/>
   <xsl:template match="/">
     <xsl:variable name="p" select="db_product"/>
     <html>
@@ -33,15 +32,7 @@
             <p><xsl:if test="$prevId != 0">上一个: <a href="ProductDetail.aspx?id={$prevId}"><xsl:value-of select="concat($prevName, ' ', $prevNo)"/></a>　</xsl:if>
               <xsl:if test="$nextId != 0">下一个: <a href="ProductDetail.aspx?id={$nextId}"><xsl:value-of select="concat($nextName, ' ', $nextNo)"/></a>　</xsl:if>
               <a href="ProductList.aspx?bigId={$p/aPBig}"><xsl:value-of select="$back"/></a></p>
-            <xsl:for-each select="document('../xml/commentPro.xml')/root/web_comment[objId = $p/ID and state = 'True']">
-              <dl><dt><xsl:value-of select="$input_userName"/>: <xsl:value-of select="userName"/>　<xsl:value-of select="$input_addTime"/>: <xsl:value-of select="addTime"/>　<xsl:value-of select="$input_ip"/>: <xsl:value-of select="ip"/></dt>
-                <dd><xsl:value-of select="$input_content"/>: <xsl:value-of select="content"/></dd></dl>
-            </xsl:for-each>
-            <form method="post">
-              <p><xsl:value-of select="$input_userName"/>: <input type="text" name="userName"/></p>
-              <p><xsl:value-of select="$input_content"/>: <textarea name="content"></textarea></p>
-              <p><input type="submit" value="{$input_btn}"/> <input type="reset" value="{$input_reset}"/></p>
-            </form>
+            <xsl:call-template name="comments"><xsl:with-param name="c" select="document('../xml/commentPro.xml')/root/web_comment[objId = $p/ID]"/></xsl:call-template>
           </xsl:when>
           <xsl:otherwise><p>没有此产品</p></xsl:otherwise>
         </xsl:choose>
