@@ -1,7 +1,7 @@
 using System;
 using System.Web;
 
-// The member box's currency choice: kept in the cookie's currencyId (read by xslParam) and, for a signed-in member, saved.
+// The member box's currency choice (shown to a signed-in member): kept in the cookie's currencyId (read by xslParam) and saved.
 public partial class cn_member_currency : System.Web.UI.Page
 {
     Bll.function fun = new Bll.function();
@@ -9,7 +9,7 @@ public partial class cn_member_currency : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         int cId = int.Parse(Request.Form["currencyId"]);
-        HttpCookie cook = Request.Cookies[function.cookieName] ?? new HttpCookie(function.cookieName);
+        HttpCookie cook = Request.Cookies[function.cookieName];
         cook["currencyId"] = cId.ToString();
         cook.Expires = DateTime.Now + new TimeSpan(1, 0, 0, 0);
         Response.Cookies.Add(cook);

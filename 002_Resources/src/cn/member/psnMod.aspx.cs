@@ -17,40 +17,41 @@ public partial class cn_member_psnMod : System.Web.UI.Page
     private Bll.function func = new Bll.function();
     protected void Page_Load(object sender, EventArgs e)
     {
-        Bll.memPerson bll = new Bll.memPerson();
-        HttpCookie cookies = Request.Cookies[function.cookieName];
-        if (cookies != null && cookies["memId"] != null)
+        if (!IsPostBack)
         {
-            if (IsPostBack)
+            Bll.memPerson bll = new Bll.memPerson();
+            HttpCookie cookies = Request.Cookies[function.cookieName];
+            if (cookies != null && cookies["memId"] != null)
             {
-                save(bll, Int64.Parse(cookies["memId"].ToString()));
-                return;
+                XmlReader xr = bll.detailXml(Int64.Parse(cookies["memId"].ToString()));
+
+                //交互传值部份开始
+                XsltArgumentList arg = new XsltArgumentList();
+                arg.AddParam("nav_home", "", Resources.front.nav_home);
+                arg.AddParam("nav_cur", "", Resources.front.nav_mem_mod);
+                arg.AddParam("nowYear", "", func.nowYear);
+                xslParam xslPrm = new xslParam();
+                xslPrm.xslPrm_public(arg);
+                xslPrm.xslPrmMemP_Mod(arg);
+                xslPrm.xslPrmMemP_login(arg);
+
+                //交互传值部份结束
+                func.outPutHtml(xr, Server.MapPath(func.xslPath + "memPsnMod.xsl"), arg);
+                xr.Close();
             }
-            XmlReader xr = bll.detailXml(Int64.Parse(cookies["memId"].ToString()));
-
-            //交互传值部份开始
-            XsltArgumentList arg = new XsltArgumentList();
-            arg.AddParam("nav_home", "", Resources.front.nav_home);
-            arg.AddParam("nav_cur", "", Resources.front.nav_mem_mod);
-            arg.AddParam("nowYear", "", func.nowYear);
-            xslParam xslPrm = new xslParam();
-            xslPrm.xslPrm_public(arg);
-            xslPrm.xslPrmMemP_Mod(arg);
-            xslPrm.xslPrmMemP_login(arg);
-
-            //交互传值部份结束
-            func.outPutHtml(xr, Server.MapPath(func.xslPath + "memPsnMod.xsl"), arg);
-            xr.Close();
+            else
+            {
+                func.alertMsg(Resources.mngMemPerson.badParam, System.Configuration.ConfigurationManager.AppSettings["LoginUrl"].ToString());
+            }
         }
         else
-        {
-            func.alertMsg(Resources.mngMemPerson.badParam, System.Configuration.ConfigurationManager.AppSettings["LoginUrl"].ToString());
-        }
+            save(Int64.Parse(Request.Cookies[function.cookieName]["memId"]));
     }
 
     // The posted form: an empty password keeps the stored one.
-    void save(Bll.memPerson bll, long id)
+    void save(long id)
     {
+        Bll.memPerson bll = new Bll.memPerson();
         Model.memPerson model = function.memPersonOf(Request.Form);
         model.id = id;
         model.userPass = "";
