@@ -163,6 +163,8 @@ public class MemberTests
     {
         string a = Uniq("a") + "@t.cn";
         var w = Member(a);
+        Assert.Contains("alert('两次密码输入不一致');history.go(-1)", w.Submit("/cn/member/psnMod.aspx", null,
+            new Dictionary<string, string> { { "__VIEWSTATE", "" }, { "pwd", "Typo-B8" }, { "repwd", "Other-B9" } }));
         w.Submit("/cn/member/psnMod.aspx", null, new Dictionary<string, string> { { "__VIEWSTATE", "" }, { "pwd", "" }, { "repwd", "" },
             { "trueName", "乙" }, { "birthYear", "1990" }, { "birthMonth", "2" }, { "birthDay", "3" } });
         Assert.Contains("alert('修改成功');location.href='personDetail.aspx'", w.Html);
@@ -191,6 +193,7 @@ public class MemberTests
         Assert.Contains("<a href=\"orderView.aspx?orderid=" + o1 + "\">", w.Get("/cn/order/orderList.aspx"));
         Assert.Contains("orderList.aspx?del=" + o2 + "\" onclick=\"return confirm('确定删除该订单吗？')\"", w.Html);
         Assert.DoesNotContain(other, w.Html);
+        Assert.DoesNotContain("personDetail.aspx\"></a>", w.Html);
         Assert.Contains("alert('参数错误')", w.Get("/cn/order/orderList.aspx?del=" + other));
         Assert.Contains("alert('订单已删除');location.href='orderList.aspx'", w.Get("/cn/order/orderList.aspx?del=" + o1));
         Assert.DoesNotContain(o1, w.Get("/cn/order/orderList.aspx"));

@@ -49,7 +49,7 @@ public class NewsTests
             w.Submit(Mng + idA, P + btn, new Dictionary<string, string> { { "chkOne", id1 + "," + id2 } });
             Assert.Contains("alert('操作成功')", w.Html);
         }
-        Assert.Contains(t2, w.Get("/xml/newsRecommend.xml"));
+        Assert.DoesNotContain(t2, w.Get("/xml/newsRecommend.xml"));
         Assert.DoesNotContain(t1, w.Get("/xml/newsIndex.xml"));
         Assert.Matches(t2 + "</a>\\s*否 是 否", w.Get(Mng + idA));
         Assert.Contains("/uploadfiles/images/news_", w.Get("/manage/news/newsMod.aspx?id=" + id1));

@@ -55,6 +55,7 @@ public class VideoTests
         Assert.Contains("alert('保存成功.')", w.Html);
         var row = new Bll.Video().GetVedioInfo(" id='1'").Tables[0].Rows[0];
         Assert.Equal("http://v.example/1.flv", row["video_url"]);
+        Assert.Equal("1", row["type"].ToString());
         Assert.Equal(file, row["video_file"]);
         Assert.Contains("<video_detail>说明</video_detail>", w.Get("/xml/vedio.xml"));
     }

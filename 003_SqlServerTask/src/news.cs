@@ -202,6 +202,8 @@ namespace SqlServerTask
             try
             {
                 SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString, CommandType.StoredProcedure, "spNewsChgState", parameters);
+                buildRecommendXml(0);
+                buildIndexXml(0);
                 return 1;
             }
             catch

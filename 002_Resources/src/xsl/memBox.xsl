@@ -12,7 +12,7 @@
       <xsl:choose>
         <xsl:when test="$logState and $account != ''">
           <xsl:value-of select="concat($welcome, ' ', $account)"/>
-          | <a href="/cn/member/personDetail.aspx"><xsl:value-of select="$showDetail"/></a>
+          <xsl:if test="$showDetail != ''">| <a href="/cn/member/personDetail.aspx"><xsl:value-of select="$showDetail"/></a></xsl:if>
           | <a href="/cn/member/psnMod.aspx"><xsl:value-of select="$modPass"/></a>
           | <a href="/cn/products/cart.aspx"><xsl:value-of select="$cart"/></a>
           | <a href="/cn/order/orderList.aspx"><xsl:value-of select="$orderList"/></a>

@@ -48,9 +48,14 @@ public partial class cn_member_psnMod : System.Web.UI.Page
             save(Int64.Parse(Request.Cookies[function.cookieName]["memId"]));
     }
 
-    // The posted form: an empty password keeps the stored one.
+    // The posted form: an empty password keeps the stored one; a mismatched repeat is refused.
     void save(long id)
     {
+        if (Request.Form["pwd"] != Request.Form["repwd"])
+        {
+            func.alertMsgBack(Resources.front.memP_input_rePassAlert);
+            return;
+        }
         Bll.memPerson bll = new Bll.memPerson();
         Model.memPerson model = function.memPersonOf(Request.Form);
         model.id = id;

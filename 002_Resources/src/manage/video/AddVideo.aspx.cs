@@ -72,6 +72,7 @@ public partial class manage_video_AddVideo : System.Web.UI.Page
             map_field_value["video_url"] = link;
             map_field_value["video_detail"] = summary;
             map_field_value["video_file"] = imgName;
+            map_field_value["type"] = rdblistChoose.SelectedValue;
             Bll.jons_bll.updateTable(map_field_value, "T_video", "id", "1");
             video.buildVedioXml();
             ScriptManager.RegisterStartupScript(this, this.GetType(), "key4", "alert('保存成功.');", true);
