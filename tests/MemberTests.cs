@@ -122,7 +122,9 @@ public class MemberTests
         Assert.Contains("name=\"trueName\" value=\"甲\"", w.Get("/cn/member/psnMod.aspx"));
         Assert.Contains("欢迎您 " + a, w.Html);
         Assert.Contains("<td>甲</td>", w.Get("/cn/member/personDetail.aspx"));
-        Assert.Contains("<td>乙</td>", w.Get("/cn/member/personDetail.aspx?id=" + Id(admin, b)));
+        // Only the signed-in member's own profile: another's id is refused, and the member's cookie opens no admin menu.
+        Assert.Contains("alert('参数错误');history.go(-1)", w.Get("/cn/member/personDetail.aspx?id=" + Id(admin, b)));
+        Assert.Contains("alert('请先登录');location.href='/manage/system/login.aspx'", w.Get("/manage/config.aspx"));
     }
 
     // The registration form of cn/member/registP.aspx (its empty __VIEWSTATE makes the post a postback).
@@ -142,7 +144,7 @@ public class MemberTests
         string a = Uniq("a") + "@t.cn";
         var w = Member(a);
         Assert.Contains("alert('添加成功');location.href='personDetail.aspx'", w.Html);
-        Assert.Contains("&account=" + a + "&pwd=", w.Cookie("searchFrontier"));
+        Assert.Contains("&account=" + a + "&sign=", w.Cookie("searchFrontier"));
         Assert.Contains("欢迎您 " + a, w.Get("/cn/member/personDetail.aspx"));
         Assert.Contains("alert('登录成功')", new Web().Submit("/cn/products/login.aspx", "bnt_login", Login(a, "pw")));
     }

@@ -12,7 +12,7 @@ public class ShellTests
         var w = new Web();
         w.Submit("/manage/system/login.aspx", "Button1", Login("admin", "admin"));
         Assert.Equal("/manage/Product/ProductList.aspx", w.Location);
-        Assert.Equal("1", w.Cookie("searchFrontier").Replace("mngId=", ""));
+        Assert.StartsWith("mngId=1&sign=", w.Cookie("searchFrontier"));
     }
 
     [Theory]

@@ -385,6 +385,29 @@ namespace Bll
             {
             }
         }
+        /// <summary>
+        /// 登录Cookie签名: seals memId, account and mngId with the site's machine key, so that only a cookie this site signed passes
+        /// </summary>
+        public static void signCookie(HttpCookie cookie)
+        {
+            cookie["sign"] = HttpServerUtility.UrlTokenEncode(MachineKey.Protect(Encoding.UTF8.GetBytes(cookie["memId"] + "|" + cookie["account"] + "|" + cookie["mngId"]), "login"));
+        }
+        /// <summary>
+        /// 取登录Cookie: the request's cookie of that name when its sign matches its values, else null
+        /// </summary>
+        public static HttpCookie loginCookie(string name)
+        {
+            HttpCookie cookie = HttpContext.Current.Request.Cookies[name];
+            try
+            {
+                if (cookie != null && Encoding.UTF8.GetString(MachineKey.Unprotect(HttpServerUtility.UrlTokenDecode(cookie["sign"]), "login")) == cookie["memId"] + "|" + cookie["account"] + "|" + cookie["mngId"])
+                    return cookie;
+            }
+            catch
+            {
+            }
+            return null;
+        }
     }
 
 

@@ -216,7 +216,7 @@ namespace Bll
 
                System.DateTime nowTime = new System.DateTime();
                nowTime = System.DateTime.Now;
-               if (allowFormat.ToLower().IndexOf(filename.ToLower()) > 0)
+               if (allowFormat.ToLower().IndexOf("|" + filename.ToLower() + "|") >= 0)
                {
                    newFilename = "F" + nowTime.Year + nowTime.Month + nowTime.Day + nowTime.Hour + nowTime.Minute + nowTime.Second + nowTime.Millisecond + filename;
                    if (oldName == null || oldName == "")
@@ -224,7 +224,7 @@ namespace Bll
                    else
                        file = savePath + oldName;
                    fileID.PostedFile.SaveAs(file);
-                   newName = newFilename;
+                   newName = System.IO.Path.GetFileName(file);
                }
                return newName;
            }

@@ -48,7 +48,7 @@ namespace Bll
 		/// <returns>true,false</returns>
 		public bool chkLogin()
 		{
-            HttpCookie cookie = HttpContext.Current.Request.Cookies["searchFrontier"];
+            HttpCookie cookie = function.loginCookie("searchFrontier");
             if (cookie != null)
                 return true;
             else

@@ -87,7 +87,7 @@ public class xslParam
         xslArg.AddParam("loginTitle", "", Resources.front.memP_loginTitle);
         xslArg.AddParam("accountTxt", "", Resources.front.memP_account);
         xslArg.AddParam("pwdTxt", "", Resources.front.memP_pwd);
-        HttpCookie cookies = HttpContext.Current.Request.Cookies[function.cookieName];
+        HttpCookie cookies = Bll.function.loginCookie(function.cookieName);
         string account = "";
         string currencyId = "0";
         if (cookies != null && cookies["account"] != null)

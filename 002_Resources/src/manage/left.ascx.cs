@@ -38,8 +38,8 @@ public partial class manage_left : System.Web.UI.UserControl
         }
         dtLink.Dispose();
         Bll.function fc = new Bll.function();
-        HttpCookie userInfo = Request.Cookies[function.cookieName];
-        if (userInfo != null)
+        HttpCookie userInfo = Bll.function.loginCookie(function.cookieName);
+        if (userInfo != null && userInfo["mngId"] != null)
             tblMng.Visible = true;
         else
             fc.alertMsg(Resources.webSet.loginNo, "/manage/system/login.aspx");

@@ -9,7 +9,7 @@ public partial class cn_member_currency : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         int cId = int.Parse(Request.Form["currencyId"]);
-        HttpCookie cook = Request.Cookies[function.cookieName];
+        HttpCookie cook = Bll.function.loginCookie(function.cookieName);
         cook["currencyId"] = cId.ToString();
         cook.Expires = DateTime.Now + new TimeSpan(1, 0, 0, 0);
         Response.Cookies.Add(cook);

@@ -18,20 +18,20 @@ public partial class cn_member_personDetail : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         Int64 id = 0;
+        HttpCookie cookies = Bll.function.loginCookie(function.cookieName);
         if (Request.QueryString["id"] != null)
         {
             id = Int64.Parse(Request.QueryString["id"].ToString());
         }
         if (id == 0)
         {
-            HttpCookie cookies = Request.Cookies[function.cookieName];
             if (cookies != null && cookies["memId"] != null)
             {
                 id = Int64.Parse(cookies["memId"].ToString());
             }
 
         }
-        if (id != 0)
+        if (id != 0 && cookies != null && id.ToString() == cookies["memId"])
         {
             XmlReader xr = bll.detailXml(id);
             //交互传值部份开始

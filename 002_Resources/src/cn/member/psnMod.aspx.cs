@@ -20,7 +20,7 @@ public partial class cn_member_psnMod : System.Web.UI.Page
         if (!IsPostBack)
         {
             Bll.memPerson bll = new Bll.memPerson();
-            HttpCookie cookies = Request.Cookies[function.cookieName];
+            HttpCookie cookies = Bll.function.loginCookie(function.cookieName);
             if (cookies != null && cookies["memId"] != null)
             {
                 XmlReader xr = bll.detailXml(Int64.Parse(cookies["memId"].ToString()));
@@ -45,7 +45,7 @@ public partial class cn_member_psnMod : System.Web.UI.Page
             }
         }
         else
-            save(Int64.Parse(Request.Cookies[function.cookieName]["memId"]));
+            save(Int64.Parse(Bll.function.loginCookie(function.cookieName)["memId"]));
     }
 
     // The posted form: an empty password keeps the stored one; a mismatched repeat is refused.

@@ -54,7 +54,7 @@ public partial class cn_member_registP : System.Web.UI.Page
                     memId.Expires = DateTime.Now + new TimeSpan(1, 0, 0, 0);
                     memId["memId"] = addid.ToString();
                     memId["account"] = model.email;
-                    memId["pwd"] = model.userPass;
+                    Bll.function.signCookie(memId);
                     Response.Cookies.Add(memId);
                     func.alertMsg(Resources.mngMemPerson.Add_OK, "personDetail.aspx");
                 }

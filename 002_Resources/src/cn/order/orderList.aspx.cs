@@ -13,7 +13,7 @@ public partial class cn_order_orderList : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        HttpCookie cookie = Request.Cookies[function.cookieName];
+        HttpCookie cookie = Bll.function.loginCookie(function.cookieName);
         if (cookie == null || cookie["account"] == null)
             func.alertMsg(Resources.front.memP_loginErr, ConfigurationManager.AppSettings["LoginUrl"].ToString());
         else if (Request.QueryString["del"] != null)

@@ -20,7 +20,7 @@ public partial class cn_order_orderView : System.Web.UI.Page
         {
             xslParam param = new xslParam();
             Order order = new Order();
-            HttpCookie cookie = Request.Cookies[function.cookieName];
+            HttpCookie cookie = Bll.function.loginCookie(function.cookieName);
             if (cookie != null)
             {
                 string orderId = "";

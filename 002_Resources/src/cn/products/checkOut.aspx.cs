@@ -18,7 +18,7 @@ public partial class cn_products_checkOut : System.Web.UI.Page
         
         if (!IsPostBack)
         {
-            HttpCookie user = Request.Cookies[function.cookieName];
+            HttpCookie user = Bll.function.loginCookie(function.cookieName);
             if (user == null)
                 Response.Redirect("login.aspx");
             if (Profile.ShoppingCart.CartItem.Count != 0)//如果购物车有商品
@@ -38,7 +38,7 @@ public partial class cn_products_checkOut : System.Web.UI.Page
     private void BindUser()
     {
             web_memPerson Query = new web_memPerson();//Query
-            HttpCookie user = Request.Cookies[function.cookieName];
+            HttpCookie user = Bll.function.loginCookie(function.cookieName);
             if (user != null)
             {
                 Query.email = user["account"].ToString();
@@ -60,7 +60,7 @@ public partial class cn_products_checkOut : System.Web.UI.Page
     {
         Db_Orders Query = new Db_Orders();//声明Query参数
         Db_LineItem Query2 = new Db_LineItem();//声明Query参数
-        HttpCookie user = Request.Cookies[function.cookieName];
+        HttpCookie user = Bll.function.loginCookie(function.cookieName);
         if (user != null)
             Query.aEmail = user["account"].ToString();
         Query.aConsignee = txt_name.Text;
@@ -115,7 +115,7 @@ public partial class cn_products_checkOut : System.Web.UI.Page
         lbl_tel.Text = txt_tel.Text;
         lbl_mobile.Text = txt_mobile.Text;
 
-        HttpCookie user = Request.Cookies[function.cookieName];
+        HttpCookie user = Bll.function.loginCookie(function.cookieName);
         if (user != null)
             lbl_email.Text = user["account"].ToString();
         lbl_pay.Text = Radiopay.SelectedItem.Text;

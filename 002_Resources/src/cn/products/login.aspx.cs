@@ -31,7 +31,7 @@ public partial class cn_products_login : System.Web.UI.Page
                 memId.Expires = DateTime.Now + new TimeSpan(1, 0, 0, 0);
                 memId["memId"] = result.ToString();
                 memId["account"] = account;
-                memId["pwd"] = pwd;
+                Bll.function.signCookie(memId);
                 Response.Cookies.Add(memId);
                 fun.alertMsg(Resources.front.memP_loginOk, "checkOut.aspx");
             }

@@ -42,6 +42,7 @@ public partial class manage_system_login : System.Web.UI.Page
         {
             HttpCookie adminId = new HttpCookie(function.cookieName);
             adminId["mngId"] = result.ToString();
+            Bll.function.signCookie(adminId);
             Response.Cookies.Add(adminId);
             Response.Redirect("../Product/ProductList.aspx");
         }
