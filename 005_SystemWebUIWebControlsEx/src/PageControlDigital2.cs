@@ -647,7 +647,7 @@ namespace System.Web.UI.WebControlsEx
 			// This default writes ViewState directly and skips the DigitalBars setter. If the
 			// _digitalbars default changes, this must become the matching value from that formula.
 			this.ViewState["_midposition"]=5;
-			this.ViewState["_selectedbkcolor"]=System.Drawing.Color.Transparent;
+			this.ViewState["_selectedbkcolor"]=System.Drawing.Color.Empty;
 
 			this.ViewState["_sysload"]=true;
 		}
@@ -866,7 +866,7 @@ namespace System.Web.UI.WebControlsEx
 				}
 				else
 				{
-					_tempLK.ForeColor= System.Drawing.Color.Transparent;
+					_tempLK.ForeColor= System.Drawing.Color.Empty;
 					_tempLK.Font.Bold=false;
 				}
 				k++;
@@ -1071,7 +1071,7 @@ namespace System.Web.UI.WebControlsEx
 					}
 					else
 					{
-						_lk.ForeColor=System.Drawing.Color.Transparent;
+						_lk.ForeColor=System.Drawing.Color.Empty;
 						_lk.Font.Bold=false;
 					}
 

@@ -531,8 +531,8 @@ namespace System.Web.UI.WebControlsEx
 		/// </summary>
 		protected virtual void BuildChildControls()
 		{
-			//---将控制表初始设置隐藏
-			_mainTable.Visible = this.DesignMode;
+			//---Hidden unless there are records, which ResetUI may have set before this build
+			_mainTable.Visible = this.DesignMode || RecordCount > 0;
 
 			//定义控件
 			TableCell tc1 = new TableCell();
@@ -648,12 +648,14 @@ namespace System.Web.UI.WebControlsEx
 		/// </summary>
 		private void _btnsearch_Click(Object sender, System.EventArgs e)
 		{
-			// Text that is not a whole number falls back to page 1. A number that parses is passed
-			// on as typed.
+			// Text that is not a whole number falls back to page 1. A number that parses is kept
+			// within 1..PageCount.
 			int newpageindex = 1;
 			try
 			{
 				newpageindex = int.Parse(_txtPageIndex.Text);
+				newpageindex = newpageindex > PageCount ? PageCount : newpageindex;
+				newpageindex = newpageindex < 1 ? 1 : newpageindex;
 			}catch{}//-----whatever get what index view to first
 			LoadEventMethod(newpageindex);
 		}//----end _btnsearch_Click

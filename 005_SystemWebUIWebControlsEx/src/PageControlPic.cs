@@ -60,8 +60,8 @@ namespace System.Web.UI.WebControlsEx
                 // The &nbsp; padding is passed through as markup, because Label writes its Text to
                 // the output without encoding it.
                 _lblRecordCount.Text="&nbsp;"+value.ToString()+"&nbsp;";
-                // The table starts hidden outside design mode when the child tree is built, and it
-                // is shown only once a positive record count arrives here or through ResetUI.
+                // The table is shown only while the record count is positive, here, through ResetUI
+                // or when the child tree is built.
                 _mainTable.Visible=(value>0)?true:false;
             }
         }
@@ -524,7 +524,7 @@ namespace System.Web.UI.WebControlsEx
 		protected virtual void BuildChildControls()
 		{
 			//主表
-			_mainTable.Visible=DesignMode;
+			_mainTable.Visible=DesignMode || RecordCount>0;
 			//
 			TableCell tc1=new TableCell();
 			TableCell tc2=new TableCell();
@@ -636,9 +636,10 @@ namespace System.Web.UI.WebControlsEx
 			try
 			{
 				// Text that does not parse as an int, including empty text, leaves pagenumber at
-				// 1. A parsed number is passed on as typed, even if it is zero, negative or beyond
-				// PageCount.
+				// 1. A parsed number is kept within 1..PageCount.
 				pagenumber=int.Parse(_txtPageIndex.Text);
+				pagenumber=pagenumber>PageCount?PageCount:pagenumber;
+				pagenumber=pagenumber<1?1:pagenumber;
 			}
 			catch
 			{
