@@ -125,4 +125,19 @@ public class DownloadTests
         for (int i = 0; i < 11; i++)
             Bll.Download.Del(new Model.Db_DownLoad { ID = (int)Download(n + "_" + i)["ID"] });
     }
+
+    [Fact]
+    public void SmallCategoryPagerShowsTheNextTen()
+    {
+        AddClass(n);
+        int big = ClassId(n, 0);
+        for (int i = 0; i < 11; i++)
+            Bll.DownLoadClass.Add(new Model.Db_DownloadClass { aClsID = big, aClsName = n + "_" + i, Statevalue = "add" });
+        w.Get(Cls);
+        Assert.DoesNotContain(n + "_0<", Click(Cls, n));
+        w.PostBack(Cls, null, F("__EVENTTARGET", Regex.Match(w.Html, "__doPostBack\\(&#39;([^&]+PageControlDigital2_2[^&]+)&#39;,&#39;&#39;\\)\"[^>]*>&nbsp;2&nbsp;").Groups[1].Value));
+        Assert.Contains(n + "_0<", w.Html);
+        foreach (DataRow r in Bll.DownLoadClass.GetBig(null, big).Rows) Bll.DownLoadClass.Del(new Model.Db_DownloadClass { ID = (int)r["id"] });
+        Bll.DownLoadClass.Del(new Model.Db_DownloadClass { ID = big });
+    }
 }

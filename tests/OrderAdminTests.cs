@@ -67,4 +67,27 @@ public class OrderAdminTests
         Assert.Equal("88.50|2", Sql("select concat_ws('|', aTotalPrice, aOrderState) from db_orders where aOrderID=@p0", id));
         Bll.Order.Del(new Model.Db_Orders { aOrderID = id });
     }
+
+    [Fact]
+    public void SearchFindsAnOrderBeyondTheFirstPage()
+    {
+        string key = "S" + DateTime.Now.Ticks;
+        var ids = Orders(key, 11, Product(key, 1, 9));
+        Assert.Contains("收" + ids[0], w.Submit(List, P + "Button1", F(P + "txt_keyword", ids[0])));
+        w.PostBack(List, null, F("__EVENTTARGET", P + "drop_state", P + "drop_state", "3"));
+        w.PostBack(List, null, F("__EVENTTARGET", P + "drop_state", P + "drop_state", "全部状态"));   // back to the placeholder
+        Assert.Equal(System.Net.HttpStatusCode.OK, w.Status);
+        foreach (var id in ids) Bll.Order.Del(new Model.Db_Orders { aOrderID = id });
+    }
+
+    [Fact]
+    public void ViewShowsTheCustomersTextAsText()
+    {
+        string id = "E" + DateTime.Now.Ticks;
+        Bll.Order.Add(new Model.Db_Orders { aOrderID = id, aConsignee = "王<五>", aEmail = "a@t.cn", aPay = 1, aTotalPrice = 9, Remark = "尺码<XL>\r\n尽快" });
+        string view = w.Get("/manage/Order/OrderView.aspx?Orderid=" + id);
+        Assert.Contains("王&lt;五&gt;", view);
+        Assert.Contains("尺码&lt;XL&gt;<br/>尽快", view);
+        Bll.Order.Del(new Model.Db_Orders { aOrderID = id });
+    }
 }

@@ -157,4 +157,15 @@ public class ProductClassTests
         SqlServerTask.SqlHelper.ExecuteNonQuery(SqlServerTask.SqlHelper.ConnectionString, CommandType.Text,
             "delete from db_productclass where aClsname=@n", new System.Data.SqlClient.SqlParameter("@n", n));
     }
+
+    [Fact]
+    public void LegacyClassDeleteConfirmKeepsAQuoteInTheName()
+    {
+        string n = U("O'旧");
+        SqlServerTask.SqlHelper.ExecuteNonQuery(SqlServerTask.SqlHelper.ConnectionString, CommandType.Text,
+            "insert into db_productclass(aClsname, aUrl, aCid) values(@n, '', -1)", new System.Data.SqlClient.SqlParameter("@n", n));
+        Assert.Contains(n.Replace("'", "\\u0027"), w.Get("/manage/Product/ProductClass.aspx"));
+        SqlServerTask.SqlHelper.ExecuteNonQuery(SqlServerTask.SqlHelper.ConnectionString, CommandType.Text,
+            "delete from db_productclass where aClsname=@n", new System.Data.SqlClient.SqlParameter("@n", n));
+    }
 }

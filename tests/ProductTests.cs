@@ -123,4 +123,19 @@ public class ProductTests
         w.Submit(Com, P + "btnDel", F("chkOne", chk));
         Assert.DoesNotContain(c, w.Get(Com));
     }
+
+    [Fact]
+    public void ActionsWithNothingTickedShowTheErrorAlert()
+    {
+        Assert.Contains("alert('参数错误')", w.Submit(List, P + "btnNoIndex", F("ddlFunc", "lock")));
+        Assert.Contains("alert('删除失败')", w.Submit(Com, P + "btnDel", F()));
+        Assert.Contains("alert('参数错误')", w.Submit(Com, P + "btnStateStop", F()));
+    }
+
+    [Fact]
+    public void CartSkipsAProductThatIsGone()
+    {
+        w.Get("/manage/Product/Cart.aspx?Pid=2147483647");
+        Assert.Equal(System.Net.HttpStatusCode.Found, w.Status);
+    }
 }

@@ -34,9 +34,17 @@ public class VideoTests
         Assert.Empty(new Bll.Video().GetVedioInfo(" pId=" + cat).Tables[0].Rows);
     }
 
+    [Fact]
+    public void DeleteWithNothingTickedShowsTheErrorAlert()
+    {
+        w.Submit("/manage/video/VideoList.aspx", P + "btnDel", new Dictionary<string, string>());
+        Assert.Contains("alert('删除失败.')", w.Html);
+    }
+
     [Theory]
     [InlineData("a.avi", "保存成功.")]
     [InlineData("a.mp4", "视频上传失败.")]
+    [InlineData("a.av", "视频上传失败.")]
     public void UploadOfAnAllowedTypeIsKeptAnotherRefused(string file, string alert)
     {
         string text = "t" + Guid.NewGuid().ToString("N");

@@ -64,7 +64,7 @@ public partial class manage_Order_OrderList : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)//搜索
     {
         int Totalrecnum;
-        DataView dv = Bll.Order.Orderlist(1, PageControlDigital2_1.PageSize, out Totalrecnum).DefaultView;
+        DataView dv = Bll.Order.Orderlist(1, int.MaxValue, out Totalrecnum).DefaultView;
         dv.RowFilter = "aOrderid like '%" + txt_keyword.Text.Replace("'", "''") + "%'"; ;
         Grid_order.DataSource = dv;
         Grid_order.DataBind();

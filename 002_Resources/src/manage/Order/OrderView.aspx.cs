@@ -29,18 +29,18 @@ public partial class manage_Order_OrderView : System.Web.UI.Page
         aa.aOrderID = OrderID;
         DataTable dt = Bll.Order.Orderview(aa);
         lbl_orderid.Text = OrderID;
-        lbl_name.Text = dt.Rows[0]["aConsignee"].ToString();
-        lbl_addr.Text = dt.Rows[0]["aaddress"].ToString();
-        lbl_postcode.Text = dt.Rows[0]["apostcode"].ToString();
-        lbl_email.Text = dt.Rows[0]["aemail"].ToString();
-        lbl_tel.Text = dt.Rows[0]["atelphone"].ToString();
-        lbl_mobile.Text = dt.Rows[0]["amobile"].ToString();
+        lbl_name.Text = Server.HtmlEncode(dt.Rows[0]["aConsignee"].ToString());
+        lbl_addr.Text = Server.HtmlEncode(dt.Rows[0]["aaddress"].ToString());
+        lbl_postcode.Text = Server.HtmlEncode(dt.Rows[0]["apostcode"].ToString());
+        lbl_email.Text = Server.HtmlEncode(dt.Rows[0]["aemail"].ToString());
+        lbl_tel.Text = Server.HtmlEncode(dt.Rows[0]["atelphone"].ToString());
+        lbl_mobile.Text = Server.HtmlEncode(dt.Rows[0]["amobile"].ToString());
         lbl_state.Text =fun.getXmlSet(dt.Rows[0]["aorderstate"].ToString(), "state");
         TextBox1.Text = dt.Rows[0]["atotalprice"].ToString();
         hid_state.Value = OrderID;
-        Label4.Text = dt.Rows[0]["ProName"].ToString().Replace("\r\n", "<br/>");
+        Label4.Text = Server.HtmlEncode(dt.Rows[0]["ProName"].ToString()).Replace("\r\n", "<br/>");
         Label5.Text = dt.Rows[0]["ProNumber"].ToString(); ;
-        Label6.Text = dt.Rows[0]["Remark"].ToString().Replace("\r\n", "<br/>");
+        Label6.Text = Server.HtmlEncode(dt.Rows[0]["Remark"].ToString()).Replace("\r\n", "<br/>");
     }
     protected void bnt_state_Click(object sender, EventArgs e)
     {

@@ -52,6 +52,7 @@ public partial class manage_Product_Cart : System.Web.UI.Page
     {
         string strSql = string.Format("select id,apname,aprice from db_product where id={0}", ProductID);
         DataTable dt = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.Text, strSql, "product").Tables[0];
+        if (dt.Rows.Count == 0) return;
         int pid = int.Parse(dt.Rows[0]["id"].ToString());
         string name = dt.Rows[0]["apname"].ToString();
         decimal price;

@@ -77,7 +77,7 @@ public partial class manage_Product_Checkout : System.Web.UI.Page
                 item.aProductID = itm.aProductID;
                 item.aPrice = itm.aPrice;
                 item.aQuantity = itm.aQuantity;
-                Bll.Order.Add(item);
+                if (!Bll.Order.Add(item)) { Bll.Order.Del(m); return; }
             }
             lbl_orderid.Text = m.aOrderID;
             // The cart is cleared only after the order and its items are written. If Order.Add

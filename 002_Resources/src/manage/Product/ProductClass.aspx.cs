@@ -275,7 +275,7 @@ public partial class manage_Product_ProductClass : System.Web.UI.Page
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            string name = ((Label)e.Row.FindControl("lblname")).Text;
+            string name = HttpUtility.JavaScriptStringEncode(((Label)e.Row.FindControl("lblname")).Text);
 
             // The cell's onclick returns the confirm() result, so answering "No" cancels the
             // delete postback. The resource texts are part of the format string, so a brace in
@@ -436,7 +436,7 @@ public partial class manage_Product_ProductClass : System.Web.UI.Page
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            string name = ((Label)e.Row.FindControl("lblname")).Text;
+            string name = HttpUtility.JavaScriptStringEncode(((Label)e.Row.FindControl("lblname")).Text);
 
             // Same confirm-on-delete hook as the top-level grid, with the second-level wording.
             e.Row.Cells[2].Attributes.Add("onclick", string.Format("return confirm('" + Resources.mngProductClass.delConfirm1_2 + " {0}" + Resources.mngProductClass.delConfirm2 + "(Y/N)');", name));
@@ -582,7 +582,7 @@ public partial class manage_Product_ProductClass : System.Web.UI.Page
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            string name = ((Label)e.Row.FindControl("lblname")).Text;
+            string name = HttpUtility.JavaScriptStringEncode(((Label)e.Row.FindControl("lblname")).Text);
 
             e.Row.Cells[2].Attributes.Add("onclick", string.Format("return confirm('" + Resources.mngProductClass.delConfirm1_3 + " {0}" + Resources.mngProductClass.delConfirm2 + "(Y/N)');", name));
         }

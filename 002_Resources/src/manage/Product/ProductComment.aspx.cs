@@ -33,8 +33,8 @@ public partial class manage_Product_ProductComment : System.Web.UI.Page
     }
     protected void btnDel_Click(object sender, EventArgs e)
     {
-        string idList = Request.Form["chkOne"].ToString();
-        int i = bll.DeleteMulti(idList, tbName);
+        string idList = Request.Form["chkOne"];
+        int i = idList == null ? 0 : bll.DeleteMulti(idList, tbName);
         if (i == 1)
             fun.alertMsg(Resources.mngComment.delete_OK, Request.UrlReferrer.ToString());
         else
@@ -42,8 +42,8 @@ public partial class manage_Product_ProductComment : System.Web.UI.Page
     }
     protected void btnStateOpen_Click(object sender, EventArgs e)
     {
-        string idList = Request.Form["chkOne"].ToString();
-        string i = bll.chgState(idList, true, tbName);
+        string idList = Request.Form["chkOne"];
+        string i = idList == null ? Resources._public.paramErr : bll.chgState(idList, true, tbName);
         if (i == "1")
             fun.alertMsg(Resources.mngComment.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else
@@ -51,8 +51,8 @@ public partial class manage_Product_ProductComment : System.Web.UI.Page
     }
     protected void btnStateStop_Click(object sender, EventArgs e)
     {
-        string idList = Request.Form["chkOne"].ToString();
-        string i = bll.chgState(idList, false, tbName);
+        string idList = Request.Form["chkOne"];
+        string i = idList == null ? Resources._public.paramErr : bll.chgState(idList, false, tbName);
         if (i == "1")
             fun.alertMsg(Resources.mngComment.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else

@@ -133,7 +133,8 @@ public class manage_Product_ProductList : System.Web.UI.Page
     {
         string state = ddlFunc.SelectedValue;
         // Request.Form joins the values of all checked chkOne boxes with commas.
-        string ItemIDlist = Request.Form["chkOne"].ToString();
+        string ItemIDlist = Request.Form["chkOne"];
+        if (ItemIDlist == null) { fun.alertMsgBack(Resources._public.paramErr); return; }
         // For "del", fieldName stays "0" and SetVlue stays 0.
         string fieldName = "0";
         short SetVlue = 0;

@@ -98,14 +98,13 @@ public partial class manage_Product_ProductNewClass : System.Web.UI.Page
         Bll.function f = new Bll.function();
         string path = "";
         // When editing, the old image path is kept unless a new file is chosen. In that case the
-        // new file is uploaded first, then the old file is deleted.
+        // new file is uploaded first, and the old file is deleted once the class is updated.
         if (this.ViewState["path"] != null)
         {
             path = this.ViewState["path"].ToString();
             if (fulimg1.FileName != "")
             {
                 path = f.upImage("fulimg1", function.catPicPath, fulimg1, function.picAllow);
-                f.delFile(function.catPicPath + this.ViewState["path"].ToString());
             }
         }
         else
@@ -311,6 +310,7 @@ public partial class manage_Product_ProductNewClass : System.Web.UI.Page
                             }
                         }
                     }
+                    if (path != this.ViewState["path"].ToString()) f.delFile(function.catPicPath + this.ViewState["path"].ToString());
                     ProductClass v = new ProductClass();
                     v.buildCatalogXml("0");
 
@@ -418,11 +418,11 @@ public partial class manage_Product_ProductNewClass : System.Web.UI.Page
                 {
                     int tm = 0;
                 
-                    // Because the scan resumes from the last matched row, every link is found only
-                    // if the rows come back in the same order as the list items.
+                    // Every row is scanned for each list item, so each link is found whatever order
+                    // the rows come back in.
                     foreach (System.Web.UI.WebControls.ListItem item in ccblist1.Items)
                     {                        
-                        for (int i = tm; i < ds.Tables[0].Rows.Count; i++)
+                        for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                         {
                             if (item.Value.Equals(ds.Tables[0].Rows[i][0].ToString()))
                             {

@@ -35,6 +35,7 @@ public partial class manage_Product_ProductView : System.Web.UI.Page
         string f = string.Format("select *,(select class_name from pro_class where class_bh=apbig) class_name from DB_product where ID={0}", ProID);
         SqlParameter[] p = null;
         dt = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.Text, f, "db_product", p).Tables[0];
+        if (dt.Rows.Count == 0) return;
         this.lbl_pname.Text = dt.Rows[0]["apname"].ToString();
         this.lbl_price.Text = dt.Rows[0]["aprice"].ToString();
         this.lbl_big.Text = dt.Rows[0]["class_name"].ToString();

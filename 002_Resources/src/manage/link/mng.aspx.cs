@@ -38,10 +38,9 @@ public partial class manage_link_mng : System.Web.UI.Page
 
     protected void btnDel_Click(object sender, EventArgs e)
     {
-        // chkOne holds the checked ids joined by commas. With nothing checked it is null and
-        // ToString throws.
-        string strId = idList(Request.Form["chkOne"].ToString());
-        int resultCode = bll.delMul(strId);
+        // chkOne holds the checked ids joined by commas; with nothing checked it is null and nothing is deleted.
+        string strId = Request.Form["chkOne"] == null ? null : idList(Request.Form["chkOne"]);
+        int resultCode = strId == null ? 0 : bll.delMul(strId);
         // Only a result of exactly 1 counts as success.
         if (resultCode == 1) fun.alertMsg(Resources.adLink.delete_OK);
         else fun.alertMsgBack(Resources.adLink.delete_Err);
@@ -49,8 +48,8 @@ public partial class manage_link_mng : System.Web.UI.Page
 
     protected void btnStateOpen_Click(object sender, EventArgs e)
     {
-        string strId = idList(Request.Form["chkOne"].ToString());
-        int resultCode = bll.chgState(strId, true);
+        string strId = Request.Form["chkOne"] == null ? null : idList(Request.Form["chkOne"]);
+        int resultCode = strId == null ? 0 : bll.chgState(strId, true);
         // Returns to the referring URL, which keeps the current filter and page. A request without
         // a referrer throws here.
         if (resultCode == 1) fun.alertMsg(Resources.adLink.mng_chgState_Ok, Request.UrlReferrer.ToString());
@@ -59,8 +58,8 @@ public partial class manage_link_mng : System.Web.UI.Page
 
     protected void btnStateStop_Click(object sender, EventArgs e)
     {
-        string strId = idList(Request.Form["chkOne"].ToString());
-        int resultCode = bll.chgState(strId, false);
+        string strId = Request.Form["chkOne"] == null ? null : idList(Request.Form["chkOne"]);
+        int resultCode = strId == null ? 0 : bll.chgState(strId, false);
         if (resultCode == 1) fun.alertMsg(Resources.adLink.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else fun.alertMsgBack(Resources.adLink.mng_chgState_Err);
     }

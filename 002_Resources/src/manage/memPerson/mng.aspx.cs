@@ -32,24 +32,24 @@ public partial class manage_memPerson_mng : System.Web.UI.Page
 
     protected void btnDel_Click(object sender, EventArgs e)
     {
-        string id = Request.Form["chkOne"].ToString();
-        int resId = bll.delMulti(id);
+        string id = Request.Form["chkOne"];
+        int resId = id == null ? 0 : bll.delMulti(id);
 
         if (resId == 1) fun.alertMsg(Resources.mngMemPerson.delete_OK, Request.UrlReferrer.ToString());
         else fun.alertMsgBack(Resources.mngMemPerson.delete_Err);
     }
     protected void btnStateOpen_Click(object sender, EventArgs e)
     {
-        string id = Request.Form["chkOne"].ToString();
-        int resId = bll.chgState(id, true);
+        string id = Request.Form["chkOne"];
+        int resId = id == null ? 0 : bll.chgState(id, true);
 
         if (resId == 1) fun.alertMsg(Resources.mngMemPerson.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else fun.alertMsgBack(Resources.mngMemPerson.mng_chgState_Err);
     }
     protected void btnStateStop_Click(object sender, EventArgs e)
     {
-        string id = Request.Form["chkOne"].ToString();
-        int resId = bll.chgState(id, false);
+        string id = Request.Form["chkOne"];
+        int resId = id == null ? 0 : bll.chgState(id, false);
 
         if (resId == 1) fun.alertMsg(Resources.mngMemPerson.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else fun.alertMsgBack(Resources.mngMemPerson.mng_chgState_Err);
@@ -57,16 +57,16 @@ public partial class manage_memPerson_mng : System.Web.UI.Page
 
     protected void btnRmdOpen_Click(object sender, EventArgs e)
     {
-        string id = Request.Form["chkOne"].ToString();
-        int resId = bll.chgRecommend(id, true);
+        string id = Request.Form["chkOne"];
+        int resId = id == null ? 0 : bll.chgRecommend(id, true);
 
         if (resId == 1) fun.alertMsg(Resources.mngMemPerson.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else fun.alertMsgBack(Resources.mngMemPerson.mng_chgState_Err);
     }
     protected void btnRmdStop_Click(object sender, EventArgs e)
     {
-        string id = Request.Form["chkOne"].ToString();
-        int resId = bll.chgRecommend(id, false);
+        string id = Request.Form["chkOne"];
+        int resId = id == null ? 0 : bll.chgRecommend(id, false);
 
         if (resId == 1) fun.alertMsg(Resources.mngMemPerson.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else fun.alertMsgBack(Resources.mngMemPerson.mng_chgState_Err);

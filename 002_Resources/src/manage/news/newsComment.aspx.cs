@@ -36,8 +36,8 @@ public partial class manage_news_newsComment : System.Web.UI.Page
     }
     protected void btnDel_Click(object sender, EventArgs e)
     {
-        string strIdList = Request.Form["chkOne"].ToString();
-        int result = bll.DeleteMulti(strIdList, tbName);
+        string strIdList = Request.Form["chkOne"];
+        int result = strIdList == null ? 0 : bll.DeleteMulti(strIdList, tbName);
         if (result == 1)
             fun.alertMsg(Resources.mngComment.delete_OK, Request.UrlReferrer.ToString());
         else
@@ -47,8 +47,8 @@ public partial class manage_news_newsComment : System.Web.UI.Page
     //修改发布状态
     protected void btnStateOpen_Click(object sender, EventArgs e)
     {
-        string strList = Request.Form["chkOne"].ToString();
-        string result = bll.chgState(strList, true, tbName);
+        string strList = Request.Form["chkOne"];
+        string result = strList == null ? Resources._public.paramErr : bll.chgState(strList, true, tbName);
         if (result == "1")
             fun.alertMsg(Resources.mngComment.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else
@@ -56,8 +56,8 @@ public partial class manage_news_newsComment : System.Web.UI.Page
     }
     protected void btnStateStop_Click(object sender, EventArgs e)
     {
-        string strList = Request.Form["chkOne"].ToString();
-        string result = bll.chgState(strList, false, tbName);
+        string strList = Request.Form["chkOne"];
+        string result = strList == null ? Resources._public.paramErr : bll.chgState(strList, false, tbName);
         if (result == "1")
             fun.alertMsg(Resources.mngComment.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else

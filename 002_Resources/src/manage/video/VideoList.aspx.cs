@@ -38,8 +38,8 @@ public partial class manage_video_VideoList : System.Web.UI.Page
     Bll.Video bll = new Bll.Video();
     protected void btnDel_Click(object sender, EventArgs e)
     {
-        string ids = Request.Form["chkOne"].ToString();
-        int i = bll.DeleteMulti(ids);
+        string ids = Request.Form["chkOne"];
+        int i = ids == null ? 0 : bll.DeleteMulti(ids);
         if (i == 1)
             fun.alertMsg("删除成功", Request.UrlReferrer.ToString());
         else
