@@ -64,9 +64,35 @@ public class ContentTests
         Assert.Contains(t1 + "x", w.Get("/xml/pagesMenu.xml"));
         Assert.Contains("<h1>" + t1 + "x</h1>", w.Get("/cn/pages/pages.aspx?id=" + id1));
         Assert.Contains("<b>" + t1 + "x</b>", w.Html);
-        Assert.Contains("alert('删除成功')", w.Get("/manage/pages/pageDel.aspx?id=" + id2));
+        w.Get("/manage/pages/pageDel.aspx?id=" + id2);   // a plain GET (a link or image elsewhere) deletes nothing
+        Assert.Contains(t2, w.Get("/manage/pages/pageMng.aspx?pId=" + pId));
+        // The list's delete link posts the list's form to pageDel.
+        Assert.Contains("alert('删除成功')", w.PostBack("/manage/pages/pageDel.aspx?id=" + id2, null, new Dictionary<string, string>()));
         Assert.DoesNotContain(t2, w.Get("/manage/pages/pageMng.aspx?pId=" + pId));
         Assert.Contains("没有找到该页面", w.Get("/cn/pages/pages.aspx?id=" + id2));
+    }
+
+    [Fact]
+    public void CatalogNameWithQuotesAndMarkupStaysText()
+    {
+        string a = Name() + " \"O'Neil\" <i>";
+        string tree = Cat(Web.Admin(), "/manage/pages/pageCatalog.aspx", "btnAdd", "1", a);
+        tree = tree.Substring(tree.IndexOf("ContentPlaceHolder1_lft"));   // the tree, not the menu beside it
+        Assert.DoesNotContain(a, tree);
+        Assert.Contains(System.Web.HttpUtility.HtmlEncode(a) + "</div>", tree);
+    }
+
+    [Fact]
+    public void DeletedContentPageLeavesAdXml()
+    {
+        var w = Web.Admin();
+        string cat = Name(), t = Name();
+        string pId = Id(Cat(w, "/manage/pages/pageCatalog.aspx", "btnAdd", "1", cat), cat);
+        Save(w, "/manage/pageAdd.aspx", t, pId);
+        Assert.Contains(t, w.Get("/xml/AD.xml"));
+        string id = Regex.Match(w.Get("/manage/pages/pageMng.aspx?pId=" + pId), t + "[^<]*<a href=\"pageMod.aspx\\?id=(\\d+)").Groups[1].Value;
+        w.PostBack("/manage/pages/pageDel.aspx?id=" + id, null, new Dictionary<string, string>());
+        Assert.DoesNotContain(t, w.Get("/xml/AD.xml"));
     }
 
     [Fact]

@@ -56,6 +56,49 @@ public class FeedbackTests
         Assert.DoesNotContain(items[0].t, w.Get(List));
     }
 
+    [Fact]
+    public void MissingMessageGivesNull() => Assert.Null(new Bll.feedback().getContent(0));
+
+    [Fact]
+    public void LongCheckedListReachesEveryMessage()
+    {
+        var items = Add(100);   // the ids joined by commas run well past 255 characters
+        Assert.Contains("alert('操作成功')", Chk(P + "btnStateOpen", items));
+        Assert.True(new Bll.feedback().getContent(items[99].id).state);
+        Assert.Contains("alert('删除成功')", Chk(P + "btnDel", items));
+        Assert.Null(new Bll.feedback().getContent(items[99].id));
+    }
+
+    // SqlHelper, which feedback's readers go through: a pool of two runs dry at the third call if each keeps its connection.
+    const string Pool2 = ";Max Pool Size=2;Connect Timeout=3";
+
+    [Fact]
+    public void ScalarGivesItsConnectionBack()
+    {
+        string cs = SqlServerTask.SqlHelper.ConnectionString;
+        SqlServerTask.SqlHelper.ConnectionString = cs + Pool2;
+        try { for (int i = 0; i < 5; i++) Assert.Equal("1", SqlServerTask.SqlHelper.ExecuteScalar("select 1").ToString()); }
+        finally { SqlServerTask.SqlHelper.ConnectionString = cs; }
+    }
+
+    [Fact]
+    public void XmlReaderGivesItsConnectionBack()
+    {
+        for (int i = 0; i < 5; i++) SqlServerTask.SqlHelper.ExXmlReader(SqlServerTask.SqlHelper.ConnectionString + Pool2,
+            System.Data.CommandType.StoredProcedure, "spFeedbackXmlList", new System.Data.SqlClient.SqlParameter("@pId", 0)).Close();
+    }
+
+    [Fact]
+    public void XmlReaderErrorIsThrown() => Assert.ThrowsAny<Exception>(() =>
+        SqlServerTask.SqlHelper.ExXmlReader(SqlServerTask.SqlHelper.ConnectionString, System.Data.CommandType.StoredProcedure, "spNoSuchXml"));
+
+    [Fact]
+    public void ButtonsWithNothingTickedReportAnError()
+    {
+        Assert.Contains("alert('删除失败')", w.Submit(List, P + "btnDel", new Dictionary<string, string>()));
+        Assert.Contains("alert('操作失败')", w.Submit(List, P + "btnStateOpen", new Dictionary<string, string>()));
+    }
+
     [Theory]
     [InlineData("谢谢留言", true)]
     [InlineData("", false)]

@@ -64,6 +64,14 @@ public class NewsTests
     }
 
     [Fact]
+    public void ListButtonsWithNothingTickedReportAnError()
+    {
+        var w = Web.Admin();
+        Assert.Contains("alert('删除失败')", w.Submit(Mng + "0", P + "btnDel", new Dictionary<string, string>()));
+        Assert.Contains("alert('操作失败')", w.Submit(Mng + "0", P + "btnRmdOpen", new Dictionary<string, string>()));
+    }
+
+    [Fact]
     public void NewsCommentsAreListedApprovedAndDeleted()
     {
         string c1 = Name(), c2 = Name();
@@ -80,6 +88,22 @@ public class NewsTests
         Assert.Contains("alert('删除成功')", w.Html);
         Assert.DoesNotContain(c1, w.Get(Cmt));
         Assert.Contains(c2, w.Html);
+    }
+
+    [Fact]
+    public void LongCheckedListReachesEveryNews()
+    {
+        var w = Web.Admin();
+        string cat = Name(), t = Name();
+        string pId = Id(Cat(w, "/manage/news/newsCatalog.aspx", "btnAdd", "2", cat), cat);
+        for (int i = 0; i < 100; i++) Save(w, Add, t, pId, false);   // their ids joined by commas run past 255 characters
+        var ids = new List<string>();
+        foreach (DataRow r in SqlServerTask.SqlHelper.ExecuteDataSet(SqlServerTask.SqlHelper.ConnectionString, CommandType.Text,
+            "select id from web_news where pId = @p order by id", "n", new SqlParameter("@p", pId)).Tables[0].Rows) ids.Add(r[0].ToString());
+        w.Submit(Mng + pId, P + "btnStateStop", new Dictionary<string, string> { { "chkOne", string.Join(",", ids) } });
+        Assert.False(new Bll.news().getContent(long.Parse(ids[99])).state);
+        w.Submit(Mng + pId, P + "btnDel", new Dictionary<string, string> { { "chkOne", string.Join(",", ids) } });
+        Assert.Null(new Bll.news().getContent(long.Parse(ids[99])));
     }
 
     [Fact]

@@ -20,7 +20,7 @@ public class SettingsTests
     {
         var w = new Web();
         w.Submit("/manage/system/login.aspx", "Button1", new Dictionary<string, string> { { "txtAdminName", name }, { "txtAdminPass", pwd } });
-        return w.Cookie("searchFrontier")?.Replace("mngId=", "");
+        return w.Cookie("searchFrontier")?.Split('&')[0].Replace("mngId=", "");
     }
 
     [Fact]
@@ -81,6 +81,18 @@ public class SettingsTests
         Assert.DoesNotContain("history.go(-1)", w.Html);
         Assert.Contains(">" + a + "x<", w.Get("/manage/" + list + ".aspx"));
         if (xml != null) Assert.Contains(a + "x", w.Get(xml));
+    }
+
+    [Fact]
+    public void PayTypeXmlLeavesOutTheKeyAndACodeFindsItsMethod()
+    {
+        var w = Web.Admin();
+        string a = "a" + Uid(), k = "k" + Uid();
+        short code = (short)new Random().Next(1000, 30000);
+        w.Submit("/manage/set/payType.aspx", Btn, F("txtName", a, "txtKey", k, "txtCommission", "0", "txtCode", code.ToString(), "chkUse", "on"));
+        Assert.Contains(a, w.Get("/xml/PayType.xml"));
+        Assert.DoesNotContain(k, w.Html);
+        Assert.Equal(a, new Bll.payType().getPayCode(code).name);
     }
 
     [Fact]

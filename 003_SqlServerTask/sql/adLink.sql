@@ -47,12 +47,12 @@ BEGIN
 END//
 
 -- delStr, chgStr: ids joined by commas.
-CREATE OR REPLACE PROCEDURE spadLinkDelMulti(IN delStr VARCHAR(255))
+CREATE OR REPLACE PROCEDURE spadLinkDelMulti(IN delStr VARCHAR(8000))
 BEGIN
   DELETE FROM web_adLink WHERE FIND_IN_SET(id, delStr);
 END//
 
-CREATE OR REPLACE PROCEDURE spadLinkChgState(IN chgStr VARCHAR(255), IN state TINYINT(1))
+CREATE OR REPLACE PROCEDURE spadLinkChgState(IN chgStr VARCHAR(8000), IN state TINYINT(1))
 BEGIN
   UPDATE web_adLink a SET a.state = state WHERE FIND_IN_SET(a.id, chgStr);
 END//

@@ -24,13 +24,13 @@ BEGIN
 END//
 
 -- delStr, chgStr: ids joined by commas.
-CREATE OR REPLACE PROCEDURE spCommentDelMulti(IN delStr VARCHAR(255), IN tbName VARCHAR(30))
+CREATE OR REPLACE PROCEDURE spCommentDelMulti(IN delStr VARCHAR(8000), IN tbName VARCHAR(30))
 BEGIN
   SET @sql = CONCAT('DELETE FROM ', tbName, ' WHERE FIND_IN_SET(id, ?)'), @ids = REPLACE(delStr, ' ', '');
   PREPARE s FROM @sql; EXECUTE s USING @ids; DEALLOCATE PREPARE s;
 END//
 
-CREATE OR REPLACE PROCEDURE spCommentChgState(IN chgStr VARCHAR(255), IN state TINYINT(1), IN tbName VARCHAR(20))
+CREATE OR REPLACE PROCEDURE spCommentChgState(IN chgStr VARCHAR(8000), IN state TINYINT(1), IN tbName VARCHAR(20))
 BEGIN
   SET @sql = CONCAT('UPDATE ', tbName, ' SET state = ? WHERE FIND_IN_SET(id, ?)'), @state = state, @ids = REPLACE(chgStr, ' ', '');
   PREPARE s FROM @sql; EXECUTE s USING @state, @ids; DEALLOCATE PREPARE s;

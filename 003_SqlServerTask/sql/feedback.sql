@@ -32,12 +32,12 @@ BEGIN
 END//
 
 -- delStr, chgStr: ids joined by commas.
-CREATE OR REPLACE PROCEDURE spFeedbackDelMulti(IN delStr VARCHAR(255))
+CREATE OR REPLACE PROCEDURE spFeedbackDelMulti(IN delStr VARCHAR(8000))
 BEGIN
   DELETE FROM web_feedback WHERE FIND_IN_SET(id, REPLACE(delStr, ' ', ''));
 END//
 
-CREATE OR REPLACE PROCEDURE spFeedbackChgState(IN chgStr VARCHAR(255), IN state TINYINT(1))
+CREATE OR REPLACE PROCEDURE spFeedbackChgState(IN chgStr VARCHAR(8000), IN state TINYINT(1))
 BEGIN
   UPDATE web_feedback f SET f.state = state WHERE FIND_IN_SET(f.id, REPLACE(chgStr, ' ', ''));
 END//

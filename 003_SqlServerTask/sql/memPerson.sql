@@ -88,19 +88,19 @@ BEGIN
 END//
 
 -- delStr / chgStr: the checked ids, comma separated; none checked is an error (the page says it failed).
-CREATE OR REPLACE PROCEDURE spMemPersonDelMulti(IN delStr VARCHAR(255))
+CREATE OR REPLACE PROCEDURE spMemPersonDelMulti(IN delStr VARCHAR(8000))
 BEGIN
   IF COALESCE(delStr, '') = '' THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'no id'; END IF;
   DELETE FROM web_memPerson WHERE FIND_IN_SET(id, delStr);
 END//
 
-CREATE OR REPLACE PROCEDURE spMemPersonChgState(IN chgStr VARCHAR(255), IN state TINYINT(1))
+CREATE OR REPLACE PROCEDURE spMemPersonChgState(IN chgStr VARCHAR(8000), IN state TINYINT(1))
 BEGIN
   IF COALESCE(chgStr, '') = '' THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'no id'; END IF;
   UPDATE web_memPerson SET isChk = state, chkTime = NOW() WHERE FIND_IN_SET(id, chgStr);
 END//
 
-CREATE OR REPLACE PROCEDURE spMemPersonChgRecommend(IN chgStr VARCHAR(255), IN state TINYINT(1))
+CREATE OR REPLACE PROCEDURE spMemPersonChgRecommend(IN chgStr VARCHAR(8000), IN state TINYINT(1))
 BEGIN
   IF COALESCE(chgStr, '') = '' THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'no id'; END IF;
   UPDATE web_memPerson SET isRecommend = state WHERE FIND_IN_SET(id, chgStr);

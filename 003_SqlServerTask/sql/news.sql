@@ -60,22 +60,22 @@ BEGIN
 END//
 
 -- delStr, chgStr: ids joined by commas.
-CREATE OR REPLACE PROCEDURE spNewsDelMulti(IN delStr VARCHAR(255))
+CREATE OR REPLACE PROCEDURE spNewsDelMulti(IN delStr VARCHAR(8000))
 BEGIN
   DELETE FROM web_news WHERE FIND_IN_SET(id, REPLACE(delStr, ' ', ''));
 END//
 
-CREATE OR REPLACE PROCEDURE spNewsChgState(IN chgStr VARCHAR(255), IN state TINYINT(1))
+CREATE OR REPLACE PROCEDURE spNewsChgState(IN chgStr VARCHAR(8000), IN state TINYINT(1))
 BEGIN
   UPDATE web_news n SET n.state = state WHERE FIND_IN_SET(n.id, REPLACE(chgStr, ' ', ''));
 END//
 
-CREATE OR REPLACE PROCEDURE spNewsChgRecommend(IN chgStr VARCHAR(255), IN state TINYINT(1))
+CREATE OR REPLACE PROCEDURE spNewsChgRecommend(IN chgStr VARCHAR(8000), IN state TINYINT(1))
 BEGIN
   UPDATE web_news n SET n.isRecommend = state WHERE FIND_IN_SET(n.id, REPLACE(chgStr, ' ', ''));
 END//
 
-CREATE OR REPLACE PROCEDURE spNewsChgIndex(IN chgStr VARCHAR(255), IN state TINYINT(1))
+CREATE OR REPLACE PROCEDURE spNewsChgIndex(IN chgStr VARCHAR(8000), IN state TINYINT(1))
 BEGIN
   UPDATE web_news n SET n.isIndex = state WHERE FIND_IN_SET(n.id, REPLACE(chgStr, ' ', ''));
 END//

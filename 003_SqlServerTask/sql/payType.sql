@@ -45,4 +45,10 @@ BEGIN
   WHERE p.id = id;
   SET bkId = 1;
 END//
+
+-- The method with code payCode (the newest when several share it): name, account, key, code, in this order.
+CREATE OR REPLACE PROCEDURE spPayCodeGet(IN payCode VARCHAR(50))
+BEGIN
+  SELECT p.payName, p.payAccount, p.payKey, p.payCode FROM web_payType p WHERE p.payCode = payCode ORDER BY p.id DESC;
+END//
 DELIMITER ;

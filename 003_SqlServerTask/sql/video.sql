@@ -19,7 +19,7 @@ BEGIN
 END//
 
 -- delStr: ids joined by commas.
-CREATE OR REPLACE PROCEDURE spVideoDelMulti(IN delStr VARCHAR(255))
+CREATE OR REPLACE PROCEDURE spVideoDelMulti(IN delStr VARCHAR(8000))
 BEGIN
   DELETE FROM T_Video WHERE FIND_IN_SET(id, REPLACE(delStr, ' ', ''));
 END//

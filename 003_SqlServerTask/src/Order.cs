@@ -32,8 +32,9 @@ namespace SqlServerTask
                 SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString, CommandType.StoredProcedure, "p_order", pars);
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                obj.ErrorMsg = ex.Message;
                 return false;
             }
         }
@@ -78,8 +79,9 @@ namespace SqlServerTask
                     SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString, CommandType.Text, sql1, pars1);
                     return true;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    obj.ErrorMsg = ex.Message;
                     return false;
                 }
             }

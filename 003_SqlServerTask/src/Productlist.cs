@@ -107,7 +107,7 @@ namespace SqlServerTask
                                     new SqlParameter("@PageSize",PageSize),
                                     new SqlParameter("@catalogId",mdl.catalogId),
                                     new SqlParameter("@feature",mdl.feature),
-                                    new SqlParameter("@key",mdl.key),
+                                    new SqlParameter("@key",mdl.key.Trim()),
                                     new SqlParameter("@type",mdl.Type),
                                     new SqlParameter("@Recordcount",SqlDbType.BigInt)
                                     };
@@ -246,10 +246,10 @@ namespace SqlServerTask
                 dsp.Dispose();
             }
             SqlParameter[] procarr = new SqlParameter[]{
-                    new SqlParameter("@pId",SqlDbType.VarChar,100)
+                    new SqlParameter("@pId",SqlDbType.VarChar,8000)
             };
             // The ids go into a single comma-separated string such as "12,40,7" with the trailing
-            // comma trimmed. It is sent as VarChar(100), so a list longer than 100 characters is
+            // comma trimmed. It is sent as VarChar(8000), so a list longer than 8000 characters is
             // cut at that length.
             procarr[0].Value = str.TrimEnd(',');
             return SqlHelper.ExXmlReader(SqlHelper.ConnectionString, CommandType.StoredProcedure, "spProductIndexCatalogXmlList", procarr);

@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.Xml.XPath;
 using System.Web;  
 using System.Data;
 using System.Data.SqlClient;
@@ -166,12 +167,14 @@ namespace SqlServerTask
 		//重载 执行全局链接字符
 		public static object ExecuteScalar(string cmdText,params SqlParameter[] commandParameters)
 		{
-			SqlConnection conn=new SqlConnection(_ConnectionString);
-			SqlCommand cmd=new SqlCommand();
-			PrepareCommand(cmd,conn,null,CommandType.Text,cmdText,commandParameters);
-			object val = cmd.ExecuteScalar();
-			cmd.Parameters.Clear();
-			return val;
+			using(SqlConnection conn=new SqlConnection(_ConnectionString))
+			{
+				SqlCommand cmd=new SqlCommand();
+				PrepareCommand(cmd,conn,null,CommandType.Text,cmdText,commandParameters);
+				object val = cmd.ExecuteScalar();
+				cmd.Parameters.Clear();
+				return val;
+			}
 		}
 		/// <summary>
 		/// 把参数缓存存储到哈希表
@@ -279,12 +282,12 @@ namespace SqlServerTask
 			{
 				//添加参数
 				PrepareCommand(cmd, conn, null, cmdType, cmdText, commandParameters);
-				return cmd.ExecuteXmlReader();
+				// 先读入内存再关闭连接：关闭返回的 XmlReader 并不会关闭连接
+				return new XPathDocument(cmd.ExecuteXmlReader()).CreateNavigator().ReadSubtree();
 			}
-			catch
+			finally
 			{
 				conn.Close();
-				return null;
 			}
 		}	
 //-----------------执行SQL语句结束---------------------------------

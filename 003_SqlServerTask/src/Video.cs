@@ -36,7 +36,7 @@ namespace SqlServerTask
         public int DeleteMulti(string delStr)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@delStr" , SqlDbType.VarChar,255)
+					new SqlParameter("@delStr" , SqlDbType.VarChar,8000)
 					};
             parameters[0].Value = delStr;
 

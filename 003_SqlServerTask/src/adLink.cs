@@ -116,12 +116,12 @@ namespace SqlServerTask
             }
         }
         /// <summary>
-        /// The string is sent as varchar(255), so longer input is cut before the procedure sees it.
+        /// The string is sent as varchar(8000), so longer input is cut before the procedure sees it.
         /// </summary>
         public int DeleteMulti(string delStr)
         {
             SqlParameter[] par = {
-                                    new SqlParameter("@delStr",SqlDbType.VarChar,255)
+                                    new SqlParameter("@delStr",SqlDbType.VarChar,8000)
             };
             par[0].Value = delStr;
             try
@@ -136,13 +136,13 @@ namespace SqlServerTask
             }
         }
         /// <summary>
-        /// Same 255-character limit as DeleteMulti. Returns 0 on any failure, including a failed
+        /// Same 8000-character limit as DeleteMulti. Returns 0 on any failure, including a failed
         /// XML rebuild.
         /// </summary>
         public int chgState(string chgStr, bool state)
         {
             SqlParameter[] par = {
-                                    new SqlParameter("@chgStr",SqlDbType.VarChar,255),
+                                    new SqlParameter("@chgStr",SqlDbType.VarChar,8000),
                                      new SqlParameter("@state",SqlDbType.Bit)
                                 };
             par[0].Value = chgStr;
@@ -172,15 +172,15 @@ namespace SqlServerTask
         /// </summary>
         public void buildIndexADLinkXml()
         {
-            // The file is opened, and so emptied, before the query runs.
+            // Only rows with pId 15 and state 1 are written, whatever pId getXmlList is given.
+            // They are ordered by sort ascending, then newest id first. The query runs before the
+            // file is opened (and so emptied): a failed query leaves the old file as it was.
+            DataSet ds = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.Text, "  select * from web_adLink where pId=15 and state=1 order by sort asc,id desc", "dsADLink", null);
+            DataTable dt = ds.Tables[0];
             System.Xml.XmlTextWriter fileXml = new System.Xml.XmlTextWriter(System.Web.HttpContext.Current.Server.MapPath("/xml/IndexADLink.xml"), System.Text.Encoding.UTF8);
             fileXml.Formatting = System.Xml.Formatting.Indented;
             fileXml.WriteStartDocument();      //写头部标记 
             fileXml.WriteStartElement("root");   //元素开始，括号里是元素的名称 
-            // Only rows with pId 15 and state 1 are written, whatever pId getXmlList is given.
-            // They are ordered by sort ascending, then newest id first.
-            DataSet ds = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.Text, "  select * from web_adLink where pId=15 and state=1 order by sort asc,id desc", "dsADLink", null);
-            DataTable dt = ds.Tables[0];
             // With no rows the file still holds an empty root element.
             if (dt.Rows.Count > 0)
             {

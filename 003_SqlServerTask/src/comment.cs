@@ -67,7 +67,7 @@ namespace SqlServerTask
         public int DeleteMulti(string delStr, string tbName)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@delStr" , SqlDbType.VarChar,255),
+					new SqlParameter("@delStr" , SqlDbType.VarChar,8000),
                     new SqlParameter("@tbName" , SqlDbType.VarChar,30)
 					};
             parameters[0].Value = delStr;
@@ -94,7 +94,7 @@ namespace SqlServerTask
         public string chgState(string chgStr, bool state,string tbName)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@chgStr" , SqlDbType.VarChar,255),
+					new SqlParameter("@chgStr" , SqlDbType.VarChar,8000),
                     new SqlParameter("@state" , SqlDbType.Bit),
                     new SqlParameter("@tbName" , SqlDbType.VarChar,20)
 					};

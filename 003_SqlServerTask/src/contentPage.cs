@@ -141,13 +141,14 @@ namespace SqlServerTask
                new SqlParameter("@id",SqlDbType.Int)
            };
            param[0].Value = id;
-           // Any exception from the delete or from either XML rebuild gives 0. A 0 therefore does
+           // Any exception from the delete or from an XML rebuild gives 0. A 0 therefore does
            // not prove the row still exists.
            try
            {
                SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString, CommandType.StoredProcedure, "spContentpagesDelOne", param);
                buildXml();
                buildMenuXml();
+               buildADXml();
                return 1;
            }
            catch

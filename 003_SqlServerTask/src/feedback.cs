@@ -45,7 +45,7 @@ namespace SqlServerTask
             parameters[0].Value = id;
             DataSet ds = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.StoredProcedure,
                 "spFeedbackGet", "ds", parameters);            
-            if (ds.Tables.Count > 0)
+            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 DataRow dr = ds.Tables[0].Rows[0];
                 mdl.title = dr["title"].ToString();
@@ -96,7 +96,7 @@ namespace SqlServerTask
         public int DeleteMulti(string delStr)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@delStr" , SqlDbType.VarChar,255)
+					new SqlParameter("@delStr" , SqlDbType.VarChar,8000)
 					};
             parameters[0].Value = delStr;
 
@@ -120,7 +120,7 @@ namespace SqlServerTask
         public int chgState(string chgStr, bool state)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@chgStr" , SqlDbType.VarChar,255),
+					new SqlParameter("@chgStr" , SqlDbType.VarChar,8000),
                     new SqlParameter("@state" , SqlDbType.Bit)            
 					};
             parameters[0].Value = chgStr;

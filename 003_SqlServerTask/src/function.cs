@@ -77,10 +77,11 @@ namespace SqlServerTask
                     dtChild.Clear();
                     // Columns are read by position: 0 is the id, 1 the display name, 2 the third
                     // clkDiv argument. For row (5, News, x) at level 1 this gives <div
-                    // class="catalog1" onclick='clkDiv("News","5","x");'>.
-                    treeString += "<div class=\"catalog" + level + "\" onclick='clkDiv(\"" +dt.Rows[i][1] + "\",\""+ dt.Rows[i][0] + "\",\""+ dt.Rows[i][2] + "\");'";
+                    // class="catalog1" onclick='clkDiv("News","5","x");'>. Name and remark are
+                    // encoded for the script string and the attribute, the name again as text.
+                    treeString += "<div class=\"catalog" + level + "\" onclick='clkDiv(\"" + HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(dt.Rows[i][1].ToString())) + "\",\""+ dt.Rows[i][0] + "\",\""+ HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(dt.Rows[i][2].ToString())) + "\");'";
                     // The children container's id is "divCat" plus the category id, e.g. divCat5.
-                    treeString += "><div style=\"float:left;\">"+dt.Rows[i][1]+"</div></div><br><div style=\"display:none\" id=\"divCat" + dt.Rows[i][0] + "\">";
+                    treeString += "><div style=\"float:left;\">"+HttpUtility.HtmlEncode(dt.Rows[i][1].ToString())+"</div></div><br><div style=\"display:none\" id=\"divCat" + dt.Rows[i][0] + "\">";
                     string str = "";
                     // Starts from an empty string, so the child markup is appended once, inside
                     // the container opened above.

@@ -244,7 +244,7 @@ namespace SqlServerTask
         public int delMulti(string delStr)
         {
             SqlParameter[] pars ={
-                                   new SqlParameter("@delStr",SqlDbType.VarChar,255)
+                                   new SqlParameter("@delStr",SqlDbType.VarChar,8000)
 			                   };
             pars[0].Value = delStr;
             try
@@ -275,7 +275,7 @@ namespace SqlServerTask
         public int chgState(string chgStr, bool state)
         {
             SqlParameter[] pars ={
-                                   new SqlParameter("@chgStr",SqlDbType.VarChar,255),
+                                   new SqlParameter("@chgStr",SqlDbType.VarChar,8000),
                                    new SqlParameter("@state",SqlDbType.Bit)
 			                   };
             pars[0].Value = chgStr;
@@ -299,7 +299,7 @@ namespace SqlServerTask
         public int chgRecommend(string chgStr, bool state)
         {
             SqlParameter[] pars ={
-                                   new SqlParameter("@chgStr",SqlDbType.VarChar,255),
+                                   new SqlParameter("@chgStr",SqlDbType.VarChar,8000),
                                    new SqlParameter("@state",SqlDbType.Bit)
 			                   };
             pars[0].Value = chgStr;

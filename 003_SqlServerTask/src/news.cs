@@ -167,7 +167,7 @@ namespace SqlServerTask
         public int DeleteMulti(string delStr)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@delStr", SqlDbType.VarChar,255)
+					new SqlParameter("@delStr", SqlDbType.VarChar,8000)
 			};
             parameters[0].Value = delStr;
 
@@ -193,7 +193,7 @@ namespace SqlServerTask
         public int chgState(string chgStr, bool state)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@chgStr", SqlDbType.VarChar,255),
+					new SqlParameter("@chgStr", SqlDbType.VarChar,8000),
                     new SqlParameter("@state",SqlDbType.Bit)
 			};
             parameters[0].Value = chgStr;
@@ -221,7 +221,7 @@ namespace SqlServerTask
         public int chgRecommend(string chgStr, bool state)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@chgStr", SqlDbType.VarChar,255),
+					new SqlParameter("@chgStr", SqlDbType.VarChar,8000),
                     new SqlParameter("@state",SqlDbType.Bit)
 			};
             parameters[0].Value = chgStr;
@@ -248,7 +248,7 @@ namespace SqlServerTask
         public int chgIndex(string chgStr, bool state)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@chgStr", SqlDbType.VarChar,255),
+					new SqlParameter("@chgStr", SqlDbType.VarChar,8000),
                     new SqlParameter("@state",SqlDbType.Bit)
 			};
             parameters[0].Value = chgStr;

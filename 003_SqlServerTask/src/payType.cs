@@ -169,7 +169,7 @@ namespace SqlServerTask
                 xr.WriteElementString("id", dtCon.Rows[k]["id"].ToString());
                 xr.WriteElementString("payName", dtCon.Rows[k]["payName"].ToString());
                 xr.WriteElementString("payAccount", dtCon.Rows[k]["payAccount"].ToString());
-                xr.WriteElementString("payKey", dtCon.Rows[k]["payKey"].ToString());
+                // payKey stays out: the file is served publicly.
                 xr.WriteElementString("payCode", dtCon.Rows[k]["payCode"].ToString());
                 xr.WriteElementString("commission", dtCon.Rows[k]["commission"].ToString());
                 xr.WriteEndElement();
@@ -188,7 +188,7 @@ namespace SqlServerTask
         {
             // Columns are read by position (name, account, key, code) from the first row only.
             // Reordering the procedure's select list remaps them.
-            DataSet ds = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.StoredProcedure, "spPayCodeGet", "ds");
+            DataSet ds = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.StoredProcedure, "spPayCodeGet", "ds", new SqlParameter("@payCode", num));
             Model.payType pay = new Model.payType();
             if (ds.Tables[0].Rows.Count > 0)
             {

@@ -16,7 +16,7 @@ public partial class manage_left : System.Web.UI.UserControl
         lbl1.Text = "";
         for (int i = 0; i < dtP.Rows.Count; i++)
         {
-            lbl1.Text = lbl1.Text + "<dd><a class=\"b\" href='/manage/pages/pageMng.aspx?pId=" + dtP.Rows[i]["id"].ToString() + "'>" + dtP.Rows[i]["catalogName"].ToString() + "</a></dd>";
+            lbl1.Text = lbl1.Text + "<dd><a class=\"b\" href='/manage/pages/pageMng.aspx?pId=" + dtP.Rows[i]["id"].ToString() + "'>" + HttpUtility.HtmlEncode(dtP.Rows[i]["catalogName"].ToString()) + "</a></dd>";
         }
         dtP.Dispose();
 
@@ -24,7 +24,7 @@ public partial class manage_left : System.Web.UI.UserControl
         lbl2.Text = "";
         for (int i = 0; i < dtN.Rows.Count; i++)
         {
-            lbl2.Text = lbl2.Text + "<dd><a class=\"b\" href='/manage/news/newsMng.aspx?pId=" + dtN.Rows[i]["id"].ToString() + "'>" + dtN.Rows[i]["catalogName"].ToString() + "</a></dd>";
+            lbl2.Text = lbl2.Text + "<dd><a class=\"b\" href='/manage/news/newsMng.aspx?pId=" + dtN.Rows[i]["id"].ToString() + "'>" + HttpUtility.HtmlEncode(dtN.Rows[i]["catalogName"].ToString()) + "</a></dd>";
         }
         dtN.Dispose();
 
@@ -34,7 +34,7 @@ public partial class manage_left : System.Web.UI.UserControl
         lbl3.Text = "";
         for (int i = 0; i < dtLink.Rows.Count; i++)
         {
-            lbl3.Text = lbl3.Text + "<dd><a class=\"b\" href='/manage/link/mng.aspx?pId=" + dtLink.Rows[i]["id"].ToString() + "'>" + dtLink.Rows[i]["catalogName"].ToString() + "</a></dd>";
+            lbl3.Text = lbl3.Text + "<dd><a class=\"b\" href='/manage/link/mng.aspx?pId=" + dtLink.Rows[i]["id"].ToString() + "'>" + HttpUtility.HtmlEncode(dtLink.Rows[i]["catalogName"].ToString()) + "</a></dd>";
         }
         dtLink.Dispose();
         Bll.function fc = new Bll.function();

@@ -27,7 +27,7 @@ public partial class cn_pubControl_xslProductSet : System.Web.UI.UserControl
     {
         if (Parent.Page.Request.QueryString["bigId"] != null) bigId = int.Parse(Parent.Page.Request.QueryString["bigId"].ToString());
         if (Parent.Page.Request.QueryString["midId"] != null && Parent.Page.Request.QueryString["midId"].ToString() != "") midId = int.Parse(Parent.Page.Request.QueryString["midId"].ToString());
-        if (Parent.Page.Request.QueryString["smlId"] != null && Parent.Page.Request.QueryString["smlId"].ToString() != "") midId = int.Parse(Parent.Page.Request.QueryString["smlId"].ToString());
+        if (Parent.Page.Request.QueryString["smlId"] != null && Parent.Page.Request.QueryString["smlId"].ToString() != "") smlId = int.Parse(Parent.Page.Request.QueryString["smlId"].ToString());
         if (Parent.Page.Request.QueryString["id"] != null) id = int.Parse(Parent.Page.Request.QueryString["id"].ToString());
         if (Parent.Page.Request.QueryString["page"] != null) page = int.Parse(Parent.Page.Request.QueryString["page"].ToString());
 

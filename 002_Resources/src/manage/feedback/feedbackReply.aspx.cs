@@ -30,7 +30,7 @@ public partial class manage_feedback_feedbackReply : System.Web.UI.Page
         lblEmail.Text = HttpUtility.HtmlEncode(model.email);
         lblDate.Text = model.addTime.ToString();
         lblTel.Text = HttpUtility.HtmlEncode(model.tel);
-        lblContent.Text = HttpUtility.HtmlEncode(model.content).Replace("\n\r","<br/>");
+        lblContent.Text = HttpUtility.HtmlEncode(model.content).Replace("\r\n","<br/>");
         RadioButtonList1.SelectedValue = Convert.ToInt32(model.state).ToString();
         txbReply.Text = model.reply;
         

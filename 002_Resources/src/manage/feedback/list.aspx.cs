@@ -28,8 +28,8 @@ public partial class manage_feedback_list : System.Web.UI.Page
     }
     protected void btnDel_Click(object sender, EventArgs e)
     {
-        string ids = Request.Form["chkOne"].ToString();
-        int i = bll.DeleteMulti(ids);
+        string ids = Request.Form["chkOne"];
+        int i = ids == null ? 0 : bll.DeleteMulti(ids);
         if (i == 1)
             fun.alertMsg(Resources.mngFeedback.delete_OK, Request.UrlReferrer.ToString());
         else
@@ -37,8 +37,8 @@ public partial class manage_feedback_list : System.Web.UI.Page
     }
     protected void btnStateOpen_Click(object sender, EventArgs e)
     {
-        string ids = Request.Form["chkOne"].ToString();
-        int i = bll.chgState(ids, true);
+        string ids = Request.Form["chkOne"];
+        int i = ids == null ? 0 : bll.chgState(ids, true);
         if (i == 1)
             fun.alertMsg(Resources.mngFeedback.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else
@@ -46,8 +46,8 @@ public partial class manage_feedback_list : System.Web.UI.Page
     }
     protected void btnStateStop_Click(object sender, EventArgs e)
     {
-        string ids = Request.Form["chkOne"].ToString();
-        int i = bll.chgState(ids, false);
+        string ids = Request.Form["chkOne"];
+        int i = ids == null ? 0 : bll.chgState(ids, false);
         if (i == 1)
             fun.alertMsg(Resources.mngFeedback.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else
@@ -55,8 +55,8 @@ public partial class manage_feedback_list : System.Web.UI.Page
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        string ids = Request.Form["chkOne"].ToString();
-        int i = bll.chgState(ids, false);
+        string ids = Request.Form["chkOne"];
+        int i = ids == null ? 0 : bll.chgState(ids, false);
         if (i == 1)
             fun.alertMsg(Resources.mngFeedback.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else

@@ -45,8 +45,8 @@ public partial class manage_news_newsMng : System.Web.UI.Page
     //删除
     protected void btnDel_Click(object sender, EventArgs e)
     {
-        string strIdList = Request.Form["chkOne"].ToString();
-        int result = bll.delMul(strIdList);
+        string strIdList = Request.Form["chkOne"];
+        int result = strIdList == null ? 0 : bll.delMul(strIdList);
         if (result == 1)
             fun.alertMsg(Resources.mngNews.delete_OK, Request.UrlReferrer.ToString());
         else
@@ -56,8 +56,8 @@ public partial class manage_news_newsMng : System.Web.UI.Page
     //修改发布状态
     protected void btnStateOpen_Click(object sender, EventArgs e)
     {
-        string strList = Request.Form["chkOne"].ToString();
-        int result = bll.chgState(strList, true);
+        string strList = Request.Form["chkOne"];
+        int result = strList == null ? 0 : bll.chgState(strList, true);
         if (result == 1)
             fun.alertMsg(Resources.mngNews.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else
@@ -65,8 +65,8 @@ public partial class manage_news_newsMng : System.Web.UI.Page
     }
     protected void btnStateStop_Click(object sender, EventArgs e)
     {
-        string strList = Request.Form["chkOne"].ToString();
-        int result = bll.chgState(strList, false);
+        string strList = Request.Form["chkOne"];
+        int result = strList == null ? 0 : bll.chgState(strList, false);
         if (result == 1)
             fun.alertMsg(Resources.mngNews.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else
@@ -76,8 +76,8 @@ public partial class manage_news_newsMng : System.Web.UI.Page
     //修改推荐状态
     protected void btnRmdOpen_Click(object sender, EventArgs e)
     {
-        string strList = Request.Form["chkOne"].ToString();
-        int result = bll.chgRecommend(strList, true);
+        string strList = Request.Form["chkOne"];
+        int result = strList == null ? 0 : bll.chgRecommend(strList, true);
         if (result == 1)
             fun.alertMsg(Resources.mngNews.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else
@@ -85,8 +85,8 @@ public partial class manage_news_newsMng : System.Web.UI.Page
     }
     protected void btnRmdStop_Click(object sender, EventArgs e)
     {
-        string strList = Request.Form["chkOne"].ToString();
-        int result = bll.chgRecommend(strList, false);
+        string strList = Request.Form["chkOne"];
+        int result = strList == null ? 0 : bll.chgRecommend(strList, false);
         if (result == 1)
             fun.alertMsg(Resources.mngNews.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else
@@ -95,8 +95,8 @@ public partial class manage_news_newsMng : System.Web.UI.Page
     //修改首页发布
     protected void btnIndexOpen_Click(object sender, EventArgs e)
     {
-        string strList = Request.Form["chkOne"].ToString();
-        int result = bll.chgIndex(strList, true);
+        string strList = Request.Form["chkOne"];
+        int result = strList == null ? 0 : bll.chgIndex(strList, true);
         if (result == 1)
             fun.alertMsg(Resources.mngNews.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else
@@ -104,8 +104,8 @@ public partial class manage_news_newsMng : System.Web.UI.Page
     }
     protected void btnIndexStop_Click(object sender, EventArgs e)
     {
-        string strList = Request.Form["chkOne"].ToString();
-        int result = bll.chgIndex(strList, false);
+        string strList = Request.Form["chkOne"];
+        int result = strList == null ? 0 : bll.chgIndex(strList, false);
         if (result == 1)
             fun.alertMsg(Resources.mngNews.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else

@@ -13,17 +13,17 @@ public partial class manage_pages_pageDel : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        // Deletion runs on a plain GET load. Without an id in the query, nothing is deleted and no
-        // message is shown.
+        // Deletion runs only when the list's delete link posts its form here; a plain GET, or no id
+        // in the query, deletes nothing and shows no message.
         int id = 0;
-        if (Request.QueryString["id"] != null)
+        if (Request.QueryString["id"] != null && Request.HttpMethod == "POST")
         {
             id = int.Parse(Request.QueryString["id"].ToString());
             bll.delOne(id);
-            // Rebuilt after the delete so the menu drops the page; a missing referrer throws on
-            // the next line.
+            // Rebuilt after the delete so the menu drops the page; without a referrer the message
+            // goes back to the list.
             bll.buildMenuXml();
-            fun.alertMsg(Resources.mngPages.delete_OK, Request.UrlReferrer.ToString());
+            fun.alertMsg(Resources.mngPages.delete_OK, Request.UrlReferrer == null ? "pageMng.aspx" : Request.UrlReferrer.ToString());
         }
     }
 }
