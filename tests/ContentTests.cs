@@ -79,7 +79,7 @@ public class ContentTests
         string tree = Cat(Web.Admin(), "/manage/pages/pageCatalog.aspx", "btnAdd", "1", a);
         tree = tree.Substring(tree.IndexOf("ContentPlaceHolder1_lft"));   // the tree, not the menu beside it
         Assert.DoesNotContain(a, tree);
-        Assert.Contains(System.Web.HttpUtility.HtmlEncode(a) + "</div>", tree);
+        Assert.Contains(System.Net.WebUtility.HtmlEncode(a) + "</div>", tree);
     }
 
     [Fact]
