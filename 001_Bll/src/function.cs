@@ -390,7 +390,14 @@ namespace Bll
         /// </summary>
         public static void signCookie(HttpCookie cookie)
         {
-            cookie["sign"] = HttpServerUtility.UrlTokenEncode(MachineKey.Protect(Encoding.UTF8.GetBytes(cookie["memId"] + "|" + cookie["account"] + "|" + cookie["mngId"]), "login"));
+            cookie["sign"] = HttpServerUtility.UrlTokenEncode(MachineKey.Protect(Encoding.UTF8.GetBytes(signedValues(cookie)), "login"));
+        }
+        /// <summary>
+        /// 签名内容: the values the sign seals
+        /// </summary>
+        static string signedValues(HttpCookie cookie)
+        {
+            return cookie["memId"] + "|" + cookie["account"] + "|" + cookie["mngId"];
         }
         /// <summary>
         /// 取登录Cookie: the request's cookie of that name when its sign matches its values, else null
@@ -400,7 +407,7 @@ namespace Bll
             HttpCookie cookie = HttpContext.Current.Request.Cookies[name];
             try
             {
-                if (cookie != null && Encoding.UTF8.GetString(MachineKey.Unprotect(HttpServerUtility.UrlTokenDecode(cookie["sign"]), "login")) == cookie["memId"] + "|" + cookie["account"] + "|" + cookie["mngId"])
+                if (cookie != null && Encoding.UTF8.GetString(MachineKey.Unprotect(HttpServerUtility.UrlTokenDecode(cookie["sign"]), "login")) == signedValues(cookie))
                     return cookie;
             }
             catch
