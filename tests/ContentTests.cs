@@ -38,8 +38,8 @@ public class ContentTests
         Assert.DoesNotContain(a, Cat(w, page, "btnDel", idA, ""));
     }
 
-    static void Save(Web w, string path, string title, string pId) => w.Submit(path, P + "Button1", new Dictionary<string, string> {
-        { P + "txtTitle", title }, { P + "ddlPid", pId }, { "rdoInput", "False" }, { "rdoState", "True" },
+    static void Save(Web w, string path, string title, string pId, string isLink = "False", string state = "True") => w.Submit(path, P + "Button1", new Dictionary<string, string> {
+        { P + "txtTitle", title }, { P + "ddlPid", pId }, { "rdoInput", isLink }, { "rdoState", state },
         { P + "content", "<b>" + title + "</b>" }, { P + "txtAddTime", "2024-01-02" } }, new Dictionary<string, byte[]> { { P + "File1|a.gif", Gif } });
 
     [Fact]
@@ -64,6 +64,8 @@ public class ContentTests
         Assert.Contains(t1 + "x", w.Get("/xml/pagesMenu.xml"));
         Assert.Contains("<h1>" + t1 + "x</h1>", w.Get("/cn/pages/pages.aspx?id=" + id1));
         Assert.Contains("<b>" + t1 + "x</b>", w.Html);
+        Save(w, "/manage/pages/pageMod.aspx?id=" + id2, t2, pId, "True", "False");   // a stopped link: the form ticks both again
+        Assert.Contains("form1.rdoInput[1].checked=true;form1.rdoState[1].checked=true;", w.Get("/manage/pages/pageMod.aspx?id=" + id2));
         w.Get("/manage/pages/pageDel.aspx?id=" + id2);   // a plain GET (a link or image elsewhere) deletes nothing
         Assert.Contains(t2, w.Get("/manage/pages/pageMng.aspx?pId=" + pId));
         // The list's delete link posts the list's form to pageDel.
