@@ -75,9 +75,9 @@ namespace Bll
         /// <summary>
         /// 检查合同号是否已经存在
         /// </summary>
-        public bool checkHeTongID(string HeDongID, string orderID)
+        public bool checkHeTongID(string HeTongID, string orderID)
         {
-            return Uip.checkHeTongID(HeDongID, orderID);
+            return Uip.checkHeTongID(HeTongID, orderID);
         }
         /// <summary>
         /// 增加新订单

@@ -36,11 +36,11 @@ namespace Bll
         /// </summary>
         /// <param name="NewPageIndex">当前页面</param>
         /// <param name="PageSize">每页显示条数</param>
-        /// <param name="Rrecordcount">总记录数</param>
+        /// <param name="Recordcount">总记录数</param>
         /// <returns>内存表</returns>
-        public static DataTable Productlists(int NewPageIndex, int PageSize, Db_ProductSch mdl, out int Rrecordcount)
+        public static DataTable Productlists(int NewPageIndex, int PageSize, Db_ProductSch mdl, out int Recordcount)
         {
-            return Uip.ProductList(NewPageIndex, PageSize, mdl, out Rrecordcount);
+            return Uip.ProductList(NewPageIndex, PageSize, mdl, out Recordcount);
         }
         /// <summary>
         /// 产品功能

@@ -27,13 +27,13 @@ namespace Bll
         /// <summary>
         /// 得到当前年份
         /// </summary>
-        public int thisYear = int.Parse(System.DateTime.Now.Year.ToString());
+        public int thisYear = System.DateTime.Now.Year;
         /// <summary>
         /// XSLT路径
         /// </summary>
         public string xslPath = System.Configuration.ConfigurationManager.AppSettings["xslPath"].ToString() ;
-        public int nowYear = int.Parse(System.DateTime.Now.Year.ToString());
-        public int nowYearT = int.Parse(System.DateTime.Now.Year.ToString()) - 1911;
+        public int nowYear = System.DateTime.Now.Year;
+        public int nowYearT = System.DateTime.Now.Year - 1911;
         /// <summary>
         /// 将分类表中的分类绑定到下拉表控件
         /// </summary>
@@ -117,8 +117,7 @@ namespace Bll
         /// <param name="msg">消息内容</param>
         public void alertMsg(string msg)
         {
-            string js = "";
-            js = "<script language=\"javascript\" type=\"text/javascript\">alert('" + msg + "');</script>";
+            string js = "<script language=\"javascript\" type=\"text/javascript\">alert('" + msg + "');</script>";
             HttpContext.Current.Response.Write(js);
         }
 
@@ -129,8 +128,7 @@ namespace Bll
         /// <param name="targetUrl">目标网址</param>
         public void alertMsg(string msg, string targetUrl)
         {
-            string s = "";
-            s = "<script language=\"javascript\" type=\"text/javascript\">alert('" + msg + "');";
+            string s = "<script language=\"javascript\" type=\"text/javascript\">alert('" + msg + "');";
             s = s + "location.href='" + targetUrl + "';";
             s += "</script>";
             HttpContext.Current.Response.Write(s);
@@ -142,8 +140,7 @@ namespace Bll
         /// <param name="msg">消息内容</param>
         public void alertMsgClose(string msg)
         {
-            string js = "";
-            js = "<script language=\"javascript\" type=\"text/javascript\">alert('" + msg + "');self.opener.location.reload();self.close();</script>";
+            string js = "<script language=\"javascript\" type=\"text/javascript\">alert('" + msg + "');self.opener.location.reload();self.close();</script>";
             HttpContext.Current.Response.Write(js);
         }
 
@@ -153,8 +150,7 @@ namespace Bll
         /// <param name="msg">消息内容</param>
         public void alertMsgBack(string msg)
         {
-            string js = "";
-            js = "<script language=\"javascript\" type=\"text/javascript\">alert('" + msg + "');history.go(-1);</script>";
+            string js = "<script language=\"javascript\" type=\"text/javascript\">alert('" + msg + "');history.go(-1);</script>";
             HttpContext.Current.Response.Write(js);
         }
 
@@ -168,10 +164,10 @@ namespace Bll
             upFile.SetAllowFile = "|jpg|jpeg|gif|png|bmp|";
             HttpFileCollection uploadFiles = HttpContext.Current.Request.Files;
             HttpPostedFile loadedFile = null;
-            if (uploadFiles[0].ContentLength > 0 && upFile.FileLegality(uploadFiles[0].FileName.ToString()))
+            if (uploadFiles[0].ContentLength > 0 && upFile.FileLegality(uploadFiles[0].FileName))
             {
                 loadedFile = uploadFiles[0];
-                iconName = upFile.EditFileName(loadedFile.FileName.ToString(), preName);
+                iconName = upFile.EditFileName(loadedFile.FileName, preName);
                 string filePath = pagesIconPath + iconName;
                 loadedFile.SaveAs(HttpContext.Current.Server.MapPath(filePath));
             }
@@ -188,10 +184,10 @@ namespace Bll
             upFile.SetAllowFile = allowFile;
             HttpFileCollection uploadFiles = HttpContext.Current.Request.Files;
             HttpPostedFile loadedFile = null;
-            if (uploadFiles[fileNum].ContentLength > 0 && upFile.FileLegality(uploadFiles[fileNum].FileName.ToString()))
+            if (uploadFiles[fileNum].ContentLength > 0 && upFile.FileLegality(uploadFiles[fileNum].FileName))
             {
                 loadedFile = uploadFiles[fileNum];
-                iconName = upFile.EditFileName(loadedFile.FileName.ToString(), preName);
+                iconName = upFile.EditFileName(loadedFile.FileName, preName);
                 string saveFilePath = filePath + iconName;
                 loadedFile.SaveAs(HttpContext.Current.Server.MapPath(saveFilePath));
             }
@@ -208,10 +204,10 @@ namespace Bll
             upFile.SetAllowFile = allowFile;
             HttpFileCollection uploadFiles = HttpContext.Current.Request.Files;
             HttpPostedFile loadedFile = null;
-            if (file.PostedFile.ContentLength > 0 && upFile.FileLegality(file.PostedFile.FileName.ToString()))
+            if (file.PostedFile.ContentLength > 0 && upFile.FileLegality(file.PostedFile.FileName))
             {
                 loadedFile = file.PostedFile;
-                iconName = upFile.EditFileName(loadedFile.FileName.ToString(), preName);
+                iconName = upFile.EditFileName(loadedFile.FileName, preName);
                 string saveFilePath = filePath + iconName;
                 loadedFile.SaveAs(HttpContext.Current.Server.MapPath(saveFilePath));
             }
@@ -329,10 +325,8 @@ namespace Bll
             xmlDoc.Load(HttpContext.Current.Server.MapPath("~/xml/orderSet.xml"));
             XmlNodeList NodeL = xmlDoc.SelectNodes("//" + nName);
             string returnstr = NodeL.Count.ToString();
-            XmlNode node;
-            foreach (XmlNode node_loopVariable in NodeL)
+            foreach (XmlNode node in NodeL)
             {
-                node = node_loopVariable;
                 if (vl == node.Attributes["value"].Value)
                 {
                     returnstr = node.Attributes["text"].Value;

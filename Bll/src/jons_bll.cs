@@ -135,7 +135,7 @@ namespace Bll
 
                }
                string sqll = sqlstr + sqlString.Substring(0, sqlString.Length - 1) + " where " + whereID + "=@whereFile";
-               parms.Add(new SqlParameter("@whereFile", (object)whereFile ?? ""));
+               parms.Add(new SqlParameter("@whereFile", whereFile ?? ""));
                int aaa = SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString, CommandType.Text, sqll, parms.ToArray());
                h.Clear();
                if (aaa == 0)
@@ -208,14 +208,12 @@ namespace Bll
            try
            {
                string file = null;
-               string newFilename = null;
                string newName = null;
-               newFilename = fileID.PostedFile.FileName;
+               string newFilename = fileID.PostedFile.FileName;
 
                string filename = System.IO.Path.GetExtension(newFilename);
 
-               System.DateTime nowTime = new System.DateTime();
-               nowTime = System.DateTime.Now;
+               System.DateTime nowTime = System.DateTime.Now;
                if (allowFormat.ToLower().IndexOf("|" + filename.ToLower() + "|") >= 0)
                {
                    newFilename = "F" + nowTime.Year + nowTime.Month + nowTime.Day + nowTime.Hour + nowTime.Minute + nowTime.Second + nowTime.Millisecond + filename;
@@ -245,15 +243,13 @@ namespace Bll
            try
            {
                string file = null;
-               string newFilename = null;
                string newName = null;
-               newFilename = fileID.PostedFile.FileName;
+               string newFilename = fileID.PostedFile.FileName;
 
                string filename = System.IO.Path.GetExtension(newFilename);
 
-               System.DateTime nowTime = new System.DateTime();
-               nowTime = System.DateTime.Now;
-               if (filename.ToLower().ToString() == ".gif" || filename.ToLower().ToString() == ".jpg" || filename.ToLower().ToString() == ".png" || filename.ToLower().ToString() == ".bmp")
+               System.DateTime nowTime = System.DateTime.Now;
+               if (filename.ToLower() == ".gif" || filename.ToLower() == ".jpg" || filename.ToLower() == ".png" || filename.ToLower() == ".bmp")
                {
                    newFilename = "GS" + nowTime.Year + nowTime.Month + nowTime.Day + nowTime.Hour + nowTime.Minute + nowTime.Second + nowTime.Millisecond + filename;
                    file = savePath + newFilename;
@@ -289,7 +285,7 @@ namespace Bll
            {
                extentName = "_thumb";
            }
-           Image originalImage = Image.FromFile(originalImagePath.ToString());
+           Image originalImage = Image.FromFile(originalImagePath);
            int towidth = width;
            int toheight = height;
 
@@ -340,7 +336,7 @@ namespace Bll
            GraphicsUnit.Pixel);
            try
            {
-               b.Save(thumbnailPath + "" + filename + "" + extentName + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+               b.Save(thumbnailPath + filename + extentName + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
            }
            catch (System.Exception e)
            {

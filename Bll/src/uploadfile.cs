@@ -27,7 +27,7 @@ public class uploadfile
 	{
 		HttpFileCollection Files = HttpContext.Current.Request.Files;
 		file_name=Files[i];
-		if(file_name.FileName.ToString()!="" && file_name.ContentType.ToString().ToLower().IndexOf("image")<0)
+		if(file_name.FileName!="" && file_name.ContentType.ToLower().IndexOf("image")<0)
 		{
 			return false;
 		}
@@ -44,13 +44,13 @@ public class uploadfile
     {
         HttpFileCollection Files = HttpContext.Current.Request.Files;
         file_name = Files[i];
-        if (file_name.FileName.ToString() != "" && file_name.ContentLength > 0 && FileLegality(file_name.FileName.ToString()))
+        if (file_name.FileName != "" && file_name.ContentLength > 0 && FileLegality(file_name.FileName))
         {
             return true;
         }
         else
         {
-            if (file_name.FileName.ToString() == "")
+            if (file_name.FileName == "")
             {
                 return true;
             }
@@ -83,9 +83,7 @@ public class uploadfile
 	/// </summary>
 	public string FileExtendName(string file_name)
 	{
-		string sExtendName="";
-
-        sExtendName = file_name.Substring(file_name.LastIndexOf(".") + 1, file_name.Length - file_name.LastIndexOf(".") - 1).ToLower();
+		string sExtendName = file_name.Substring(file_name.LastIndexOf(".") + 1, file_name.Length - file_name.LastIndexOf(".") - 1).ToLower();
 
 		return sExtendName;
 	}
@@ -95,8 +93,7 @@ public class uploadfile
 	/// </summary>
 	public bool FileLegality(string file_name)
 	{
-		string sExtendName="";	
-		sExtendName=FileExtendName(file_name);
+		string sExtendName=FileExtendName(file_name);
 
 		if (AllowFile.IndexOf("|"+sExtendName+"|")==-1)
 		{
