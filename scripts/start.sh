@@ -3,7 +3,7 @@
 # fastcgi-mono-server4 and nginx. Build first (README). `scripts/start.sh stop` stops all.
 set -e
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
-RUN="$ROOT/.run"; SITE="$ROOT/002_Resources/src"; PORT="${PORT:-8080}"
+RUN="$ROOT/.run"; SITE="$ROOT/Resources/src"; PORT="${PORT:-8080}"
 mkdir -p "$RUN"
 stop_site() {
   [ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null || true
