@@ -13,7 +13,7 @@ alive() { [ -f "$1" ] && kill -0 "$(cat "$1")" 2>/dev/null; }
 
 load() {
   SQL -e "DROP DATABASE IF EXISTS program; CREATE DATABASE program CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;"
-  for f in "$ROOT"/003_SqlServerTask/sql/*.sql; do SQL program < "$f" || { echo "failed: $f" >&2; exit 1; }; done
+  for f in "$ROOT"/SqlServerTask/sql/*.sql; do SQL program < "$f" || { echo "failed: $f" >&2; exit 1; }; done
 }
 
 start_db() {

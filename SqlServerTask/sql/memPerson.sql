@@ -1,4 +1,4 @@
--- Members (003_SqlServerTask/src/memPerson.cs; pages manage/memPerson mng, add, mod, cn/products/login, cn/member/*).
+-- Members (SqlServerTask/src/memPerson.cs; pages manage/memPerson mng, add, mod, cn/products/login, cn/member/*).
 -- The e-mail is the sign-in account; userPass is the upper hex MD5 of the password.
 CREATE OR REPLACE TABLE web_memPerson (
   id BIGINT AUTO_INCREMENT PRIMARY KEY,

@@ -1,4 +1,4 @@
--- Site settings (003_SqlServerTask/src/config.cs; page manage/config): one row, id 0, seeded as xml/config.xml.
+-- Site settings (SqlServerTask/src/config.cs; page manage/config): one row, id 0, seeded as xml/config.xml.
 CREATE OR REPLACE TABLE web_config (
   id INT PRIMARY KEY,
   titleBegin VARCHAR(200) NOT NULL DEFAULT '',

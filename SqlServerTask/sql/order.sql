@@ -1,4 +1,4 @@
--- Orders (003_SqlServerTask/src/Order.cs; pages cn/products/checkOut, manage/Product/Checkout, cn/order/orderView,
+-- Orders (SqlServerTask/src/Order.cs; pages cn/products/checkOut, manage/Product/Checkout, cn/order/orderView,
 -- manage/Order/OrderList, OrderView). The order id is Bll.Order.OrderID(), shared by the order and its line items.
 -- aPay and aOrderState are the values of xml/orderSet.xml.
 CREATE OR REPLACE TABLE db_orders (

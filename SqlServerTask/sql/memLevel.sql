@@ -1,4 +1,4 @@
--- Member levels (003_SqlServerTask/src/memlevel.cs; pages manage/memPerson/catalog, catalogMod).
+-- Member levels (SqlServerTask/src/memlevel.cs; pages manage/memPerson/catalog, catalogMod).
 CREATE OR REPLACE TABLE web_memLevel (
   id INT AUTO_INCREMENT PRIMARY KEY,
   levelName VARCHAR(100) NOT NULL,

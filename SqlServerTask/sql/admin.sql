@@ -1,4 +1,4 @@
--- Admin accounts (003_SqlServerTask/src/admin.cs; pages login, adminAdd, adminMod, adminMng).
+-- Admin accounts (SqlServerTask/src/admin.cs; pages login, adminAdd, adminMod, adminMng).
 CREATE TABLE web_admin (
   id INT AUTO_INCREMENT PRIMARY KEY,
   adminName VARCHAR(50) NOT NULL UNIQUE,

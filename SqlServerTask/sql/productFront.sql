@@ -1,4 +1,4 @@
--- Front catalogue (003_SqlServerTask/src/Productlist.cs getXmlList/getXmlFeature/getXmlSch/getXmlDetail/getCatalogId;
+-- Front catalogue (SqlServerTask/src/Productlist.cs getXmlList/getXmlFeature/getXmlSch/getXmlDetail/getCatalogId;
 -- pages products/*.aspx, cn/pubControl/xslProduct*.ascx). Locked products (aProisLock 1) are not shown.
 DELIMITER //
 -- One <db_product> element: product id with its class name (a function, so this file does not need product.sql loaded first).

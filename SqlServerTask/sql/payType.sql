@@ -1,4 +1,4 @@
--- Payment methods (003_SqlServerTask/src/payType.cs; pages manage/set/payType, payTypeMod; xml/PayType.xml).
+-- Payment methods (SqlServerTask/src/payType.cs; pages manage/set/payType, payTypeMod; xml/PayType.xml).
 CREATE OR REPLACE TABLE web_payType (
   id INT AUTO_INCREMENT PRIMARY KEY,
   payName VARCHAR(100) NOT NULL,

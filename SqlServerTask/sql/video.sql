@@ -1,4 +1,4 @@
--- Video (003_SqlServerTask/src/Video.cs; pages manage/video/VideoList, AddVideo).
+-- Video (SqlServerTask/src/Video.cs; pages manage/video/VideoList, AddVideo).
 -- Row 1 is the single video AddVideo edits; type '1' plays video_url, otherwise video_file; pId is its
 -- category under the video catalog (web_catalog 28), 0 for none.
 CREATE OR REPLACE TABLE T_Video (

@@ -1,4 +1,4 @@
--- Content pages (003_SqlServerTask/src/contentPage.cs; pages manage/pageAdd, manage/pages/pageMng, pageMod, pageDel,
+-- Content pages (SqlServerTask/src/contentPage.cs; pages manage/pageAdd, manage/pages/pageMng, pageMod, pageDel,
 -- manage/ADAdd, cn/pages/pages). pId is a catalog under web_catalog 1 (1000 for the home-page block 46).
 CREATE OR REPLACE TABLE web_content (
   id INT AUTO_INCREMENT PRIMARY KEY,

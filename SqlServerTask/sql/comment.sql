@@ -1,4 +1,4 @@
--- Comments on news and on products (003_SqlServerTask/src/comment.cs; pages manage/news/newsComment,
+-- Comments on news and on products (SqlServerTask/src/comment.cs; pages manage/news/newsComment,
 -- manage/Product/ProductComment). Both tables have the same shape; the shared procedures take the table as @tbName.
 CREATE OR REPLACE TABLE web_commentNews (
   id BIGINT AUTO_INCREMENT PRIMARY KEY,

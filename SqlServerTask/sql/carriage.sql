@@ -1,4 +1,4 @@
--- Shipping fees (003_SqlServerTask/src/carriage.cs; pages manage/set/carriage, carriageMod).
+-- Shipping fees (SqlServerTask/src/carriage.cs; pages manage/set/carriage, carriageMod).
 CREATE OR REPLACE TABLE web_carriage (
   id INT AUTO_INCREMENT PRIMARY KEY,
   area VARCHAR(100) NOT NULL,

@@ -1,4 +1,4 @@
--- News (003_SqlServerTask/src/news.cs; pages manage/news/newsMng, newsAdd, newsMod, cn/news/news with
+-- News (SqlServerTask/src/news.cs; pages manage/news/newsMng, newsAdd, newsMod, cn/news/news with
 -- cn/pubControl/xslNewsSet). pId is a catalog under web_catalog 2.
 CREATE OR REPLACE TABLE web_news (
   id BIGINT AUTO_INCREMENT PRIMARY KEY,

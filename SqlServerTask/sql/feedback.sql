@@ -1,4 +1,4 @@
--- Feedback (003_SqlServerTask/src/feedback.cs; pages cn/feedback/feedback, manage/feedback/list, feedbackReply).
+-- Feedback (SqlServerTask/src/feedback.cs; pages cn/feedback/feedback, manage/feedback/list, feedbackReply).
 -- feedbackReply writes isReply, Reply, repTime and state itself (jons_bll.updateTable, bits as '1'/'0' text).
 CREATE OR REPLACE TABLE web_feedback (
   id BIGINT AUTO_INCREMENT PRIMARY KEY,

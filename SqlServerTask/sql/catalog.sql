@@ -1,4 +1,4 @@
--- Catalog tree (003_SqlServerTask/src/function.cs; the catalog pages and the admin menu).
+-- Catalog tree (SqlServerTask/src/function.cs; the catalog pages and the admin menu).
 -- Roots: 1 content pages, 2 news, 4 links and ads (14 friend links, 15 home ads), 28 video.
 CREATE OR REPLACE TABLE web_catalog (
   id INT AUTO_INCREMENT PRIMARY KEY,

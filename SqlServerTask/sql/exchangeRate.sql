@@ -1,4 +1,4 @@
--- Currencies and exchange rates (003_SqlServerTask/src/exchangeRate.cs; pages manage/Product/exchangeRate,
+-- Currencies and exchange rates (SqlServerTask/src/exchangeRate.cs; pages manage/Product/exchangeRate,
 -- exchangeRateMod; xml/exchangeRate.xml; the product pages read the default row through xslParam).
 CREATE OR REPLACE TABLE web_exchangeRate (
   id INT AUTO_INCREMENT PRIMARY KEY,

@@ -1,4 +1,4 @@
--- Links and ads (003_SqlServerTask/src/adLink.cs; pages manage/link/mng, add, mod and cn/link/linkList).
+-- Links and ads (SqlServerTask/src/adLink.cs; pages manage/link/mng, add, mod and cn/link/linkList).
 -- type: txt, pic or flash; pId: a catalog under 4 (14 friend links page, 15 home ads); a new link is shown (state 1).
 CREATE OR REPLACE TABLE web_adLink (
   id INT AUTO_INCREMENT PRIMARY KEY,

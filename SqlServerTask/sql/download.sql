@@ -1,4 +1,4 @@
--- Downloads (003_SqlServerTask/src/Download.cs, DownloadClass.cs; pages manage/Download/*).
+-- Downloads (SqlServerTask/src/Download.cs, DownloadClass.cs; pages manage/Download/*).
 -- Categories have two levels: aClsID 0 is a big category, otherwise the id of its big category.
 CREATE OR REPLACE TABLE db_downloadclass (
   ID INT AUTO_INCREMENT PRIMARY KEY,
