@@ -761,7 +761,7 @@ namespace System.Web.UI.WebControlsEx
 			_childRow.Cells.Add(_tcPrevious);	
             
 			// The order first, previous, links, next, last fixes the cell indexes that
-			// EventLoadMethod and ResetUI rely on.
+			// UpdateDigitalBar and ResetUI rely on.
 			BuildDigitalBar(_childRow);
 
 			_childRow.Cells.Add(_tcNext);	
@@ -818,7 +818,7 @@ namespace System.Web.UI.WebControlsEx
 		}
         
 		//页面加载方法
-		private void EventLoadMethod(System.Web.UI.WebControls.TableRow trow)
+		private void UpdateDigitalBar(System.Web.UI.WebControls.TableRow trow)
 		{
 			//计算startpoint,endpoint
 
@@ -931,7 +931,7 @@ namespace System.Web.UI.WebControlsEx
         
 		private void LoadEventMethod(int newpageindex)
 		{
-			int RecordCount=0;
+			int recordcount=0;
             
 			//Page
 			if(newpageindex<1)
@@ -949,15 +949,15 @@ namespace System.Web.UI.WebControlsEx
 			// changes.
 			if(ChangedPage!=null)
 			{
-				ChangedPage(this,newpageindex,PageSize,out RecordCount);
-				// Order matters. ResetUI sets CurrentPageIndex and PageCount, EventLoadMethod uses
+				ChangedPage(this,newpageindex,PageSize,out recordcount);
+				// Order matters. ResetUI sets CurrentPageIndex and PageCount, UpdateDigitalBar uses
 				// them to set the window, and ResetLabelStatus reads the window to enable the
 				// buttons.
-				ResetUI(newpageindex,RecordCount);
+				ResetUI(newpageindex,recordcount);
 				//build digital
 				if(ShowChildControls)
 				{
-					EventLoadMethod(_childRow);
+					UpdateDigitalBar(_childRow);
 				}
                 
 				this.ResetLabelStatus();
@@ -974,7 +974,7 @@ namespace System.Web.UI.WebControlsEx
                 
 				if(ShowChildControls)
 				{
-					EventLoadMethod(_childRow);
+					UpdateDigitalBar(_childRow);
 				}
                 
 				this.ResetLabelStatus();

@@ -86,8 +86,6 @@ namespace System.Web.UI.WebControlsEx
 			set
 			{
 				ViewState["_recordcount"] = value;
-				// The label renders its text as markup, so the &nbsp; entities pad the number with
-				// non-breaking spaces.
 				this._lblRecordCount.Text = "&nbsp;"+value.ToString()+"&nbsp;";
 				if (value > 0)
 					_mainTable.Visible = true;

@@ -11,8 +11,8 @@ namespace System.Web.UI.WebControlsEx
     /// </summary>
     public class PageControlPic : System.Web.UI.WebControls.CompositeControl, IPageControl
     {
-        private ChangedPageHandler _current;				//换页委托
-        private EventHandler _currenta;
+        private ChangedPageHandler _changedPage;				//换页委托
+        private EventHandler _ajaxChangedPage;
 
         //
         //Events
@@ -24,22 +24,22 @@ namespace System.Web.UI.WebControlsEx
         {
             add
             {
-                _current += value;
+                _changedPage += value;
             }
             remove
             {
-                _current -= value;
+                _changedPage -= value;
             }
         }
         public event EventHandler AjaxChangedPage
         {
             add
             {
-                _currenta += value;
+                _ajaxChangedPage += value;
             }
             remove
             {
-                _currenta -= value;
+                _ajaxChangedPage -= value;
             }
         }
 
@@ -249,7 +249,7 @@ namespace System.Web.UI.WebControlsEx
         {
             get
             {
-                return (string)_imgnext.ImageUrl;
+                return _imgnext.ImageUrl;
             }
             set
             {
@@ -264,7 +264,7 @@ namespace System.Web.UI.WebControlsEx
         {
             get
             {
-                return (string)_imglast.ImageUrl;
+                return _imglast.ImageUrl;
             }
             set
             {
@@ -467,11 +467,6 @@ namespace System.Web.UI.WebControlsEx
 			ViewState["_reccount"]="记录总数";				//总记录数
 			ViewState["_pagereccount"]="当页记录数";			//当页记录数
 		}
-		/// <summary>
-		/// Field initializers run before the constructor body. That is why the constructor can set
-		/// label text and image URLs, and why the CSS and image properties work before
-		/// CreateChildControls has run.
-		/// </summary>
 		private Table _mainTable = new Table();				//总框架
 		private TableRow _mainRow = new TableRow();			//总行
 		private Table _childTable=new Table();				//子工具集
@@ -686,11 +681,11 @@ namespace System.Web.UI.WebControlsEx
 			int recordcount=0;				//一次换页总共有的记录数
 			// With no ChangedPage subscriber, a click changes nothing: no page index, counts or
 			// button states are updated.
-			if(_current!=null)
+			if(_changedPage!=null)
 			{
 				// The handler reports the new total through recordcount. If several handlers are
 				// attached, the value written by the last one invoked is the one used.
-				_current(this,newpageindex,PageSize,out recordcount);
+				_changedPage(this,newpageindex,PageSize,out recordcount);
 				//更新UI
 				ResetUI(newpageindex,recordcount);
 				//重置LABEL的状态 主要是按钮的可用性
