@@ -148,7 +148,7 @@ using System.Web.UI.WebControlsEx;
             State();
             // The big category id is kept in a hidden field so later postbacks for paging, editing
             // and deleting the small list still know their parent.
-            Hiddenbig.Value = link.CommandArgument.ToString();
+            Hiddenbig.Value = link.CommandArgument;
            //绑定小分类列表
             Bind_Smalllist(1);
         }

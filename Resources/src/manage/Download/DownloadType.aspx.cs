@@ -8,9 +8,6 @@ using System.Web.UI.HtmlControls;
 
 public partial class manage_Download_DownloadType : System.Web.UI.Page
 {
-    /// <summary>
-    /// Nothing runs on load. The page depends on its markup alone.
-    /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
 

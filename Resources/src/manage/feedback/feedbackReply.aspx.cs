@@ -21,9 +21,8 @@ public partial class manage_feedback_feedbackReply : System.Web.UI.Page
 
     private void Bind()
     {
-        Model.feedback model = new Model.feedback();
         Bll.feedback bll = new Bll.feedback();
-        model = bll.getContent(Convert.ToInt64(Request.QueryString["fdID"]));
+        Model.feedback model = bll.getContent(Convert.ToInt64(Request.QueryString["fdID"]));
 
         lblTitle.Text = HttpUtility.HtmlEncode(model.title);
         lblName.Text = HttpUtility.HtmlEncode(model.userName);

@@ -60,7 +60,7 @@ public partial class manage_link_add : System.Web.UI.Page
         mdl.remark = txtRemark.Text;
         // 999999 is used only when the sort box is left empty.
         mdl.sort = 999999;
-        if (txtSort.Text.ToString() != "") mdl.sort = int.Parse(txtSort.Text);
+        if (txtSort.Text != "") mdl.sort = int.Parse(txtSort.Text);
         int resultCode = bll.add(mdl);
         if (resultCode > 0) fun.alertMsg(Resources.adLink.add_ok, "add.aspx");
         else fun.alertMsg(Resources.adLink.add_err, "add.aspx");

@@ -28,7 +28,7 @@ public partial class manage_link_linkCatalog : System.Web.UI.Page
         int pId = 0;
         // pId comes from a plain form field, not a server control. When it is absent it is 0; a
         // non-numeric value throws.
-        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"].ToString());
+        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"]);
         fun.catalogAdd(pId, txtAdd.Text, txtRemark.Text, tbName);
         fun.alertMsg("Insert catalog success!", "linkCatalog.aspx");
     }
@@ -36,7 +36,7 @@ public partial class manage_link_linkCatalog : System.Web.UI.Page
     protected void btnMod_Click(object sender, EventArgs e)
     {
         int pId = 0;
-        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"].ToString());
+        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"]);
         fun.catalogMod(pId, txtMod.Text, txtRemarkMod.Text, tbName);
         fun.alertMsg("Update catalog success!", "linkCatalog.aspx");
     }
@@ -44,7 +44,7 @@ public partial class manage_link_linkCatalog : System.Web.UI.Page
     protected void btnDel_Click(object sender, EventArgs e)
     {
         int pId = 0;
-        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"].ToString());
+        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"]);
         fun.catalogDel(pId, tbName);
         fun.alertMsg("Delete catalog success!", "linkCatalog.aspx");
     }

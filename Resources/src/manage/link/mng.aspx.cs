@@ -26,7 +26,7 @@ public partial class manage_link_mng : System.Web.UI.Page
         string sqlStr = "spAdLinkMng";
         int pid = 0;
         // pId filters the list by category; 0 when the query has none.
-        if (Request.QueryString["pId"] != null) pid = int.Parse(Request.QueryString["pId"].ToString());
+        if (Request.QueryString["pId"] != null) pid = int.Parse(Request.QueryString["pId"]);
         fun.BindAspNetPage(CommandType.StoredProcedure, sqlStr, pid, DataList1, AspNetPager1);
     }
 

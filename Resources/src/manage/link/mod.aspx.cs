@@ -19,7 +19,7 @@ public partial class manage_link_mod : System.Web.UI.Page
             int pid = 0;
             if (Request.QueryString["id"] != null)
             {
-                int id = int.Parse(Request.QueryString["id"].ToString());
+                int id = int.Parse(Request.QueryString["id"]);
                 // The stored record fills the form, and its pId preselects the category below.
                 mdl = bll.getContent(id);
                 pid = mdl.pId;
@@ -61,7 +61,7 @@ public partial class manage_link_mod : System.Web.UI.Page
         // opened without one.
         if (Request.QueryString["id"] != null)
         {
-            int id = int.Parse(Request.QueryString["id"].ToString());
+            int id = int.Parse(Request.QueryString["id"]);
             // The stored record is read first so its file path can be kept below.
             Model.adLink tempMdl = bll.getContent(id);
             mdl = new Model.adLink();

@@ -32,9 +32,9 @@ public partial class manage_memPerson_add : System.Web.UI.Page
         model.userPass = FormsAuthentication.HashPasswordForStoringInConfigFile(txtPass.Text, "MD5");
         model.nickName = txtNick.Text;
         model.trueName = txtTrueName.Text;
-        model.birthYear = short.Parse(ddlYear.SelectedValue.ToString());
-        model.birthMonth = short.Parse(ddlMonth.SelectedValue.ToString());
-        model.birthDay = short.Parse(ddlDay.SelectedValue.ToString());
+        model.birthYear = short.Parse(ddlYear.SelectedValue);
+        model.birthMonth = short.Parse(ddlMonth.SelectedValue);
+        model.birthDay = short.Parse(ddlDay.SelectedValue);
         model.sex = rdoSex.SelectedValue;
         model.company = txtCompany.Text;
         model.zipCode = txtZipcode.Text;

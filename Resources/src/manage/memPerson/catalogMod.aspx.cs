@@ -17,11 +17,10 @@ public partial class manage_memPerson_catalogMod : System.Web.UI.Page
 
         if (!IsPostBack)
         {
-            Model.memLevel model = new Model.memLevel();
             int id = 0;
-            if (Request.QueryString["id"] != null) id = int.Parse(Request.QueryString["id"].ToString());
+            if (Request.QueryString["id"] != null) id = int.Parse(Request.QueryString["id"]);
 
-            model = bll.getContent(id);
+            Model.memLevel model = bll.getContent(id);
 
             txtName.Text = model.levelName;
             txtOrder.Text = model.levelOrder.ToString();
@@ -34,7 +33,7 @@ public partial class manage_memPerson_catalogMod : System.Web.UI.Page
     {
         Model.memLevel model = new Model.memLevel();
         model.id = 0;
-        if (Request.QueryString["id"] != null) model.id = int.Parse(Request.QueryString["id"].ToString());
+        if (Request.QueryString["id"] != null) model.id = int.Parse(Request.QueryString["id"]);
 
         if (txtName.Text != "") model.levelName = txtName.Text;
         if (txtOrder.Text != "") model.levelOrder = short.Parse(txtOrder.Text);

@@ -20,14 +20,14 @@ public partial class manage_memPerson_mod : System.Web.UI.Page
         if (!IsPostBack)
         {
             long id = 0;
-            if (Request.QueryString["id"] != null) id = long.Parse(Request.QueryString["id"].ToString());
+            if (Request.QueryString["id"] != null) id = long.Parse(Request.QueryString["id"]);
 
             if (id > 0)
             {
                 Model.memPerson model = bll.detail(id);
-                fun.bindNumber(ddlYear, Resources.mngMemPerson.input_birth_year, fun.thisYear - 100, fun.thisYear, 1, (int)model.birthYear);
-                fun.bindNumber(ddlMonth, Resources.mngMemPerson.input_birth_month, 1, 12, 1, (int)model.birthMonth);
-                fun.bindNumber(ddlDay, Resources.mngMemPerson.input_birth_day, 1, 31, 1, (int)model.birthDay);
+                fun.bindNumber(ddlYear, Resources.mngMemPerson.input_birth_year, fun.thisYear - 100, fun.thisYear, 1, model.birthYear);
+                fun.bindNumber(ddlMonth, Resources.mngMemPerson.input_birth_month, 1, 12, 1, model.birthMonth);
+                fun.bindNumber(ddlDay, Resources.mngMemPerson.input_birth_day, 1, 31, 1, model.birthDay);
 
                 txtEmail.Text = model.email;
                 txtNick.Text = model.nickName;
@@ -50,7 +50,7 @@ public partial class manage_memPerson_mod : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         long id = 0;
-        if (Request.QueryString["id"] != null) id = long.Parse(Request.QueryString["id"].ToString());
+        if (Request.QueryString["id"] != null) id = long.Parse(Request.QueryString["id"]);
 
         if (id > 0)
         {
@@ -62,9 +62,9 @@ public partial class manage_memPerson_mod : System.Web.UI.Page
             if (txtPass.Text != "") model.userPass = FormsAuthentication.HashPasswordForStoringInConfigFile(txtPass.Text, "MD5");
             model.nickName = txtNick.Text;
             model.trueName = txtTrueName.Text;
-            model.birthYear = short.Parse(ddlYear.SelectedValue.ToString());
-            model.birthMonth = short.Parse(ddlMonth.SelectedValue.ToString());
-            model.birthDay = short.Parse(ddlDay.SelectedValue.ToString());
+            model.birthYear = short.Parse(ddlYear.SelectedValue);
+            model.birthMonth = short.Parse(ddlMonth.SelectedValue);
+            model.birthDay = short.Parse(ddlDay.SelectedValue);
             model.sex = rdoSex.SelectedValue;
             model.company = txtCompany.Text;
             model.zipCode = txtZipcode.Text;
