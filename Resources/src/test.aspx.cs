@@ -18,17 +18,16 @@ public partial class test : System.Web.UI.Page
     public string GetPYString(string str)
     {
         string tempStr = "";
-        string tempstr1 = str;
-        for (int i = 0; i < tempstr1.Length; i++)
+        for (int i = 0; i < str.Length; i++)
         {
-            char ff = tempstr1[i];
-            if ((int)ff >= 33 && (int)ff <= 126)
+            char c = str[i];
+            if (c >= 33 && c <= 126)
             {
-                tempStr += ff.ToString();
+                tempStr += c.ToString();
             }
-            else if ((int)ff != 32)
+            else if (c != 32)
             {
-                tempStr += GetPYChar(ff.ToString());
+                tempStr += GetPYChar(c.ToString());
             }
             else
             {
@@ -40,9 +39,7 @@ public partial class test : System.Web.UI.Page
     }
     public string GetPYChar(string c)
     {
-        byte[] array = new byte[2];
-
-        array = System.Text.Encoding.GetEncoding("gb2312").GetBytes(c);
+        byte[] array = System.Text.Encoding.GetEncoding("gb2312").GetBytes(c);
         if (array.Length < 2) return "";
 
         int i = array[0] * 256 + array[1];

@@ -17,12 +17,9 @@ namespace App {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
     
-    [CompilerGlobalScopeAttribute()]
     public class global_asax : System.Web.HttpApplication {
         #region 应用程序/会话事件
     
-        private static bool __initialized;
-
         private void Application_Start(Object sender, EventArgs e) {
             XmlDocument xDoc = new XmlDocument();
             xDoc.Load(Server.MapPath("~/xml/config.xml"));
@@ -87,13 +84,6 @@ namespace App {
     
         #region Web 窗体设计器生成的代码
     
-        [DebuggerNonUserCode()]
-        public global_asax() {
-            if ((global_asax.__initialized == false)) {
-                global_asax.__initialized = true;
-            }
-        }
-        
         protected ProfileCommon Profile {
             get {
                 return ((ProfileCommon)(this.Context.Profile));

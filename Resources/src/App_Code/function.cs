@@ -87,9 +87,9 @@ public class function
         }
     }
 
-    public string boolToString(bool str)
+    public string boolToString(bool value)
     {
-        if (str) return Resources.webSet.boolTrue;
+        if (value) return Resources.webSet.boolTrue;
         else return Resources.webSet.boolFalse;
     }
 

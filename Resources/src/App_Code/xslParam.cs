@@ -92,7 +92,7 @@ public class xslParam
         string currencyId = "0";
         if (cookies != null && cookies["account"] != null)
         {
-            account = cookies["account"].ToString();
+            account = cookies["account"];
             currencyId = cookies["currencyId"] ?? currencyId;
         }
         xslArg.AddParam("account", "", account);
@@ -156,7 +156,7 @@ public class xslParam
         string currency = defaultRate.currency;
         if (cookies != null && cookies["currencyId"] != null)
         {
-            int currencyId = int.Parse(cookies["currencyId"].ToString());
+            int currencyId = int.Parse(cookies["currencyId"]);
             Model.exchangeRate myRate = bll.getContent(currencyId);
             rate = myRate.rate;
             sign = myRate.sign;

@@ -25,8 +25,8 @@ public partial class manage_ADAdd : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         mdl.title = "";
-        mdl.content = content.Text.ToString();
-        mdl.summary = content.Text.ToString();
+        mdl.content = content.Text;
+        mdl.summary = content.Text;
         mdl.isLink = false;
         mdl.linkUrl = "";
         mdl.pId = 1000;

@@ -25,24 +25,23 @@ public partial class manage_pageAdd : System.Web.UI.Page
 
     protected void Button1_Click(object sender, EventArgs e)
     {
-        mdl.title = txtTitle.Text.ToString();
-        mdl.content = content.Value.ToString();
-        mdl.summary = txtSummary.Text.ToString();
+        mdl.title = txtTitle.Text;
+        mdl.content = content.Value;
+        mdl.summary = txtSummary.Text;
         // rdoInput and rdoState must post "true" or "false" (any case), or bool.Parse throws.
         mdl.isLink = bool.Parse(Request.Form["rdoInput"].ToString());
-        mdl.linkUrl = txtLink.Text.ToString();
-        mdl.pId = int.Parse(ddlPid.SelectedValue.ToString());
+        mdl.linkUrl = txtLink.Text;
+        mdl.pId = int.Parse(ddlPid.SelectedValue);
         mdl.state = bool.Parse(Request.Form["rdoState"].ToString());
-        mdl.addTime = System.DateTime.Parse(txtAddTime.Text.ToString());
-        mdl.seoTitle = txtSeoTitle.Text.ToString();
-        mdl.seoKeywords = txtSeoKey.Text.ToString();
-        mdl.seoDescription = txtSeoDes.Text.ToString();
+        mdl.addTime = System.DateTime.Parse(txtAddTime.Text);
+        mdl.seoTitle = txtSeoTitle.Text;
+        mdl.seoKeywords = txtSeoKey.Text;
+        mdl.seoDescription = txtSeoDes.Text;
         mdl.icoPath = fun.upImage("pages");
         int resultCode = bll.add(mdl);
         // Only a result of 1 counts as success here, unlike the > 0 check on the link pages.
         if (resultCode == 1)
         {
-            // The menu is rebuilt only after a successful add, so it lists the new page.
             bll.buildMenuXml();
             fun.alertMsg("添加成功.", "pageAdd.aspx");
         }
