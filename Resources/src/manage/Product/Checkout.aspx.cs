@@ -65,7 +65,7 @@ public partial class manage_Product_Checkout : System.Web.UI.Page
         // Radiopay.Text is the selected item's value, so every pay value in orderSet.xml must
         // parse as an integer.
         m.aPay = int.Parse(Radiopay.Text);
-        m.aTotalPrice = decimal.Parse(Profile.ShoppingCart.TotalPrice.ToString());
+        m.aTotalPrice = Profile.ShoppingCart.TotalPrice;
         m.aOrderID = Order.OrderID();
         // Line items are written only after the order row is stored, and each one carries the
         // order's ID.

@@ -22,8 +22,6 @@ public partial class manage_Product_ProductClass : System.Web.UI.Page
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
-        // The page title comes from the mngProductClass resource file, so it follows the current
-        // UI culture.
         Master.Page.Header.Title = Resources.mngProductClass.proList_sch_catalog;
         if (!IsPostBack)
         {

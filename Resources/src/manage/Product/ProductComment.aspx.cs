@@ -47,7 +47,7 @@ public partial class manage_Product_ProductComment : System.Web.UI.Page
         if (i == "1")
             fun.alertMsg(Resources.mngComment.mng_chgState_Ok, Request.UrlReferrer.ToString());
         else
-            fun.alertMsgBack(i.ToString());
+            fun.alertMsgBack(i);
     }
     protected void btnStateStop_Click(object sender, EventArgs e)
     {

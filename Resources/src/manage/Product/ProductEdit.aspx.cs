@@ -157,7 +157,6 @@ public class manage_Product_ProductEdit : System.Web.UI.Page
                     CheckBox c1 = rpt1.Items[i].FindControl("c1") as CheckBox;
                     c1.Checked = true;
                     HtmlControl sp1 = rpt1.Items[i].FindControl("sp1") as HtmlControl;
-                    // An empty display style makes the hidden span visible.
                     sp1.Style["display"] = "";
                     TextBox tb1 = rpt1.Items[i].FindControl("tb1") as TextBox;
                     tb1.Text = bjz;

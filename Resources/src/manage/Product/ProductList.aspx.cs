@@ -55,7 +55,6 @@ public class manage_Product_ProductList : System.Web.UI.Page
     {
         ListItem objName = new ListItem();
 
-        objName = new ListItem();
         objName.Text = Resources.mngProductClass.product_func;
         // The "0" prompt matches no case in btnNoIndex_Click, so proc stays "". "del" is the only
         // action added here.
@@ -178,7 +177,7 @@ public class manage_Product_ProductList : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-            fun.alertMsgBack(ex.Message.ToString());
+            fun.alertMsgBack(ex.Message);
         }
 
     }

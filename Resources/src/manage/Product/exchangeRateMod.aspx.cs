@@ -17,8 +17,7 @@ public partial class manage_Product_exchangeRateMod : System.Web.UI.Page
         {
             if (Request.QueryString["id"] != null)
             {
-                Model.exchangeRate md = new Model.exchangeRate();
-                md = bll.getContent(int.Parse(Request.QueryString["id"].ToString()));
+                Model.exchangeRate md = bll.getContent(int.Parse(Request.QueryString["id"]));
                 txtName.Text = md.currency;
                 txtRate.Text = md.rate.ToString();
                 txtSign.Text=md.sign;
@@ -30,7 +29,7 @@ public partial class manage_Product_exchangeRateMod : System.Web.UI.Page
         if (Request.QueryString["id"] != null)
         {
             Model.exchangeRate md = new Model.exchangeRate();
-            md.id = int.Parse(Request.QueryString["id"].ToString());
+            md.id = int.Parse(Request.QueryString["id"]);
             if (txtName.Text != "")
                 md.currency = txtName.Text;
             if (txtRate.Text != "")

@@ -10,8 +10,6 @@ public partial class manage_Product_test : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        // ProfileCommon is built from the profile section of the configuration, so these values
-        // belong to the current request's user.
         lblUsername.Text = Profile.UserName;
         lblFavoriteColor.Text = Profile.FavoriteColor;
     }
