@@ -60,7 +60,6 @@ namespace SqlServerTask
             }
             catch (Exception ex)
             {
-                // Only the message is kept. The exception itself is dropped.
                 obj.ErrorMsg = ex.Message;
                 return false;
             }

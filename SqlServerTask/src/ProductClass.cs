@@ -80,13 +80,11 @@ namespace SqlServerTask
             xw.Formatting = Formatting.Indented;
             xw.WriteStartDocument();
             xw.WriteStartElement("root");
-            DataTable dt = new DataTable();
-            DataSet ds = new DataSet();
             // Locked products and rows whose TZ_index equals 100000 are left out. TZ_index sets
             // the order in IndexPro.xml.
             string strSql = @"SELECT id,aPName,aPrice,aPNo,aPImage,aProinstr,aPContent,aPImageS,aorder from Db_Product where TZ_index<>100000 and aProisLock=0 order by TZ_index";
-            ds = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.Text, strSql, "indexPro");
-            dt = ds.Tables[0];
+            DataSet ds = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.Text, strSql, "indexPro");
+            DataTable dt = ds.Tables[0];
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -154,12 +152,12 @@ namespace SqlServerTask
                     // class_py is the converted name. If the conversion is longer than the
                     // pyNumber setting, StrToPinyin.GetChineseSpell is used instead. For example,
                     // with pyNumber 10, a 12-character conversion is replaced.
-                    string cityName =ConvertHzToPz_Gb2312.Convert (dt.Rows[i]["class_name"].ToString ());
+                    string classPy =ConvertHzToPz_Gb2312.Convert (dt.Rows[i]["class_name"].ToString ());
                     // This is read once per row. If the key is missing, ToString on null throws.
                     int pyNumber = int.Parse(ConfigurationManager.AppSettings["pyNumber"].ToString());
-                    if (cityName.Length > pyNumber)
-                        cityName = StrToPinyin.GetChineseSpell(dt.Rows[i]["class_name"].ToString());
-                    w.WriteElementString("class_py", cityName.ToLower());
+                    if (classPy.Length > pyNumber)
+                        classPy = StrToPinyin.GetChineseSpell(dt.Rows[i]["class_name"].ToString());
+                    w.WriteElementString("class_py", classPy.ToLower());
                     w.WriteElementString("class_bh", dt.Rows[i]["class_bh"].ToString());
                     w.WriteElementString("class_order", dt.Rows[i]["class_order"].ToString());
                     w.WriteElementString("class_content", dt.Rows[i]["class_content"].ToString());
@@ -167,8 +165,6 @@ namespace SqlServerTask
                     w.WriteElementString("seoTitle", dt.Rows[i]["class_seo_title"].ToString());
                     w.WriteElementString("seoKey", dt.Rows[i]["class_seo_gjz"].ToString());
                     w.WriteElementString("seoDes", dt.Rows[i]["class_seo_wysm"].ToString());
-                    // The recursion runs before WriteEndElement, so child catalogs nest inside
-                    // their parent.
                     writeXml(dt.Rows[i]["class_bh"].ToString(), w);
                     w.WriteEndElement();
                 }

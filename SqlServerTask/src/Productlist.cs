@@ -55,8 +55,6 @@ namespace SqlServerTask
             //执行
             try
             {
-                // The parameters are bound by name, so their order in the array does not matter to
-                // the procedure.
                 SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString, CommandType.StoredProcedure, "P_Product", pms);
                 return true;
             }
@@ -79,13 +77,13 @@ namespace SqlServerTask
                 string str = "select aPImage from db_product where id=@ID";
                 // The image file name is read before the row is deleted. Once the row is gone, the
                 // name can no longer be looked up.
-                string str1 = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.Text, str, "dd", pms).Tables[0].Rows[0][0].ToString();//存储要删除的图片文件
-                if (str1 != "")
+                string picName = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, CommandType.Text, str, "dd", pms).Tables[0].Rows[0][0].ToString();//存储要删除的图片文件
+                if (picName != "")
                 {
                     // The file is removed from ~/uploadfiles/ProBigPic/ only when the name is
                     // non-empty. An exception on a missing row or on the file delete skips the row
                     // delete and returns false.
-                    System.IO.File.Delete(HttpContext.Current.Server.MapPath("~/uploadfiles/ProBigPic/") + str1); //读取文件名图片的大图  
+                    System.IO.File.Delete(HttpContext.Current.Server.MapPath("~/uploadfiles/ProBigPic/") + picName); //读取文件名图片的大图  
                 }
                 str = "delete from db_product where id=@ID";
                 SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString, CommandType.Text, str, new SqlParameter[] { new SqlParameter("@ID", obj.ID) });
@@ -159,7 +157,7 @@ namespace SqlServerTask
             }
             catch (Exception e)
             {
-                return e.Message.ToString();
+                return e.Message;
             }
         }
 		#endregion

@@ -57,7 +57,6 @@ namespace SqlServerTask
         /// </summary>
         public void buildVedioXml()
         { 
-            function f = new function();
             DataSet ds = GetVedioInfo("");
             DataTable dt = ds.Tables[0];
             XmlTextWriter xw = new XmlTextWriter(HttpContext.Current.Server.MapPath("/xml/vedio.xml"), System.Text.Encoding.UTF8);

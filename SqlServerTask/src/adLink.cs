@@ -50,7 +50,6 @@ namespace SqlServerTask
                                     new SqlParameter("@remark", mdl.remark),
                                     new SqlParameter("@bkId", SqlDbType.Int)
                                 };
-            // Index 10 here, because @id comes first in this array.
             par[10].Direction = ParameterDirection.Output;
             SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString, CommandType.StoredProcedure, "spadLinkMod", par);
             int bkId = int.Parse(par[10].Value.ToString());

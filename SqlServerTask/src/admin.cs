@@ -24,7 +24,7 @@ namespace SqlServerTask
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
         }
 
@@ -67,7 +67,7 @@ namespace SqlServerTask
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
         }
 

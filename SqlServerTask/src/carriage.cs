@@ -88,7 +88,7 @@ namespace SqlServerTask
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
         }
 
@@ -115,7 +115,7 @@ namespace SqlServerTask
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
         }
 
@@ -138,7 +138,7 @@ namespace SqlServerTask
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
         }
     }

@@ -110,7 +110,7 @@ namespace SqlServerTask
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
         }
 

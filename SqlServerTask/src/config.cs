@@ -36,7 +36,7 @@ namespace SqlServerTask
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
         }
         /// <summary>

@@ -78,8 +78,6 @@ namespace SqlServerTask
                mdl.linkUrl = dr["linkUrl"].ToString();
                mdl.pId = int.Parse(dr["pId"].ToString());
                mdl.state = bool.Parse(dr["state"].ToString());
-               // DateTime.Parse reads the text that ToString produced, using the current culture
-               // on both sides.
                mdl.addTime = DateTime.Parse(dr["addTime"].ToString());
                mdl.seoTitle = dr["seoTitle"].ToString();
                mdl.seoKeywords = dr["seoKeywords"].ToString();
@@ -117,11 +115,9 @@ namespace SqlServerTask
                new SqlParameter("@seoDescription",mdl.seoDescription),
                new SqlParameter("@bkId",SqlDbType.Int)
            };
-           // The output parameter is always last, so the index follows the array length.
            param[param.Length - 1].Direction = ParameterDirection.Output;
            SqlHelper.ExecuteNonQuery(SqlHelper.ConnectionString, CommandType.StoredProcedure, "spContentpagesUpdate", param);
            int bkId = int.Parse(param[param.Length - 1].Value.ToString());
-           // The rebuild runs after the update so the XML reflects the saved values.
            buildXml();
            buildMenuXml();
            buildADXml();
@@ -207,7 +203,6 @@ namespace SqlServerTask
        public void buildMenuXml()
        {
            function func = new function();
-           // Each row returned here becomes one catalog element in pagesMenu.xml.
            DataTable tabMenu = func.getCatalogDt(1, "web_catalog", 0);
            // Opening the writer replaces the existing file, and the new content is complete only
            // once Close runs.

@@ -55,10 +55,8 @@ namespace SqlServerTask
             mdl.id = id;
             // Rows[0] throws when no rate has this id.
             mdl.currency = ds.Tables[0].Rows[0]["currency"].ToString();
-            // decimal.Parse uses the current culture, so the rate's text form must match it.
             mdl.rate = decimal.Parse(ds.Tables[0].Rows[0]["rate"].ToString());
             mdl.sign = ds.Tables[0].Rows[0]["sign"].ToString();
-            // bool.Parse accepts only "True" or "False" text, which a bit column produces.
             mdl.isDefault = bool.Parse(ds.Tables[0].Rows[0]["isDefault"].ToString());
 
             ds.Dispose();
@@ -115,7 +113,7 @@ namespace SqlServerTask
             }
             catch (Exception e)
             {
-                return e.Message.ToString();
+                return e.Message;
             }
         }
 		#endregion
@@ -136,7 +134,7 @@ namespace SqlServerTask
             }
             catch (Exception e)
             {
-                return e.Message.ToString();
+                return e.Message;
             }
         }
 		#endregion
@@ -157,7 +155,7 @@ namespace SqlServerTask
             }
             catch (Exception e)
             {
-                return e.Message.ToString();
+                return e.Message;
             }
 
 

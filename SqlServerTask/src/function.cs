@@ -55,8 +55,7 @@ namespace SqlServerTask
             // Renders depth-first: each category emits its own div, then a hidden div holding its
             // children's markup. Parent links must form a tree, because a cycle would recurse
             // without end.
-            DataTable dt = new DataTable();
-            dt = this.getCatalogDt(pId, tbName,0);
+            DataTable dt = this.getCatalogDt(pId, tbName,0);
             if (dt.Rows.Count > 0)
             {
                 // Raised before the loop, so a top-level call with level 0 gives rows class
@@ -65,10 +64,9 @@ namespace SqlServerTask
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     string markPic = "../img/icon_c.gif";
-                    DataTable dtChild = new DataTable();
                     // Together with the recursive call, this queries each category's children
                     // twice, so a tree of N categories costs about 2N+1 queries.
-                    dtChild = this.getCatalogDt(int.Parse(dt.Rows[i][0].ToString()), tbName, level);
+                    DataTable dtChild = this.getCatalogDt(int.Parse(dt.Rows[i][0].ToString()), tbName, level);
                     if (dtChild.Rows.Count > 0)
                     {
                         markPic = "../img/icon_b.gif";
@@ -82,10 +80,9 @@ namespace SqlServerTask
                     treeString += "<div class=\"catalog" + level + "\" onclick='clkDiv(\"" + HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(dt.Rows[i][1].ToString())) + "\",\""+ dt.Rows[i][0] + "\",\""+ HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(dt.Rows[i][2].ToString())) + "\");'";
                     // The children container's id is "divCat" plus the category id, e.g. divCat5.
                     treeString += "><div style=\"float:left;\">"+HttpUtility.HtmlEncode(dt.Rows[i][1].ToString())+"</div></div><br><div style=\"display:none\" id=\"divCat" + dt.Rows[i][0] + "\">";
-                    string str = "";
                     // Starts from an empty string, so the child markup is appended once, inside
                     // the container opened above.
-                    treeString += loadTree(str,int.Parse(dt.Rows[i][0].ToString()),tbName,level);
+                    treeString += loadTree("",int.Parse(dt.Rows[i][0].ToString()),tbName,level);
                     treeString += "</div>";                
 
                 }
@@ -233,12 +230,11 @@ namespace SqlServerTask
             // The total comes from a separate run of the same procedure, counted on the client. It
             // is set before PageCount is read for the info text.
             AspNetPager1.RecordCount = GetRowsCount(mySql, cmdtyp, pId);
-            DataSet Ds = new DataSet();
             // Zero-based start row: a PageSize of 20 on page 3 gives 20 * (3 - 1) = 40, so the
             // 41st to 60th rows are bound.
             int structorder1 = AspNetPager1.PageSize * (AspNetPager1.CurrentPageIndex - 1);
             int structorder2 = AspNetPager1.PageSize;
-            Ds = ExecuteSqlDsReapter(cmdtyp, mySql, structorder1, structorder2, "tb", myParm);
+            DataSet Ds = ExecuteSqlDsReapter(cmdtyp, mySql, structorder1, structorder2, "tb", myParm);
             dl.DataSource = Ds;
             dl.DataBind();
             AspNetPager1.CustomInfoHTML = "<b>" + AspNetPager1.RecordCount.ToString() + "</b>Records&nbsp;";
@@ -259,10 +255,9 @@ namespace SqlServerTask
             SqlParameter[] myParm = { new SqlParameter("@pId", SqlDbType.Int) };
             myParm[0].Value = pId;
             AspNetPager1.RecordCount = GetRowsCount(mySql, cmdtyp, pId);
-            DataSet Ds = new DataSet();
             int structorder1 = AspNetPager1.PageSize * (AspNetPager1.CurrentPageIndex - 1);
             int structorder2 = AspNetPager1.PageSize;
-            Ds = ExecuteSqlDsReapter(cmdtyp, mySql, structorder1, structorder2, "tb", myParm);
+            DataSet Ds = ExecuteSqlDsReapter(cmdtyp, mySql, structorder1, structorder2, "tb", myParm);
             dl.DataSource = Ds;
             dl.DataBind();
             AspNetPager1.CustomInfoHTML = "<b>" + AspNetPager1.RecordCount.ToString() + "</b>Records&nbsp;";
@@ -281,10 +276,9 @@ namespace SqlServerTask
         public Repeater BindAspNetPage(CommandType cmdtyp, string mySql, SqlParameter[] spId, Repeater dl, AspNetPager AspNetPager1)
         {
             AspNetPager1.RecordCount = GetRowsCount(mySql, cmdtyp, spId);  //获取记录总数
-            DataSet Ds = new DataSet();
             int structorder1 = AspNetPager1.PageSize * (AspNetPager1.CurrentPageIndex - 1);  //起始记录位置
             int structorder2 = AspNetPager1.PageSize;
-            Ds = ExecuteSqlDsReapter(cmdtyp, mySql, structorder1, structorder2, "tb", spId);  //执行存储过程返回数据集
+            DataSet Ds = ExecuteSqlDsReapter(cmdtyp, mySql, structorder1, structorder2, "tb", spId);  //执行存储过程返回数据集
             dl.DataSource = Ds;  //前面存储过程返回的数据集
             dl.DataBind();
             AspNetPager1.CustomInfoHTML = "<b>" + AspNetPager1.RecordCount.ToString() + "</b>Records&nbsp;";  //统计信息
@@ -306,11 +300,10 @@ namespace SqlServerTask
 
             AspNetPager1.RecordCount = GetRowsCount(mySql, cmdtyp, bh);
             SqlParameter[] myParm = { new SqlParameter("@LBSX_BH", bh) };
-            DataSet Ds = new DataSet();
             int structorder1 = AspNetPager1.PageSize * (AspNetPager1.CurrentPageIndex - 1);
             int structorder2 = AspNetPager1.PageSize;
 
-            Ds = ExecuteSqlDsReapter(cmdtyp, mySql, structorder1, structorder2, "tb", myParm);
+            DataSet Ds = ExecuteSqlDsReapter(cmdtyp, mySql, structorder1, structorder2, "tb", myParm);
 
             dl.DataSource = Ds;
             dl.DataBind();
@@ -321,11 +314,11 @@ namespace SqlServerTask
 
 
         /// <summary>
-        /// Runs mySql and keeps up to reapterstr2 rows, starting at row reapterstr1. Any failure
+        /// Runs mySql and keeps up to maxRecords rows, starting at row startRecord. Any failure
         /// returns an empty DataSet with no tables, so the list binds empty. The row count queried
         /// earlier by the callers is not caught and throws instead.
         /// </summary>
-        public DataSet ExecuteSqlDsReapter(CommandType cmdTyp, string mySql, int reapterstr1, int reapterstr2, string myTable, params SqlParameter[] param) //执行分页存储过程返回DataSet
+        public DataSet ExecuteSqlDsReapter(CommandType cmdTyp, string mySql, int startRecord, int maxRecords, string myTable, params SqlParameter[] param) //执行分页存储过程返回DataSet
         {
             SqlConnection MyConn = new SqlConnection(SqlHelper.ConnectionString);
             SqlCommand MyCmd = new SqlCommand(mySql, MyConn);
@@ -345,7 +338,7 @@ namespace SqlServerTask
             {
                 // The adapter still reads every row before the start and discards it, so later
                 // pages transfer more data. Fill opens and closes the connection itself.
-                TestDataAdp.Fill(TestDataSet1, reapterstr1, reapterstr2, myTable); //执行存储过程（分页）
+                TestDataAdp.Fill(TestDataSet1, startRecord, maxRecords, myTable); //执行存储过程（分页）
                 return TestDataSet1;
             }
             catch (Exception)
@@ -369,7 +362,7 @@ namespace SqlServerTask
             SqlParameter[] myParm = { new SqlParameter("@pId", SqlDbType.Int) };
             myParm[0].Value = pId;
             DataSet testDS = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, cmdTyp, sql, "Tc", myParm);
-            int count = int.Parse(testDS.Tables[0].Rows.Count.ToString());//获取记录总数
+            int count = testDS.Tables[0].Rows.Count;//获取记录总数
             return count;
         }
         private int GetRowsCount(string sql, CommandType cmdTyp, string bh) //用于分页获取记录总数
@@ -377,13 +370,13 @@ namespace SqlServerTask
             SqlParameter[] myParm = { new SqlParameter("@LBSX_BH", bh) };
 
             DataSet testDS = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, cmdTyp, sql, "Tc", myParm);
-            int count = int.Parse(testDS.Tables[0].Rows.Count.ToString());//获取记录总数
+            int count = testDS.Tables[0].Rows.Count;//获取记录总数
             return count;
         }
         private int GetRowsCount(string sql, CommandType cmdTyp, SqlParameter[] spId) //用于分页获取记录总数
         {
             DataSet testDS = SqlHelper.ExecuteDataSet(SqlHelper.ConnectionString, cmdTyp, sql, "Tc", spId);
-            int count = int.Parse(testDS.Tables[0].Rows.Count.ToString());//获取记录总数
+            int count = testDS.Tables[0].Rows.Count;//获取记录总数
             return count;
         }
 

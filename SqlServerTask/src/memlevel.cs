@@ -92,7 +92,7 @@ namespace SqlServerTask
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
         }
 
@@ -115,7 +115,7 @@ namespace SqlServerTask
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
         }
     }

@@ -94,9 +94,6 @@ namespace SqlServerTask
             }
 
         }
-        /// <summary>
-        /// Stored procedure parameters bind by name, so the order of this array does not matter.
-        /// </summary>
         public bool lb_up(string lb_name, string pid, string afwxm, string id, string acontent)
         {
             SqlParameter[] param = new SqlParameter[]
