@@ -1,7 +1,6 @@
 namespace Model{
 	 /// <summary>
-	 /// Download entry. aFileSize, aIdate and aUpdate are strings, so they sort as text: "9 MB"
-	 /// sorts after "10 MB", and dates must be parsed before any arithmetic.
+	 /// Download entry.
 	 /// </summary>
 	 public class Db_DownLoad
   {
@@ -18,23 +17,12 @@ namespace Model{
 		private string _aContent;
 		private string _aIdate;
 		private string _aUpdate;
-		/// <summary>
-		/// aDownNum is an int. In unchecked code, incrementing past 2,147,483,647 wraps to a
-		/// negative count.
-		/// </summary>
 		private int _aDownNum;
-		/// <summary>
-		/// aState is an int rather than a bool, so it can hold more than two states. It reads 0
-		/// when unset.
-		/// </summary>
 		private int _aState;
 		private string _aWebTitle;
 		private string _aKeywords;
 		private string _aDecontent;
 		private string _errormsg;
-		/// <summary>
-		/// aUrl1 to aUrl3 are three fixed slots, and an unset one is null.
-		/// </summary>
 		private string _aUrl1;
 		private string _aUrl2;
         private string _aUrl3;

@@ -5,17 +5,9 @@ namespace Model
     {
         #region 变量
 
-        /// <summary>
-        /// ID and aClsID are separate ints. Setting one never changes the other, and both start at
-        /// 0.
-        /// </summary>
         private int _ID;
         private string _aClsName;
         private int _aClsID;
-        /// <summary>
-        /// ErrorMsg and Statevalue are plain strings that stay null until assigned. Nothing in this
-        /// class sets them.
-        /// </summary>
         private string _ErrorMsg;
         private string _Statevalue;
       

@@ -7,25 +7,11 @@ namespace Model
     {
         #region 变量
 
-        /// <summary>
-        /// Stored as a string, the same type as Db_Orders.aOrderID, so line items match their order
-        /// by that text value.
-        /// </summary>
         private string _aOrderID;
         private int _aItemID;
         private int _aProductID;
-        /// <summary>
-        /// Nothing here rejects a zero or negative quantity.
-        /// </summary>
         private int _aQuantity;
-        /// <summary>
-        /// Decimal, so price arithmetic stays exact in base ten. A new item holds 0 until it is
-        /// set.
-        /// </summary>
         private decimal _aPrice;
-        /// <summary>
-        /// Null until something assigns it.
-        /// </summary>
         private string _errormsg;
 
         #endregion 变量

@@ -1,8 +1,7 @@
 namespace Model
 {
     /// <summary>
-    /// One order with its delivery and payment details. A single product name and count sit beside
-    /// aProID here, separate from any Db_LineItem rows.
+    /// One order with its delivery and payment details.
     /// </summary>
     public class Db_Orders
     {
@@ -36,9 +35,6 @@ namespace Model
 
         #region 构造函数
 
-        /// <summary>
-        /// Leaves every field at its default: strings null, ints 0, bools false and aTotalPrice 0.
-        /// </summary>
         public Db_Orders() { }
 
         /// <param name="aconsignee">收货人</param>
@@ -51,8 +47,6 @@ namespace Model
         /// <param name="mobile">手机</param>
         public Db_Orders(string aconsignee,string sheng,string city,string address,string postcode,string email,string tel,string mobile)
         {
-            // All eight parameters are strings, so passing two of them in swapped order still
-            // compiles. Country is not among them and stays null, as do the order ID and user ID.
             _aConsignee = aconsignee;
             _asheng = sheng;
             _acity = city;
@@ -66,8 +60,6 @@ namespace Model
         /// <param name="pay">支付方式</param>
         public Db_Orders(int pay)
         {
-            // Only the payment method is set. Every other field keeps its default, including all
-            // address fields, which stay null.
             _aPay = pay;
         }
         #endregion 构造函数
@@ -139,8 +131,6 @@ namespace Model
         /// </summary>
         public bool aIsState
         {
-            // aIsState and aPayState are bools, while aOrderState is an int, so the order state
-            // can hold any integer.
             get { return _aIsState; }
             set { _aIsState = value; }
         }
@@ -249,8 +239,6 @@ namespace Model
         /// </summary>
         public string aOrderDate
         {
-            // The order and send dates are strings, so no format is enforced and an unsent order
-            // can hold null here.
             get { return _aOrderDate; }
             set { _aOrderDate = value; }
         }
@@ -269,8 +257,6 @@ namespace Model
         /// </summary>
         public decimal aTotalPrice
         {
-            // Decimal, so the amount is kept exactly. Nothing in this class ties it to line item
-            // prices, ProNumber, or any discount.
             get { return _aTotalPrice; }
             set { _aTotalPrice = value; }
         }

@@ -5,17 +5,9 @@ namespace Model
 	/// </summary>
 	public class Db_ProAtt
 	{
-		/// <summary>
-		/// The constructor is private, so code outside this class cannot create an instance with
-		/// new.
-		/// </summary>
 		private Db_ProAtt()
 		{}
 		#region Model
-		/// <summary>
-		/// Holds the ten attribute slots, aCid, ErrorMsg and Statvalue that Db_ProClass also
-		/// carries, under the same names.
-		/// </summary>
 		private int _ID;
 		private string _aProAtt1;
 		private string _aProAtt2;

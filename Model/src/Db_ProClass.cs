@@ -1,8 +1,6 @@
 namespace Model{
  /// <summary>
- /// Product category record. Besides its own name, URL and content it carries the same ten
- /// attribute slots, aCid, ErrorMsg and Statvalue as Db_ProAtt. Copying between the two must map
- /// each field by its matching name.
+ /// Product category record.
  /// </summary>
  public class Db_ProClass
  {
@@ -10,9 +8,6 @@ private int _ID;
 private string _aClsname;
 private string _aUrl;
 private string _aContent;
-/// <summary>
-/// aCid is an int, so a category built without setting it reads 0, not null.
-/// </summary>
 private int _aCid;
 private string _ErrorMsg;
 private string _Statvalue;

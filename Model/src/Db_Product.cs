@@ -7,34 +7,18 @@ namespace Model
     {
        #region 变量
 
-       /// <summary>
-       /// Every field starts at its type default. An unset product therefore reads as price 0,
-       /// category 0, flags 0 and null text.
-       /// </summary>
        private int _ID;
        private string _aPNo;
        private string _aPName;
-       /// <summary>
-       /// aPrice and aWPrice are independent. Nothing here requires either one to be the larger, or
-       /// to be non-negative.
-       /// </summary>
        private decimal _aPrice;
        private decimal _aWPrice;
        private string _aTyp;
        
        private string _aPImage;
        private string _aPImageS;
-       /// <summary>
-       /// The three category levels are held as separate ints. Nothing checks that aPMid and aPSid
-       /// belong under aPBig.
-       /// </summary>
        private int _aPBig;
        private int _aPMid;
        private int _aPSid;
-       /// <summary>
-       /// There are ten fixed attribute slots, so an eleventh needs a new field and property.
-       /// aProAttID is stored apart from them, and nothing links it to the slots.
-       /// </summary>
        private string _aProAtt1;
        private string _aProAtt2;
        private string _aProAtt3;
@@ -49,26 +33,11 @@ namespace Model
        private string _aPContent;
        private string _aProVideo;
        private string _aProTxt;
-       /// <summary>
-       /// Product keywords 1 to 3 are stored apart from the page meta keywords in aKeywords.
-       /// Setting one never fills the other.
-       /// </summary>
        private string _aProKeyword1;
        private string _aProKeyword2;
        private string _aProKeyword3;
-       /// <summary>
-       /// This is an int, so the count tops out at 2,147,483,647. In default unchecked C#, adding 1
-       /// past that wraps to -2,147,483,648.
-       /// </summary>
        private int _aPClickCount;
-       /// <summary>
-       /// The date is kept as a string, so no format or validity is enforced here.
-       /// </summary>
        private string _aPDate;
-       /// <summary>
-       /// The new, recommended and home-page flags are ints rather than bools, so any integer can
-       /// be stored in them, not just 0 and 1.
-       /// </summary>
        private int _aProisNew;
        private int _aProisTj;
        private int _aProisIndex;

@@ -8,16 +8,10 @@ namespace Model{
 		public Db_ProductSch()
 		{}
 		#region Model
-		/// <summary>
-		/// catalogId reads 0 when unset.
-		/// </summary>
 		private int _catalogId;
 		private string _feature;
 		private string _key;
-		/// <summary>
-		/// The backing field is named type1 while the property is Type; both hold the same value.
-		/// </summary>
-		private string type1;
+		private string _type;
 		public int catalogId
 		{
 			set{ _catalogId=value;}
@@ -44,8 +38,8 @@ namespace Model{
 		/// </summary>
 		public string Type
 		{
-			set{ type1=value;}
-			get{return type1;}
+			set{ _type=value;}
+			get{return _type;}
 		}
 		#endregion Model
 	}

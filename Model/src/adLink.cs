@@ -6,28 +6,17 @@ namespace Model{
 public class adLink
 {
 		#region Model
-		/// <summary>
-		/// Banner or link entry. Every field is set on its own, so nothing here ties type to which
-		/// of text, link or filePth is filled.
-		/// </summary>
 		private int m_id;
 		private string m_type;
 		private string m_text;
 		private string m_link;
 		private string m_filePth;
-		/// <summary>
-		/// width and height are short, limited to -32,768..32,767. An unchecked cast from int
-		/// wraps: (short)40000 gives -25,536.
-		/// </summary>
 		private short m_width;
 		private short m_height;
 		private int m_pId;
 		private int m_sort;
 		private string m_remark;
 		private DateTime m_addTime;
-		/// <summary>
-		/// clickNum is a long. addTime reads DateTime.MinValue until it is assigned.
-		/// </summary>
 		private long m_clickNum;
 		private bool m_state;
 		/// <summary>

@@ -8,9 +8,6 @@ public class admin
 		private int m_id;
 		private string m_adminName;
 		private string m_adminPass;
-		/// <summary>
-		/// schoolId reads 0 when not assigned, so 0 cannot be told apart from an unset value.
-		/// </summary>
 		private int m_schoolId;
 		public int id
 		{

@@ -7,10 +7,6 @@ public class carriage
 		#region Model
 		private int m_id;
 		private string m_area;
-		/// <summary>
-		/// money is decimal, so a fee like 12.50 keeps exact cents. isChk defaults to false, so a
-		/// new entry starts disabled.
-		/// </summary>
 		private decimal m_money;
 		private string m_remark;
 		private bool m_isChk;

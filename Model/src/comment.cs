@@ -9,16 +9,8 @@ public class comment
 		private long m_id;
 		private string m_content;
 		private string m_userName;
-		/// <summary>
-		/// objId is a long, the same type as news.id and feedback.id, so either can be stored
-		/// without narrowing.
-		/// </summary>
 		private long m_objId;
 		private string m_ip;
-		/// <summary>
-		/// star is a string, not a number, so averaging ratings means parsing each value. int.Parse
-		/// throws on empty or non-numeric text.
-		/// </summary>
 		private string m_star;
 		private DateTime m_addTime;
 		private string m_tbName;

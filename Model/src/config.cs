@@ -6,20 +6,11 @@ public class config
 {
 		#region Model
 		private int _id;
-		/// <summary>
-		/// titleBegin, titleEnd and titleDefault are all null until assigned. Joining them with +
-		/// drops the unset parts, because string concatenation treats null as empty.
-		/// </summary>
 		private string _titleBegin;
 		private string _titleEnd;
 		private string _titleDefault;
 		private string _keyDefault;
 		private string _desDefault;
-		/// <summary>
-		/// Picture sizes are short, capped at 32,767 pixels. proSmlPicWidth/Height form the
-		/// thumbnail size and proBigPicWidth/Height the large size, and each value is set
-		/// separately.
-		/// </summary>
 		private short _proSmlPicWidth;
 		private short _proSmlPicHeight;
 		private short _proBigPicWidth;

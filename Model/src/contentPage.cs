@@ -1,8 +1,7 @@
 using System;
 namespace Model{
 /// <summary>
-/// Single content page. Unset fields keep their type defaults: strings are null, state and isLink
-/// are false, addTime is DateTime.MinValue and countNum is 0.
+/// Single content page.
 /// </summary>
 public class contentPage
 {
@@ -20,15 +19,9 @@ private bool m_state;
 private string m_seoTitle;
 private string m_seoKeywords;
 private string m_seoDescription;
-/// <summary>
-/// isLink and linkUrl are set separately, so turning isLink off leaves any stored linkUrl in place.
-/// </summary>
 private bool m_isLink;
 private string m_linkUrl;
 private DateTime m_addTime;
-/// <summary>
-/// countNum is a long while id is an int, so the counter can pass 2,147,483,647 without overflow.
-/// </summary>
 private long m_countNum;
 
 /// <summary>

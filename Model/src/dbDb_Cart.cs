@@ -2,10 +2,6 @@ namespace Model{
   public class dbDb_Cart{
 		private int _UniqueID;
 		private int _aProductID;
-		/// <summary>
-		/// aPrice is a string while aQuantity is an int, so a line total needs parsing first.
-		/// "12.50" times 3 gives 37.50 only after decimal.Parse.
-		/// </summary>
 		private string _aPrice;
 		private int _aQuantity;
 		private bool _aIsShoppingCart;

@@ -1,7 +1,6 @@
 namespace Model{
 	/// <summary>
-	/// Profile row. aLastActivityDate and aLastUpdateDate are strings, so they compare as text and
-	/// must be parsed before date arithmetic. aIsAnonymous defaults to false.
+	/// Profile row.
 	/// </summary>
 	public class dbDb_Profiles
 	{

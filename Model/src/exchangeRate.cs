@@ -1,8 +1,7 @@
 namespace Model
 {
     /// <summary>
-    /// One currency row. Nothing here keeps isDefault unique across rates, and a new instance has
-    /// rate 0 until it is set.
+    /// One currency row.
     /// </summary>
     public class exchangeRate
     {

@@ -5,27 +5,17 @@ namespace Model {
   /// </summary>
   public class feedback {
     #region Model
-    /// <summary>
-    /// Message record. id is a long, the same type as comment.objId.
-    /// </summary>
     private long m_id;
     private string m_title;
     private string m_content;
     private bool m_state;
     private DateTime m_addTime;
     private int m_pId;
-    /// <summary>
-    /// ip is a plain string with no format check here, so both IPv4 and IPv6 text fit.
-    /// </summary>
     private string m_ip;
     private string m_reply;
     private string m_userName;
     private string m_tel;
     private string m_email;
-    /// <summary>
-    /// isReply, reply and replyTime are each set separately. An unset replyTime reads
-    /// DateTime.MinValue, so read it only together with isReply.
-    /// </summary>
     private bool m_isReply;
     private DateTime m_replyTime;
     /// <summary>

@@ -7,14 +7,7 @@ public class memLevel
 		#region Model
 		private int m_id;
 		private string m_levelName;
-		/// <summary>
-		/// levelOrder and type are short, so assigning from an int needs an explicit cast.
-		/// </summary>
 		private short m_levelOrder;
-		/// <summary>
-		/// rate is decimal, so a value like 0.85 is stored exactly, without the binary rounding a
-		/// double would add.
-		/// </summary>
 		private decimal m_rate;
 		private string m_remark;
 		private short m_type;

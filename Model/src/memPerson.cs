@@ -6,19 +6,11 @@ namespace Model{
 public class memPerson
 {
 		#region Model
-		/// <summary>
-		/// id is a long here but an int in web_memPerson. Moving a value above 2,147,483,647 across
-		/// needs a checked cast, or it wraps.
-		/// </summary>
 		private long m_id;
 		private string m_email;
 		private string m_userPass;
 		private string m_nickName;
 		private string m_sex;
-		/// <summary>
-		/// Birth parts are short. A year such as 1990 fits, but assigning from an int needs an
-		/// explicit (short) cast.
-		/// </summary>
 		private short m_birthYear;
 		private short m_birthMonth;
 		private short m_birthDay;
@@ -32,32 +24,16 @@ public class memPerson
 		private string m_address;
 		private string m_zipCode;
 		private string m_company;
-		/// <summary>
-		/// addTime, chkTime, startTime and endTime read DateTime.MinValue until assigned. An
-		/// unreviewed member's chkTime is therefore MinValue, not null.
-		/// </summary>
 		private DateTime m_addTime;
 		private bool m_isChk;
 		private DateTime m_chkTime;
 		private int m_orderNum;
-		/// <summary>
-		/// currency and memLevel are ints that read 0 when unset. memLevel has the same type as
-		/// memLevel.id.
-		/// </summary>
 		private int m_currency;
 		private int m_memLevel;
-		/// <summary>
-		/// startTime and endTime are set independently, and nothing here keeps startTime before
-		/// endTime.
-		/// </summary>
 		private DateTime m_startTime;
 		private DateTime m_endTime;
 		private bool m_isRecommend;
 		private string m_power;
-		/// <summary>
-		/// memType and bkId are short. memType is an int in web_memPerson, so copying between the
-		/// two needs a cast.
-		/// </summary>
 		private short m_memType;
 		private short m_bkId;
 		/// <summary>

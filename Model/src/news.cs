@@ -5,27 +5,15 @@ namespace Model {
   /// </summary>
   public class news {
     #region Model
-    /// <summary>
-    /// id is a long, unlike contentPage.id and adLink.id, which are int. Turning a news id into an
-    /// int needs a checked cast once it passes 2,147,483,647.
-    /// </summary>
     private long m_id;
     private string m_title;
     private string m_content;
     private string m_summary;
     private string m_icoPath;
     private int m_sort;
-    /// <summary>
-    /// key1 to key3 are three fixed slots rather than a list. An unset slot is null, and there is
-    /// no slot for a fourth keyword.
-    /// </summary>
     private string m_key1;
     private string m_key2;
     private string m_key3;
-    /// <summary>
-    /// pId is an int while id is a long, so the two cannot be assigned to each other without a
-    /// cast.
-    /// </summary>
     private int m_pId;
     private bool m_state;
     private string m_author;
@@ -33,18 +21,10 @@ namespace Model {
     private string m_seoTitle;
     private string m_seoKeywords;
     private string m_seoDescription;
-    /// <summary>
-    /// isLink, isRecommend and isIndex are independent flags, all false until set. linkUrl is kept
-    /// whatever isLink says.
-    /// </summary>
     private bool m_isLink;
     private bool m_isRecommend;
     private bool m_isIndex;
     private string m_linkUrl;
-    /// <summary>
-    /// addTime reads DateTime.MinValue until assigned, since DateTime is a value type and cannot be
-    /// null.
-    /// </summary>
     private DateTime m_addTime;
     private long m_countNum;
     /// <summary>

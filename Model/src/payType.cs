@@ -9,17 +9,8 @@ public class payType
 		private string m_name;
 		private string m_account;
 		private string m_key;
-		/// <summary>
-		/// commission is decimal, so a rate like 0.006 stays exact.
-		/// </summary>
 		private decimal m_commission;
-		/// <summary>
-		/// code is a free string, and nothing here restricts its values.
-		/// </summary>
 		private string m_code;
-		/// <summary>
-		/// use defaults to false, so a new entry stays off until it is set.
-		/// </summary>
 		private bool m_use;
 		/// <summary>
 		/// 自增ID

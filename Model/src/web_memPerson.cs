@@ -1,9 +1,6 @@
 namespace Model {
   /// <summary>
-  /// Member record with string dates and int fields, unlike memPerson, which uses DateTime values,
-  /// a long id and short birth parts. Copying from memPerson narrows id from long to int and needs
-  /// dates written as text. Copying back needs each date string parsed, and parsing throws on empty
-  /// or malformed text.
+  /// Member record with string dates and int fields, unlike memPerson.
   /// </summary>
   public class web_memPerson {
 
@@ -12,10 +9,6 @@ namespace Model {
     private string _userPass;
     private string _nickName;
     private string _sex;
-    /// <summary>
-    /// birthYear, birthMonth and birthDay are separate ints with no range check here. Month 13, or
-    /// day 31 with month 2, is accepted as is.
-    /// </summary>
     private int _birthYear;
     private int _birthMonth;
     private int _birthDay;
@@ -68,9 +61,6 @@ namespace Model {
     public bool isRecommend { get { return _isRecommend; } set { _isRecommend = value; } }
     public string power { get { return _power; } set { _power = value; } }
 
-    /// <summary>
-    /// memType is an int here but a short in memPerson, so copying it across needs a cast.
-    /// </summary>
     public int memType { get { return _memType; } set { _memType = value; } }
     public string ErrorMsg { get { return _errormsg; } set { _errormsg = value; } }
   }
