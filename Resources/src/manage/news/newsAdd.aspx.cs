@@ -26,24 +26,24 @@ public partial class manage_news_newsAdd : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         //向对象中传值
-        mdl.title = txtTitle.Text.ToString(); ;
-        mdl.content = content.Value.ToString();
-        mdl.summary = txtSummary.Text.ToString();
-        mdl.key1 = txtKey1.Text.ToString();
-        mdl.key2 = txtKey2.Text.ToString();
-        mdl.key3 = txtKey3.Text.ToString();
+        mdl.title = txtTitle.Text;
+        mdl.content = content.Value;
+        mdl.summary = txtSummary.Text;
+        mdl.key1 = txtKey1.Text;
+        mdl.key2 = txtKey2.Text;
+        mdl.key3 = txtKey3.Text;
         mdl.isLink = bool.Parse(Request.Form["rdoInput"].ToString());  
-        mdl.linkUrl = txtLink.Text.ToString();
-        mdl.pId = int.Parse(ddlPid.SelectedValue.ToString());
+        mdl.linkUrl = txtLink.Text;
+        mdl.pId = int.Parse(ddlPid.SelectedValue);
         mdl.state = chkOpen.Checked;
-        mdl.author = txtAuthor.Text.ToString();
-        mdl.source = txtSource.Text.ToString();
+        mdl.author = txtAuthor.Text;
+        mdl.source = txtSource.Text;
         mdl.isIndex = chkIndex.Checked;
         mdl.isRecommend = chkRecommend.Checked;
-        mdl.addTime = DateTime.Parse(txtAddTime.Text.ToString());
-        mdl.seoTitle = txtSeoTitle.Text.ToString();
-        mdl.seoKeywords = txtSeoKey.Text.ToString();
-        mdl.seoDescription = txtSeoDes.Text.ToString();
+        mdl.addTime = DateTime.Parse(txtAddTime.Text);
+        mdl.seoTitle = txtSeoTitle.Text;
+        mdl.seoKeywords = txtSeoKey.Text;
+        mdl.seoDescription = txtSeoDes.Text;
         //上传图片，并返回路径
         mdl.icoPath = fun.upImage("news");
         //通过对象调用方法

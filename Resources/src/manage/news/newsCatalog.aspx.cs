@@ -24,7 +24,7 @@ public partial class manage_news_newsCatalog : System.Web.UI.Page
     {
         int pId = 0;
         if (Request.Form["pId"] != null)
-            pId = int.Parse(Request.Form["pId"].ToString());
+            pId = int.Parse(Request.Form["pId"]);
         fun.catalogAdd(pId, txtAdd.Text, txtRemark.Text, tbName);
         fun.alertMsg("Insert catalog success!", "newsCatalog.aspx");
     }
@@ -33,7 +33,7 @@ public partial class manage_news_newsCatalog : System.Web.UI.Page
     {
         int pId = 0;
         if (Request.Form["pId"] != null)
-            pId = int.Parse(Request.Form["pId"].ToString());
+            pId = int.Parse(Request.Form["pId"]);
         fun.catalogMod(pId, txtMod.Text, txtRemarkMod.Text, tbName);
         fun.alertMsg("Update catalog success!", "newsCatalog.aspx");
     }
@@ -42,7 +42,7 @@ public partial class manage_news_newsCatalog : System.Web.UI.Page
     {
         int pId = 0;
         if (Request.Form["pId"] != null)
-            pId = int.Parse(Request.Form["pId"].ToString());
+            pId = int.Parse(Request.Form["pId"]);
         fun.catalogDel(pId, tbName);
         fun.alertMsg("Delete catalog success!", "newsCatalog.aspx");
     }

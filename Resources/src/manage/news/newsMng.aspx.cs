@@ -20,7 +20,7 @@ public partial class manage_news_newsMng : System.Web.UI.Page
             //初始化pId
             int pId = 0;
             if (Request.QueryString["pId"] != null)
-                pId = int.Parse(Request.QueryString["pId"].ToString());
+                pId = int.Parse(Request.QueryString["pId"]);
             fun.bindDdl(ddlMid, pId, 0, Resources.mngNews.catalog_Show, 0, "");
         }
         this.Master.Page.Header.Title = Resources.mngNews.aspxMngTitle;
@@ -31,7 +31,7 @@ public partial class manage_news_newsMng : System.Web.UI.Page
         string procName = "spNewsMng";
         int pId = 0;
         if (Request.QueryString["pId"] != null)
-            pId = int.Parse(Request.QueryString["pId"].ToString());
+            pId = int.Parse(Request.QueryString["pId"]);
         if (ddlMid != null && ddlMid.SelectedValue != "" && ddlMid.SelectedValue != "0")
             pId = int.Parse(ddlMid.SelectedValue);
         fun.BindAspNetPage(CommandType.StoredProcedure, procName, pId, DataList1, AspNetPager1);

@@ -21,7 +21,7 @@ public partial class manage_news_newsMod : System.Web.UI.Page
             this.Master.Page.Header.Title = Resources.mngNews.aspxModTitle;
             long newsId = 0;
             if (Request.QueryString["id"] != null)
-                newsId = long.Parse(Request.QueryString["id"].ToString());
+                newsId = long.Parse(Request.QueryString["id"]);
 
             mdl = bll.getContent(newsId);
             if (mdl != null)
@@ -72,27 +72,27 @@ public partial class manage_news_newsMod : System.Web.UI.Page
         long newsId = 0;
         if (Request.QueryString["id"] != null)
         {
-            newsId = long.Parse(Request.QueryString["id"].ToString());
+            newsId = long.Parse(Request.QueryString["id"]);
             //向对象中传值
             mdl.id = newsId;
-            mdl.title = txtTitle.Text.ToString(); ;
-            mdl.content = content.Value.ToString();
-            mdl.summary = txtSummary.Text.ToString();
-            mdl.key1 = txtKey1.Text.ToString();
-            mdl.key2 = txtKey2.Text.ToString();
-            mdl.key3 = txtKey3.Text.ToString();
+            mdl.title = txtTitle.Text;
+            mdl.content = content.Value;
+            mdl.summary = txtSummary.Text;
+            mdl.key1 = txtKey1.Text;
+            mdl.key2 = txtKey2.Text;
+            mdl.key3 = txtKey3.Text;
             mdl.isLink = bool.Parse(Request.Form["rdoInput"].ToString());  
-            mdl.linkUrl = txtLink.Text.ToString();
-            mdl.pId = int.Parse(ddlPid.SelectedValue.ToString());
+            mdl.linkUrl = txtLink.Text;
+            mdl.pId = int.Parse(ddlPid.SelectedValue);
             mdl.state = chkOpen.Checked;
-            mdl.author = txtAuthor.Text.ToString();
-            mdl.source = txtSource.Text.ToString();
+            mdl.author = txtAuthor.Text;
+            mdl.source = txtSource.Text;
             mdl.isIndex = chkIndex.Checked;
             mdl.isRecommend = chkRecommend.Checked;
-            mdl.addTime = DateTime.Parse(txtAddTime.Text.ToString());
-            mdl.seoTitle = txtSeoTitle.Text.ToString();
-            mdl.seoKeywords = txtSeoKey.Text.ToString();
-            mdl.seoDescription = txtSeoDes.Text.ToString();
+            mdl.addTime = DateTime.Parse(txtAddTime.Text);
+            mdl.seoTitle = txtSeoTitle.Text;
+            mdl.seoKeywords = txtSeoKey.Text;
+            mdl.seoDescription = txtSeoDes.Text;
 
             //upload image
             mdl.icoPath = fun.upImage("news");

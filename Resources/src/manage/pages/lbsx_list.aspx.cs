@@ -210,8 +210,6 @@ public class manage_pages_lbsx_list : System.Web.UI.Page
         ViewState["id"] = null;
         Button1.Text = "添加";
         txt_value.Enabled = true;
-        // The C# literal yields the regex \w+, the default validation expression. The next line
-        // sets the default hint text.
         txt_bds.Text = "\\w+";
         txt_tsxx.Text = "你的输入有误!";
     }

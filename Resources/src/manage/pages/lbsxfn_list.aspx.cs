@@ -121,7 +121,6 @@ public class manage_pages_lbsxfn_list : System.Web.UI.Page
             ht.Add("lbsxfn_id", ViewState["id"].ToString());
         }
 
-        // Only the order is sent. Trimmed text is passed through as entered.
         ht.Add("lbsxfn_order", txt_px.Text.Trim());
         
         

@@ -10,27 +10,20 @@ public partial class manage_pages_pageCatalog : System.Web.UI.Page
 {
     Bll.function fun = new Bll.function();
     string treeString = "";
-    /// <summary>
-    /// Every catalog call on this page acts on this table.
-    /// </summary>
     string tbName = "web_catalog";
     protected void Page_Load(object sender, EventArgs e)
     {
         Master.Page.Header.Title = Resources.webSet.menu_pages_catalog;
         if (!IsPostBack)
         {
-            // The tree is loaded only on the first request. It is appended to whatever markup lft
-            // already holds.
             lft.InnerHtml += fun.loadTree(treeString,1,tbName,1);
         }
     }
     protected void btnAdd_Click(object sender, EventArgs e)
     {
         int pId = 0;
-        // pId comes from a posted form field. It is 0 when absent, and int.Parse throws when it is
-        // not numeric.
         if (Request.Form["pId"] != null)
-            pId = int.Parse(Request.Form["pId"].ToString());
+            pId = int.Parse(Request.Form["pId"]);
 
         fun.catalogAdd(pId,txtAdd.Text, txtRemark.Text,tbName);
         fun.alertMsg("Insert catalog success!", "pageCatalog.aspx");
@@ -39,7 +32,7 @@ public partial class manage_pages_pageCatalog : System.Web.UI.Page
     {
         int pId = 0;
         if (Request.Form["pId"] != null)
-            pId = int.Parse(Request.Form["pId"].ToString());
+            pId = int.Parse(Request.Form["pId"]);
 
         fun.catalogMod(pId, txtMod.Text, txtRemarkMod.Text, tbName);
         fun.alertMsg("Update catalog success!", "pageCatalog.aspx");
@@ -50,7 +43,7 @@ public partial class manage_pages_pageCatalog : System.Web.UI.Page
     {
         int pId = 0;
         if (Request.Form["pId"] != null)
-            pId = int.Parse(Request.Form["pId"].ToString());
+            pId = int.Parse(Request.Form["pId"]);
 
         fun.catalogDel(pId, tbName);
         fun.alertMsg("Delete catalog success!", "pageCatalog.aspx");

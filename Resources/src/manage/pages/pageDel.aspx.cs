@@ -18,7 +18,7 @@ public partial class manage_pages_pageDel : System.Web.UI.Page
         int id = 0;
         if (Request.QueryString["id"] != null && Request.HttpMethod == "POST")
         {
-            id = int.Parse(Request.QueryString["id"].ToString());
+            id = int.Parse(Request.QueryString["id"]);
             bll.delOne(id);
             // Rebuilt after the delete so the menu drops the page; without a referrer the message
             // goes back to the list.

@@ -21,9 +21,8 @@ public partial class manage_pages_pageMng : System.Web.UI.Page
         Bll.function fun = new Bll.function();
         string sqlStr = "spContentpagesMng";
         int pId = 0;
-        // pId filters the list by category; 0 when the query has none, and a non-numeric value
-        // throws.
-        if (Request.QueryString["pId"] != null) pId = int.Parse(Request.QueryString["pId"].ToString());
+        // pId filters the list by category.
+        if (Request.QueryString["pId"] != null) pId = int.Parse(Request.QueryString["pId"]);
         fun.BindAspNetPage(CommandType.StoredProcedure, sqlStr, pId, DataList1, AspNetPager1);
     }
 

@@ -7,10 +7,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 public partial class manage_pages_pageMod : System.Web.UI.Page
 {
-    /// <summary>
-    /// The Bll helpers are created fresh for every request, and so is the model. Nothing set in
-    /// Page_Load reaches Button1_Click.
-    /// </summary>
     Bll.function fun = new Bll.function();
     Bll.contentPage bll = new Bll.contentPage();
     Model.contentPage mdl = new Model.contentPage();
@@ -22,10 +18,9 @@ public partial class manage_pages_pageMod : System.Web.UI.Page
 
             Master.Page.Header.Title = Resources.mngPages.aspxModTitle;
             
-            // A missing id leaves 0. A non-numeric id makes int.Parse throw.
             int id = 0;
             if(Request.QueryString["id"]!=null)
-            id=int.Parse(Request.QueryString["id"].ToString());
+            id=int.Parse(Request.QueryString["id"]);
             
             mdl = bll.getContent(id);
             // When no record comes back, the form stays empty and no script is written.
@@ -44,8 +39,6 @@ public partial class manage_pages_pageMod : System.Web.UI.Page
                 txtSeoKey.Text = mdl.seoKeywords;
                 txtSeoDes.Text = mdl.seoDescription;
 
-                // Both script tags are written only inside this branch, so the label is always
-                // either empty or a whole script block.
                 lblScript.Text = "<script>";
                 if (mdl.isLink)
                     lblScript.Text += "form1.rdoInput[1].checked=true;";
@@ -85,22 +78,20 @@ public partial class manage_pages_pageMod : System.Web.UI.Page
         if(Request.QueryString["id"]!=null)
         {
             
-            mdl.id = int.Parse(Request.QueryString["id"].ToString());
-            mdl.title = txtTitle.Text.ToString();
-            mdl.content = content.Value.ToString();
-            mdl.summary = txtSummary.Text.ToString();
+            mdl.id = int.Parse(Request.QueryString["id"]);
+            mdl.title = txtTitle.Text;
+            mdl.content = content.Value;
+            mdl.summary = txtSummary.Text;
             
-            // The posted radio values must read as True or False. A missing field or other text
-            // throws.
             mdl.isLink=bool.Parse(Request.Form["rdoInput"].ToString());
-            mdl.linkUrl = txtLink.Text.ToString();
-            mdl.pId = int.Parse(ddlPid.SelectedValue.ToString());
+            mdl.linkUrl = txtLink.Text;
+            mdl.pId = int.Parse(ddlPid.SelectedValue);
             mdl.state=bool.Parse(Request.Form["rdoState"].ToString());
-            mdl.addTime = DateTime.Parse(txtAddTime.Text.ToString());
+            mdl.addTime = DateTime.Parse(txtAddTime.Text);
 
-            mdl.seoTitle = txtSeoTitle.Text.ToString();
-            mdl.seoKeywords = txtSeoKey.Text.ToString();
-            mdl.seoDescription = txtSeoDes.Text.ToString();
+            mdl.seoTitle = txtSeoTitle.Text;
+            mdl.seoKeywords = txtSeoKey.Text;
+            mdl.seoDescription = txtSeoDes.Text;
 
             
             
@@ -108,15 +99,15 @@ public partial class manage_pages_pageMod : System.Web.UI.Page
             mdl.icoPath = fun.upImage("pages");
             // The stored record is read before the update so that its old icon file can still be
             // found.
-            Model.contentPage title = bll.getContent(mdl.id);
+            Model.contentPage oldMdl = bll.getContent(mdl.id);
             // A new upload replaces the old icon file on disk and keeps the new path.
             if (mdl.icoPath != "")
             {
                 //判断服务器是否已有该文件（产品图片名）
-                if (System.IO.File.Exists(Server.MapPath(fun.pagesIconPath + title.icoPath.ToString())))
+                if (System.IO.File.Exists(Server.MapPath(fun.pagesIconPath + oldMdl.icoPath.ToString())))
                 {
                     //删除旧图片
-                    System.IO.File.Delete(Server.MapPath(fun.pagesIconPath + title.icoPath.ToString()));
+                    System.IO.File.Delete(Server.MapPath(fun.pagesIconPath + oldMdl.icoPath.ToString()));
                 }
             }
             else
@@ -125,14 +116,14 @@ public partial class manage_pages_pageMod : System.Web.UI.Page
                 // Otherwise the stored path is kept.
                 if (chkDelPic.Checked)
                 {
-                    if (System.IO.File.Exists(Server.MapPath(fun.pagesIconPath + title.icoPath.ToString())))
+                    if (System.IO.File.Exists(Server.MapPath(fun.pagesIconPath + oldMdl.icoPath.ToString())))
                     {
                         //删除旧图片
-                        System.IO.File.Delete(Server.MapPath(fun.pagesIconPath + title.icoPath.ToString()));
+                        System.IO.File.Delete(Server.MapPath(fun.pagesIconPath + oldMdl.icoPath.ToString()));
                     }
                 }
                 else
-                    mdl.icoPath = title.icoPath;
+                    mdl.icoPath = oldMdl.icoPath;
             }
             
             int RestCount = bll.update(mdl);

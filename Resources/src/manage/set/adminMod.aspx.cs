@@ -19,19 +19,19 @@ public partial class manage_set_adminMod : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         Bll.admin bllRight = new Bll.admin();
-        Model.admin aa = new Model.admin();
-        aa.id = int.Parse(Request.QueryString["id"].ToString()); 
+        Model.admin mdlObj = new Model.admin();
+        mdlObj.id = int.Parse(Request.QueryString["id"].ToString()); 
         if (txtAdminName.Text != "")
-            aa.adminName = txtAdminName.Text;
+            mdlObj.adminName = txtAdminName.Text;
         else { fun.alertMsg(Resources.webSet.login_chk_name, "../system/adminMng.aspx"); return; }
         if (txtAdminPass.Text != "")
-            aa.adminPass = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(txtAdminPass.Text, "MD5");
+            mdlObj.adminPass = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(txtAdminPass.Text, "MD5");
         else
         { fun.alertMsg(Resources.webSet.login_chk_pwd, "../system/adminMng.aspx"); return; }
-        string result = bllRight.Mod(aa);
+        string result = bllRight.Mod(mdlObj);
         if (result == "1")
             fun.alertMsg(Resources.webSet.admin_mod_Ok, "../system/adminMng.aspx");
         else
-            fun.alertMsg(result, "adminMod.aspx?id=" + aa.id);
+            fun.alertMsg(result, "adminMod.aspx?id=" + mdlObj.id);
     }
 }

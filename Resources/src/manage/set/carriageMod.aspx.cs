@@ -18,8 +18,7 @@ public partial class manage_set_carriageMod : System.Web.UI.Page
         {
             if (Request.QueryString["id"] != null)
             {
-                Model.carriage carr = new Model.carriage();
-                carr = bll.getContent(int.Parse(Request.QueryString["id"].ToString()));
+                Model.carriage carr = bll.getContent(int.Parse(Request.QueryString["id"]));
                 txtArea.Text = carr.area;
                 txtMoney.Text = carr.money.ToString();
                 txtRemark.Text = carr.remark;
@@ -32,7 +31,7 @@ public partial class manage_set_carriageMod : System.Web.UI.Page
         Model.carriage modMdl = new Model.carriage();
         if (Request.QueryString["id"] != null)
         {
-            modMdl.id = int.Parse(Request.QueryString["id"].ToString());
+            modMdl.id = int.Parse(Request.QueryString["id"]);
             if(txtArea.Text!="")
                 modMdl.area=txtArea.Text;
             if(txtMoney.Text!="")

@@ -19,8 +19,7 @@ public partial class manage_set_payTypeMod : System.Web.UI.Page
         {
             if (Request.QueryString["id"] != null)
             {
-                Model.payType md = new Model.payType();
-                md = bll.getContent(int.Parse(Request.QueryString["id"].ToString()));
+                Model.payType md = bll.getContent(int.Parse(Request.QueryString["id"]));
                 txtName.Text = md.name;
                 txtAccount.Text = md.account;
                 txtCode.Text = md.code;
@@ -35,7 +34,7 @@ public partial class manage_set_payTypeMod : System.Web.UI.Page
         if (Request.QueryString["id"] != null)
         {
             Model.payType md = new Model.payType();
-            md.id = int.Parse(Request.QueryString["id"].ToString());
+            md.id = int.Parse(Request.QueryString["id"]);
             if (txtName.Text != "")
                 md.name = txtName.Text;
             if (txtAccount.Text != "")

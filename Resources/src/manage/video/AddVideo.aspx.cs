@@ -67,11 +67,11 @@ public partial class manage_video_AddVideo : System.Web.UI.Page
             }
             string link = txtLink.Text.Trim();
             string summary = txtSummary.Text.Trim();
-            string imgName = FileName != "" ? FileName : hidTemp.Value;
+            string videoFile = FileName != "" ? FileName : hidTemp.Value;
             Hashtable map_field_value = new Hashtable();
             map_field_value["video_url"] = link;
             map_field_value["video_detail"] = summary;
-            map_field_value["video_file"] = imgName;
+            map_field_value["video_file"] = videoFile;
             map_field_value["type"] = rdblistChoose.SelectedValue;
             Bll.jons_bll.updateTable(map_field_value, "T_video", "id", "1");
             video.buildVedioXml();

@@ -19,21 +19,21 @@ public partial class manage_video_VideoCategory : System.Web.UI.Page
     protected void btnAdd_Click(object sender, EventArgs e)
     {
         int pId = 0;
-        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"].ToString());
+        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"]);
         fun.catalogAdd(pId, txtAdd.Text, txtRemark.Text, tbName);
         fun.alertMsg("Insert catalog success!", "VideoCategory.aspx");
     }
     protected void btnMod_Click(object sender, EventArgs e)
     {
         int pId = 0;
-        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"].ToString());
+        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"]);
         fun.catalogMod(pId, txtMod.Text, txtRemarkMod.Text, tbName);
         fun.alertMsg("Update catalog success!", "VideoCategory.aspx");
     }
     protected void btnDel_Click(object sender, EventArgs e)
     {
         int pId = 0;
-        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"].ToString());
+        if (Request.Form["pId"] != null) pId = int.Parse(Request.Form["pId"]);
         fun.catalogDel(pId, tbName);
         fun.alertMsg("Delete catalog success!", "VideoCategory.aspx");
     }

@@ -15,7 +15,7 @@ public partial class manage_video_VideoList : System.Web.UI.Page
         if (!IsPostBack)
         {
             int pId = 28;
-            if (Request.QueryString["pId"] != null) pId = int.Parse(Request.QueryString["pId"].ToString());
+            if (Request.QueryString["pId"] != null) pId = int.Parse(Request.QueryString["pId"]);
             fun.bindDdl(ddlMid, pId, 0, Resources.mngNews.catalog_Show, 0, "");
         }
         Master.Page.Header.Title = Resources.mngNews.aspxMngTitle;
@@ -25,7 +25,7 @@ public partial class manage_video_VideoList : System.Web.UI.Page
     {
         string pro = "spVideoInfo";
         int pId = 0;
-        if (Request.QueryString["pId"] != null) pId = int.Parse(Request.QueryString["pId"].ToString());
+        if (Request.QueryString["pId"] != null) pId = int.Parse(Request.QueryString["pId"]);
         if (ddlMid != null && ddlMid.SelectedValue != "") pId = int.Parse(ddlMid.SelectedValue);
         fun.BindAspNetPage(CommandType.StoredProcedure, pro, pId, DataList1, AspNetPager1);
     }
