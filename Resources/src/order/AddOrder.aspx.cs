@@ -20,7 +20,7 @@ public partial class order_AddOrder : System.Web.UI.Page
             int page = 1;
 
             if (Request.QueryString["page"] != null)
-                page = int.Parse(Request.QueryString["page"].ToString());
+                page = int.Parse(Request.QueryString["page"]);
 
             xslParam param = new xslParam();
             Bll.feedback bll = new Bll.feedback();

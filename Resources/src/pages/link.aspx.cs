@@ -37,9 +37,8 @@ public partial class pages_link : System.Web.UI.Page
     //link html
     private string getContent(string url)
     {
-        string reqStr = url;
         // 创建请求 
-        WebRequest request = WebRequest.Create(reqStr);
+        WebRequest request = WebRequest.Create(url);
         // 返回响应 
         WebResponse response = request.GetResponse();
         // 打开返回流 

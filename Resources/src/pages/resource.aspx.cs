@@ -18,7 +18,7 @@ public partial class pages_resource : System.Web.UI.Page
     {
         string page = "1";
         if (Request.QueryString["page"] != null)
-            page = Request.QueryString["page"].ToString();
+            page = Request.QueryString["page"];
 
         string content = getContent(System.Configuration.ConfigurationManager.AppSettings["linkExchangeUrl"] + "links.php?fromsite=demosite&href=aspx&cat_id=" + Request.QueryString["cat_id"].ToString() +"&page="+page);
         //获得xml数据源
@@ -41,9 +41,8 @@ public partial class pages_resource : System.Web.UI.Page
     //link html
     private string getContent(string url)
     {
-        string reqStr = url;
         // 创建请求 
-        WebRequest request = WebRequest.Create(reqStr);
+        WebRequest request = WebRequest.Create(url);
         // 返回响应 
         WebResponse response = request.GetResponse();
         // 打开返回流 

@@ -24,36 +24,36 @@ public partial class products_products : System.Web.UI.Page
     {
         XmlReader xml = func.getNullXml();
         if (Request.QueryString["page"] != null)
-            page = Int32.Parse(Request.QueryString["page"].ToString());
+            page = Int32.Parse(Request.QueryString["page"]);
         if (Request.QueryString["bigId"] != null)
         {
-            bigId = Request.QueryString["bigId"].ToString();
+            bigId = Request.QueryString["bigId"];
         }
         xml = bll.getXmlList();
 
       
-        XsltArgumentList xslParam = new XsltArgumentList();
-        xslParam.AddParam("cartBtn", "", Resources.front.cartGoBtn);
-        xslParam.AddParam("bigId", "", bigId);
-        xslParam.AddParam("page", "", page);        //当前页
-        xslParam.AddParam("pageCount", "", 6);     //页大小
-        xslParam.AddParam("nav_home", "", Resources.front.nav_home);
-        xslParam.AddParam("schTitle", "", Resources.front.pro_schTitle);
-        xslParam.AddParam("schInput", "", Resources.front.pro_schInput);
-        xslParam.AddParam("schBtn", "", Resources.front.pro_schBtn);
-        xslParam.AddParam("highSchTxt", "", Resources.front.pro_highSchTxt);
-        global::xslParam prm = new global::xslParam();
-        prm.xslPrm_public(xslParam);
-        prm.xslPage(xslParam);
-        prm.xslExchangeRate(xslParam);
+        XsltArgumentList xslArg = new XsltArgumentList();
+        xslArg.AddParam("cartBtn", "", Resources.front.cartGoBtn);
+        xslArg.AddParam("bigId", "", bigId);
+        xslArg.AddParam("page", "", page);        //当前页
+        xslArg.AddParam("pageCount", "", 6);     //页大小
+        xslArg.AddParam("nav_home", "", Resources.front.nav_home);
+        xslArg.AddParam("schTitle", "", Resources.front.pro_schTitle);
+        xslArg.AddParam("schInput", "", Resources.front.pro_schInput);
+        xslArg.AddParam("schBtn", "", Resources.front.pro_schBtn);
+        xslArg.AddParam("highSchTxt", "", Resources.front.pro_highSchTxt);
+        xslParam prm = new xslParam();
+        prm.xslPrm_public(xslArg);
+        prm.xslPage(xslArg);
+        prm.xslExchangeRate(xslArg);
 
-        xslParam.AddParam("no", "", Resources.front.pro_no);
-        xslParam.AddParam("name", "", Resources.front.pro_name);
-        xslParam.AddParam("priceM", "", Resources.front.pro_price);
-        xslParam.AddParam("summary", "", Resources.front.pro_summary);
+        xslArg.AddParam("no", "", Resources.front.pro_no);
+        xslArg.AddParam("name", "", Resources.front.pro_name);
+        xslArg.AddParam("priceM", "", Resources.front.pro_price);
+        xslArg.AddParam("summary", "", Resources.front.pro_summary);
         if (xml == null)
             xml = func.getNullXml();
-        func.outPutHtml(xml, Server.MapPath(func.xslPath + "proAll.xsl"), xslParam);
+        func.outPutHtml(xml, Server.MapPath(func.xslPath + "proAll.xsl"), xslArg);
         xml.Close();
     }
 }

@@ -32,9 +32,7 @@ public partial class cn_feedback_feedback : System.Web.UI.Page
         if (!IsPostBack)
         {
             int page = 1;
-            // Defaults to page 1 when the query has no page value; a non-numeric value throws
-            // FormatException.
-            if (Request.QueryString["page"] != null) page = int.Parse(Request.QueryString["page"].ToString());
+            if (Request.QueryString["page"] != null) page = int.Parse(Request.QueryString["page"]);
 
             Bll.feedback bll = new Bll.feedback();
             System.Xml.XmlReader xr = bll.getXmlList(0);
@@ -43,8 +41,6 @@ public partial class cn_feedback_feedback : System.Web.UI.Page
             xslArg.AddParam("nav_home", "", Resources.front.nav_home);
             xslArg.AddParam("nav_cur", "", Resources.front.feedback_title);
             xslArg.AddParam("page", "", page);
-            // A missing pageCountFeed key gives null here, so ToString throws before anything is
-            // rendered.
             xslArg.AddParam("pageCount", "", int.Parse(ConfigurationManager.AppSettings["pageCountFeed"].ToString()));
             xslParam xp = new xslParam();
             xp.xslPrm_public(xslArg);
@@ -52,7 +48,6 @@ public partial class cn_feedback_feedback : System.Web.UI.Page
             xp.xslPage(xslArg);
             xp.xslPrmMemP_login(xslArg);
             func.outPutHtml(xr, Server.MapPath(func.xslPath + "feedback.xsl"), xslArg);
-            // The reader is handed to outPutHtml, so it is closed only after that call.
             xr.Close();
         }
     }

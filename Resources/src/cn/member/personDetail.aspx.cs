@@ -21,13 +21,13 @@ public partial class cn_member_personDetail : System.Web.UI.Page
         HttpCookie cookies = Bll.function.loginCookie(function.cookieName);
         if (Request.QueryString["id"] != null)
         {
-            id = Int64.Parse(Request.QueryString["id"].ToString());
+            id = Int64.Parse(Request.QueryString["id"]);
         }
         if (id == 0)
         {
             if (cookies != null && cookies["memId"] != null)
             {
-                id = Int64.Parse(cookies["memId"].ToString());
+                id = Int64.Parse(cookies["memId"]);
             }
 
         }

@@ -23,7 +23,7 @@ public partial class cn_member_psnMod : System.Web.UI.Page
             HttpCookie cookies = Bll.function.loginCookie(function.cookieName);
             if (cookies != null && cookies["memId"] != null)
             {
-                XmlReader xr = bll.detailXml(Int64.Parse(cookies["memId"].ToString()));
+                XmlReader xr = bll.detailXml(Int64.Parse(cookies["memId"]));
 
                 //交互传值部份开始
                 XsltArgumentList arg = new XsltArgumentList();

@@ -25,7 +25,7 @@ public partial class cn_order_orderView : System.Web.UI.Page
             {
                 string orderId = "";
                 if (Request.QueryString["orderid"] != null)
-                    orderId = Request.QueryString["orderid"].ToString();
+                    orderId = Request.QueryString["orderid"];
                 XmlReader rd = order.getXmlDetail(orderId);
                 
                 XsltArgumentList arg = new XsltArgumentList();

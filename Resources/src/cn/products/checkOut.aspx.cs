@@ -71,7 +71,7 @@ public partial class cn_products_checkOut : System.Web.UI.Page
         Query.aTelPhone = txt_tel.Text;
         Query.aMobile = txt_mobile.Text;
         Query.aPay =Int32.Parse(Radiopay.Text);
-        Query.aTotalPrice =decimal.Parse(Profile.ShoppingCart.TotalPrice.ToString());
+        Query.aTotalPrice =Profile.ShoppingCart.TotalPrice;
         Query.aOrderID = Bll.Order.OrderID();
 
         //插入order表

@@ -23,10 +23,10 @@ public partial class cn_pubControl_xslNewsSet : System.Web.UI.UserControl
     
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Parent.Page.Request.QueryString["bigId"] != null && Parent.Page.Request.QueryString["bigId"] != "") bigId = int.Parse(Parent.Page.Request.QueryString["bigId"].ToString());
-        if (Parent.Page.Request.QueryString["midId"] != null && Parent.Page.Request.QueryString["midId"] != "") midId = int.Parse(Parent.Page.Request.QueryString["midId"].ToString());
-        if (Parent.Page.Request.QueryString["id"] != null && Parent.Page.Request.QueryString["id"] != "") id = int.Parse(Parent.Page.Request.QueryString["id"].ToString());
-        if (Parent.Page.Request.QueryString["page"] != null && Parent.Page.Request.QueryString["page"] != "") page = int.Parse(Parent.Page.Request.QueryString["page"].ToString());
+        if (Parent.Page.Request.QueryString["bigId"] != null && Parent.Page.Request.QueryString["bigId"] != "") bigId = int.Parse(Parent.Page.Request.QueryString["bigId"]);
+        if (Parent.Page.Request.QueryString["midId"] != null && Parent.Page.Request.QueryString["midId"] != "") midId = int.Parse(Parent.Page.Request.QueryString["midId"]);
+        if (Parent.Page.Request.QueryString["id"] != null && Parent.Page.Request.QueryString["id"] != "") id = int.Parse(Parent.Page.Request.QueryString["id"]);
+        if (Parent.Page.Request.QueryString["page"] != null && Parent.Page.Request.QueryString["page"] != "") page = int.Parse(Parent.Page.Request.QueryString["page"]);
         if (Request.Form["content"] != null)
         {
             function.commentAdd(id, "web_commentNews");

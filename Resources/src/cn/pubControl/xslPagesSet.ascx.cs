@@ -22,7 +22,7 @@ public partial class cn_pubControl_xslPagesSet : System.Web.UI.UserControl
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Parent.Page.Request.QueryString["id"] != null) id = int.Parse(Parent.Page.Request.QueryString["id"].ToString());
+        if (Parent.Page.Request.QueryString["id"] != null) id = int.Parse(Parent.Page.Request.QueryString["id"]);
         XmlReader xmlreader = bll.getXmlContent(id);
 
         XsltArgumentList xsltArgList = new XsltArgumentList();

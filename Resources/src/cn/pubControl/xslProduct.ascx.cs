@@ -22,15 +22,15 @@ public partial class cn_pubControl_xslProduct : System.Web.UI.UserControl
     protected void Page_Load(object sender, EventArgs e)
     {
         XmlReader xmlreader = func.getNullXml();
-        if (Parent.Page.Request.QueryString["page"] != null) page = int.Parse(Parent.Page.Request.QueryString["page"].ToString());
+        if (Parent.Page.Request.QueryString["page"] != null) page = int.Parse(Parent.Page.Request.QueryString["page"]);
         if (Parent.Page.Request.QueryString["typ"] != null)
         {
-            typ = Parent.Page.Request.QueryString["typ"].ToString();
+            typ = Parent.Page.Request.QueryString["typ"];
             xmlreader = bll.getXmlFeature(typ);
         }
         else
         {
-            if (Parent.Page.Request.QueryString["bigId"] != null) bigId = Parent.Page.Request.QueryString["bigId"].ToString();
+            if (Parent.Page.Request.QueryString["bigId"] != null) bigId = Parent.Page.Request.QueryString["bigId"];
             xmlreader = bll.getXmlList(bigId);
         }
 

@@ -19,7 +19,7 @@ public partial class cn_pubControl_xslProductDtail : System.Web.UI.UserControl
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Parent.Page.Request.QueryString["id"] != null) id = int.Parse(Parent.Page.Request.QueryString["id"].ToString());
+        if (Parent.Page.Request.QueryString["id"] != null) id = int.Parse(Parent.Page.Request.QueryString["id"]);
         if (Request.Form["content"] != null)
         {
             function.commentAdd(id, "web_commentProduct");

@@ -24,9 +24,9 @@ public partial class cn_pubControl_xslProductSch : System.Web.UI.UserControl
     {
         XmlReader xmlreader = func.getNullXml();
         string hadList = "0";
-        if (Parent.Page.Request.Form["keyWords"] != null) key = Parent.Page.Request.Form["keyWords"].ToString().Trim();
-        if (Parent.Page.Request.QueryString["key"] != null) key = Parent.Page.Request.QueryString["key"].ToString().Trim();
-        if (Parent.Page.Request.QueryString["page"] != null) page = int.Parse(Parent.Page.Request.QueryString["page"].ToString());
+        if (Parent.Page.Request.Form["keyWords"] != null) key = Parent.Page.Request.Form["keyWords"].Trim();
+        if (Parent.Page.Request.QueryString["key"] != null) key = Parent.Page.Request.QueryString["key"].Trim();
+        if (Parent.Page.Request.QueryString["page"] != null) page = int.Parse(Parent.Page.Request.QueryString["page"]);
         if (key != "" && key != Resources.front.pro_schInput)
         {
             hadList = "1";

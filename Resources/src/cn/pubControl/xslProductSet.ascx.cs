@@ -25,11 +25,11 @@ public partial class cn_pubControl_xslProductSet : System.Web.UI.UserControl
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Parent.Page.Request.QueryString["bigId"] != null) bigId = int.Parse(Parent.Page.Request.QueryString["bigId"].ToString());
-        if (Parent.Page.Request.QueryString["midId"] != null && Parent.Page.Request.QueryString["midId"].ToString() != "") midId = int.Parse(Parent.Page.Request.QueryString["midId"].ToString());
-        if (Parent.Page.Request.QueryString["smlId"] != null && Parent.Page.Request.QueryString["smlId"].ToString() != "") smlId = int.Parse(Parent.Page.Request.QueryString["smlId"].ToString());
-        if (Parent.Page.Request.QueryString["id"] != null) id = int.Parse(Parent.Page.Request.QueryString["id"].ToString());
-        if (Parent.Page.Request.QueryString["page"] != null) page = int.Parse(Parent.Page.Request.QueryString["page"].ToString());
+        if (Parent.Page.Request.QueryString["bigId"] != null) bigId = int.Parse(Parent.Page.Request.QueryString["bigId"]);
+        if (Parent.Page.Request.QueryString["midId"] != null && Parent.Page.Request.QueryString["midId"] != "") midId = int.Parse(Parent.Page.Request.QueryString["midId"]);
+        if (Parent.Page.Request.QueryString["smlId"] != null && Parent.Page.Request.QueryString["smlId"] != "") smlId = int.Parse(Parent.Page.Request.QueryString["smlId"]);
+        if (Parent.Page.Request.QueryString["id"] != null) id = int.Parse(Parent.Page.Request.QueryString["id"]);
+        if (Parent.Page.Request.QueryString["page"] != null) page = int.Parse(Parent.Page.Request.QueryString["page"]);
 
         XmlReader xmlreader=  bll.getXmlList(bigId,midId);
         if (id > 0) xmlreader = bll.getXmlDetail(id);

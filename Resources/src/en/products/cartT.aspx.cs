@@ -19,20 +19,20 @@ public partial class en_products_cartT : System.Web.UI.Page
     {
         string xslName = "cartT";
         if (Request.QueryString["pid"] != null)
-            id = int.Parse(Request.QueryString["pid"].ToString());
+            id = int.Parse(Request.QueryString["pid"]);
         XmlReader xml = func.getNullXml();
 
        
-        XsltArgumentList xslParam = new XsltArgumentList();
-        xslParam.AddParam("id", "", id);
-        xslParam.AddParam("schTitle", "", Resources.front.pro_schTitle);
-        xslParam.AddParam("schInput", "", Resources.front.pro_schInput);
-        xslParam.AddParam("schBtn", "", Resources.front.pro_schBtn);
-        xslParam.AddParam("nav_home", "", Resources.front.nav_home);
-        global::xslParam prm = new global::xslParam();
-        prm.xslPrm_public(xslParam);
+        XsltArgumentList xslArg = new XsltArgumentList();
+        xslArg.AddParam("id", "", id);
+        xslArg.AddParam("schTitle", "", Resources.front.pro_schTitle);
+        xslArg.AddParam("schInput", "", Resources.front.pro_schInput);
+        xslArg.AddParam("schBtn", "", Resources.front.pro_schBtn);
+        xslArg.AddParam("nav_home", "", Resources.front.nav_home);
+        xslParam prm = new xslParam();
+        prm.xslPrm_public(xslArg);
 
-        func.outPutHtml(xml, Server.MapPath(func.xslPath + xslName + ".xsl"), xslParam);
+        func.outPutHtml(xml, Server.MapPath(func.xslPath + xslName + ".xsl"), xslArg);
         xml.Close();
     }
 }
